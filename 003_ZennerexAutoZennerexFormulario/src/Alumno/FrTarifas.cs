@@ -1,0 +1,412 @@
+namespace Zennerex.AutoZennerex.Formulario.Alumno
+{
+    using Zennerex.CytaTia.CtrlBasicos;
+    using Zennerex.CytaTia.CtrlDataGrid;
+    using Zennerex.CytaTia.CtrlNavega;
+    using Zennerex.AutoZennerex.Plantillas;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Maintenance screen for contract rates; base.NombreFichero ties it to Alumnos_TarifaContrato,
+    /// and each cod_ control's NombreCampo names a key field (seccion, numMatricula, linea).
+    /// </summary>
+    public class FrTarifas : Mantenimiento
+    {
+        private IContainer components;
+        private ZennerexDataGridTableStyle TLis_DataGrid_Estilo;
+        private ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol1;
+        private ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol2;
+        private ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol3;
+        private ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol4;
+        private ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol5;
+        private ZennerexTextBox cal_ConceptosDeuda_Nombre;
+        private ZennerexNavegaButton nav_ConceptoCobros;
+        private ZennerexComboBox cam_codigo_ConceptosDeuda;
+        private Label label8;
+        private Label label11;
+        private ZennerexTextBox cam_importeBruto_Linea;
+        private ZennerexTextBox cod_linea;
+        private Label label1;
+        private ZennerexTextBox cod_numMatricula;
+        private Label label2;
+        private Label label3;
+        private ZennerexComboBox cod_seccion;
+        private ZennerexTextBox cal_seccionNombre;
+        private ZennerexTextBox cal_AlumnoNombre;
+        private ZennerexNavegaButton nav_Alumno;
+        private ZennerexNavegaButton nav_Seccion;
+
+        /// <summary>
+        /// InitializeComponent must run first so inicializaFormulario sees the designed controls.
+        /// </summary>
+        public FrTarifas()
+        {
+            this.InitializeComponent();
+            this.inicializaFormulario();
+        }
+
+        /// <summary>
+        /// Only designer-owned components are disposed here; the base form disposes the rest.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// The calculated name boxes query on seccion and numMatricula, so renaming those fields
+        /// means editing the query strings here too.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FrTarifas));
+            this.TLis_DataGrid_Estilo = new ZennerexDataGridTableStyle();
+            this.TLis_DataGrid_EstiloCol2 = new ZennerexDataGridTextBoxColumn();
+            this.TLis_DataGrid_EstiloCol3 = new ZennerexDataGridTextBoxColumn();
+            this.TLis_DataGrid_EstiloCol1 = new ZennerexDataGridTextBoxColumn();
+            this.TLis_DataGrid_EstiloCol4 = new ZennerexDataGridTextBoxColumn();
+            this.TLis_DataGrid_EstiloCol5 = new ZennerexDataGridTextBoxColumn();
+            this.cal_ConceptosDeuda_Nombre = new ZennerexTextBox();
+            this.nav_ConceptoCobros = new ZennerexNavegaButton();
+            this.cam_codigo_ConceptosDeuda = new ZennerexComboBox();
+            this.label8 = new Label();
+            this.label11 = new Label();
+            this.cam_importeBruto_Linea = new ZennerexTextBox();
+            this.cod_linea = new ZennerexTextBox();
+            this.label1 = new Label();
+            this.cod_numMatricula = new ZennerexTextBox();
+            this.label2 = new Label();
+            this.label3 = new Label();
+            this.cod_seccion = new ZennerexComboBox();
+            this.nav_Alumno = new ZennerexNavegaButton();
+            this.nav_Seccion = new ZennerexNavegaButton();
+            this.cal_seccionNombre = new ZennerexTextBox();
+            this.cal_AlumnoNombre = new ZennerexTextBox();
+            this.tabsMant.SuspendLayout();
+            this.tabFicha.SuspendLayout();
+            this.TFic_GrCen.SuspendLayout();
+            this.TFic_GrInf.SuspendLayout();
+            this.TFic_GrSup.SuspendLayout();
+            this.TFic_GrCodigos.SuspendLayout();
+            this.TFic_GrInfIzq.SuspendLayout();
+            this.TFic_GrInfDer.SuspendLayout();
+            this.tabLista.SuspendLayout();
+            this.TLis_GrInf.SuspendLayout();
+            this.TLis_GrCen.SuspendLayout();
+            this.TLis_GrInfDer.SuspendLayout();
+            this.TLis_DataGrid.BeginInit();
+            this.frZennerexBordeCen.SuspendLayout();
+            base.SuspendLayout();
+            this.tabsMant.Size = new Size(0x2d2, 0x13e);
+            this.tabFicha.Size = new Size(0x2ca, 0x120);
+            this.TFic_GrCen.Controls.Add(this.label11);
+            this.TFic_GrCen.Controls.Add(this.cam_importeBruto_Linea);
+            this.TFic_GrCen.Controls.Add(this.cal_ConceptosDeuda_Nombre);
+            this.TFic_GrCen.Controls.Add(this.nav_ConceptoCobros);
+            this.TFic_GrCen.Controls.Add(this.cam_codigo_ConceptosDeuda);
+            this.TFic_GrCen.Controls.Add(this.label8);
+            this.TFic_GrCen.Location = new Point(20, 0x69);
+            this.TFic_GrCen.Size = new Size(670, 0x7c);
+            this.TFic_GrDer.Location = new Point(0x2b2, 0x69);
+            this.TFic_GrDer.Size = new Size(20, 0x7c);
+            this.TFic_GrIzq.Location = new Point(0, 0x69);
+            this.TFic_GrIzq.Size = new Size(20, 0x7c);
+            this.TFic_GrInf.Location = new Point(0, 0xe5);
+            this.TFic_GrInf.Size = new Size(710, 0x37);
+            this.TFic_GrSup.Controls.Add(this.cal_seccionNombre);
+            this.TFic_GrSup.Controls.Add(this.cal_AlumnoNombre);
+            this.TFic_GrSup.Size = new Size(710, 0x69);
+            this.TFic_GrSup.Controls.SetChildIndex(this.TFic_GrCodigos, 0);
+            this.TFic_GrSup.Controls.SetChildIndex(this.cal_AlumnoNombre, 0);
+            this.TFic_GrSup.Controls.SetChildIndex(this.cal_seccionNombre, 0);
+            this.TFic_GrCodigos.Controls.Add(this.cod_linea);
+            this.TFic_GrCodigos.Controls.Add(this.label1);
+            this.TFic_GrCodigos.Controls.Add(this.cod_numMatricula);
+            this.TFic_GrCodigos.Controls.Add(this.label2);
+            this.TFic_GrCodigos.Controls.Add(this.label3);
+            this.TFic_GrCodigos.Controls.Add(this.cod_seccion);
+            this.TFic_GrCodigos.Controls.Add(this.nav_Alumno);
+            this.TFic_GrCodigos.Controls.Add(this.nav_Seccion);
+            this.TFic_GrCodigos.Size = new Size(0x111, 0x69);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.TFic_BtNueva, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.nav_Seccion, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.nav_Alumno, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.cod_seccion, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.label3, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.label2, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.cod_numMatricula, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.label1, 0);
+            this.TFic_GrCodigos.Controls.SetChildIndex(this.cod_linea, 0);
+            this.TFic_GrInfDer.Location = new Point(0x187, 0);
+            this.TFic_GrInfCen.Size = new Size(0xce, 0x33);
+            this.TFic_BtAceptar.ImageIndex = 1;
+            this.TFic_BtCancelar.ImageIndex = 1;
+            this.TFic_BtBorrar.ImageIndex = 1;
+            this.TFic_BtSiguiente.ImageIndex = 1;
+            this.TFic_BtAnterior.ImageIndex = 1;
+            this.TFic_BtBusquedas.ImageIndex = 1;
+            this.TFic_BtNueva.Location = new Point(0xd3, 0x45);
+            this.TFic_BtNueva.Size = new Size(15, 15);
+            this.tabLista.Size = new Size(750, 0x1e6);
+            this.TLis_GrIzq.Size = new Size(20, 0x183);
+            this.TLis_GrDer.Location = new Point(0x2db, 40);
+            this.TLis_GrDer.Size = new Size(15, 0x183);
+            this.TLis_GrSup.Size = new Size(0x2ea, 40);
+            this.TLis_GrInf.Location = new Point(0, 0x1ab);
+            this.TLis_GrInf.Size = new Size(0x2ea, 0x37);
+            this.TLis_GrCen.Location = new Point(20, 40);
+            this.TLis_GrCen.Size = new Size(0x2c7, 0x183);
+            this.TLis_GrInfDer.Location = new Point(0x20f, 0);
+            this.TLis_GrInfCen.Size = new Size(0x11a, 0x33);
+            this.TLis_DataGrid.Size = new Size(0x2c7, 0x183);
+            this.TLis_DataGrid.TableStyles.AddRange(new DataGridTableStyle[] { this.TLis_DataGrid_Estilo });
+            this.frZennerexBordeSup.Size = new Size(0x2f0, 20);
+            this.frZennerexBordeInf.Location = new Point(0, 0x152);
+            this.frZennerexBordeInf.Size = new Size(0x2f0, 30);
+            this.frZennerexBordeIzq.Location = new Point(0, 20);
+            this.frZennerexBordeIzq.Size = new Size(15, 0x13e);
+            this.frZennerexBordeDer.Location = new Point(0x2e1, 20);
+            this.frZennerexBordeDer.Size = new Size(15, 0x13e);
+            this.frZennerexBordeCen.Location = new Point(15, 20);
+            this.frZennerexBordeCen.Size = new Size(0x2d2, 0x13e);
+            this.TLis_DataGrid_Estilo.AlternatingBackColor = Color.White;
+            this.TLis_DataGrid_Estilo.BackColor = Color.White;
+            this.TLis_DataGrid_Estilo.DataGrid = this.TLis_DataGrid;
+            this.TLis_DataGrid_Estilo.ForeColor = Color.Black;
+            this.TLis_DataGrid_Estilo.GridColumnStyles.AddRange(new DataGridColumnStyle[] { this.TLis_DataGrid_EstiloCol2, this.TLis_DataGrid_EstiloCol3, this.TLis_DataGrid_EstiloCol1, this.TLis_DataGrid_EstiloCol4, this.TLis_DataGrid_EstiloCol5 });
+            this.TLis_DataGrid_Estilo.GridLineColor = Color.FromArgb(70, 0x9a, 0xd9);
+            this.TLis_DataGrid_Estilo.HeaderBackColor = Color.FromArgb(150, 0xc6, 0xe9);
+            this.TLis_DataGrid_Estilo.HeaderFont = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.TLis_DataGrid_Estilo.HeaderForeColor = SystemColors.ControlText;
+            this.TLis_DataGrid_Estilo.LinkColor = Color.Black;
+            this.TLis_DataGrid_Estilo.SelectionBackColor = Color.FromArgb(0x29, 0x86, 0xcb);
+            this.TLis_DataGrid_Estilo.SelectionForeColor = Color.White;
+            this.TLis_DataGrid_EstiloCol2.Alignment = HorizontalAlignment.Right;
+            this.TLis_DataGrid_EstiloCol2.Format = "";
+            this.TLis_DataGrid_EstiloCol2.FormatInfo = null;
+            this.TLis_DataGrid_EstiloCol2.HeaderText = "Sección.";
+            this.TLis_DataGrid_EstiloCol2.MappingName = "seccion";
+            this.TLis_DataGrid_EstiloCol2.NullText = "";
+            this.TLis_DataGrid_EstiloCol2.Width = 60;
+            this.TLis_DataGrid_EstiloCol3.Alignment = HorizontalAlignment.Right;
+            this.TLis_DataGrid_EstiloCol3.Format = "";
+            this.TLis_DataGrid_EstiloCol3.FormatInfo = null;
+            this.TLis_DataGrid_EstiloCol3.HeaderText = "Matrícula.";
+            this.TLis_DataGrid_EstiloCol3.MappingName = "numMatricula";
+            this.TLis_DataGrid_EstiloCol3.NullText = "";
+            this.TLis_DataGrid_EstiloCol3.Width = 0x41;
+            this.TLis_DataGrid_EstiloCol1.Alignment = HorizontalAlignment.Right;
+            this.TLis_DataGrid_EstiloCol1.Format = "";
+            this.TLis_DataGrid_EstiloCol1.FormatInfo = null;
+            this.TLis_DataGrid_EstiloCol1.HeaderText = "Código.";
+            this.TLis_DataGrid_EstiloCol1.MappingName = "linea";
+            this.TLis_DataGrid_EstiloCol1.NullText = "";
+            this.TLis_DataGrid_EstiloCol1.Width = 60;
+            this.TLis_DataGrid_EstiloCol4.Format = "";
+            this.TLis_DataGrid_EstiloCol4.FormatInfo = null;
+            this.TLis_DataGrid_EstiloCol4.HeaderText = "Concepto";
+            this.TLis_DataGrid_EstiloCol4.MappingName = "codigo_ConceptosDeuda";
+            this.TLis_DataGrid_EstiloCol4.NullText = "";
+            this.TLis_DataGrid_EstiloCol4.Width = 70;
+            this.TLis_DataGrid_EstiloCol5.Format = "";
+            this.TLis_DataGrid_EstiloCol5.FormatInfo = null;
+            this.TLis_DataGrid_EstiloCol5.HeaderText = "Importe";
+            this.TLis_DataGrid_EstiloCol5.MappingName = "importeBruto";
+            this.TLis_DataGrid_EstiloCol5.NullText = "";
+            this.TLis_DataGrid_EstiloCol5.Width = 70;
+            this.cal_ConceptosDeuda_Nombre.BackColor = Color.LemonChiffon;
+            this.cal_ConceptosDeuda_Nombre.Calculado_DependeDe = new string[] { "This.codigo_ConceptosDeuda" };
+            this.cal_ConceptosDeuda_Nombre.Calculado_Formula = new string[] { "SELECT descripcion", "FROM ConceptosDeuda", "WHERE codigo= \"<<Valor|This.codigo_ConceptosDeuda|0>>\"", ";" };
+            this.cal_ConceptosDeuda_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_ConceptosDeuda_Nombre.Enabled = false;
+            this.cal_ConceptosDeuda_Nombre.EsEnabled = false;
+            this.cal_ConceptosDeuda_Nombre.Location = new Point(270, 30);
+            this.cal_ConceptosDeuda_Nombre.Name = "cal_ConceptosDeuda_Nombre";
+            this.cal_ConceptosDeuda_Nombre.Size = new Size(0x183, 0x16);
+            this.cal_ConceptosDeuda_Nombre.TabIndex = 50;
+            this.nav_ConceptoCobros.BackColor = Color.FromArgb(0xdd, 0xdd, 0xdd);
+            this.nav_ConceptoCobros.ControlAsociado = this.cam_codigo_ConceptosDeuda;
+            this.nav_ConceptoCobros.Cursor = Cursors.Help;
+            this.nav_ConceptoCobros.ForeColor = Color.Black;
+            this.nav_ConceptoCobros.Image = (Image) resources.GetObject("nav_ConceptoCobros.Image");
+            this.nav_ConceptoCobros.ImageAlign = ContentAlignment.BottomLeft;
+            this.nav_ConceptoCobros.Location = new Point(240, 30);
+            this.nav_ConceptoCobros.Name = "nav_ConceptoCobros";
+            this.nav_ConceptoCobros.Size = new Size(0x19, 0x16);
+            this.nav_ConceptoCobros.TabIndex = 0x34;
+            this.nav_ConceptoCobros.TabStop = false;
+            this.nav_ConceptoCobros.TextAlign = ContentAlignment.MiddleRight;
+            this.nav_ConceptoCobros.UseVisualStyleBackColor = false;
+            this.cam_codigo_ConceptosDeuda.BackColor = Color.LemonChiffon;
+            this.cam_codigo_ConceptosDeuda.DropDownWidth = 250;
+            this.cam_codigo_ConceptosDeuda.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.cam_codigo_ConceptosDeuda.FormulaAutoRellena = new string[] { "SELECT codigo, descripcion", "FROM ConceptosDeuda", "ORDER BY codigo", ";" };
+            this.cam_codigo_ConceptosDeuda.ListaValoresRellena = null;
+            this.cam_codigo_ConceptosDeuda.Location = new Point(0x87, 30);
+            this.cam_codigo_ConceptosDeuda.MaxDropDownItems = 12;
+            this.cam_codigo_ConceptosDeuda.Name = "cam_codigo_ConceptosDeuda";
+            this.cam_codigo_ConceptosDeuda.NavegaFormula = new string[] { "ThisAsociado>Navega.codigo" };
+            this.cam_codigo_ConceptosDeuda.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Genericos.FrConceptosDeuda";
+            this.cam_codigo_ConceptosDeuda.NombreCampo = "codigo_ConceptosDeuda";
+            this.cam_codigo_ConceptosDeuda.Size = new Size(100, 0x18);
+            this.cam_codigo_ConceptosDeuda.TabIndex = 0;
+            this.cam_codigo_ConceptosDeuda.TabIndexPrincipal = true;
+            this.label8.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label8.Location = new Point(0x23, 30);
+            this.label8.Name = "label8";
+            this.label8.Size = new Size(100, 0x16);
+            this.label8.TabIndex = 0x33;
+            this.label8.Text = "Concepto:";
+            this.label8.TextAlign = ContentAlignment.MiddleRight;
+            this.label11.Location = new Point(0x69, 80);
+            this.label11.Name = "label11";
+            this.label11.Size = new Size(130, 0x16);
+            this.label11.TabIndex = 0x40;
+            this.label11.Text = "Importe bruto:";
+            this.label11.TextAlign = ContentAlignment.MiddleRight;
+            this.cam_importeBruto_Linea.BackColor = Color.LemonChiffon;
+            this.cam_importeBruto_Linea.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cam_importeBruto_Linea.Location = new Point(0xeb, 80);
+            this.cam_importeBruto_Linea.Name = "cam_importeBruto_Linea";
+            this.cam_importeBruto_Linea.NombreCampo = "importeBruto";
+            this.cam_importeBruto_Linea.Size = new Size(120, 0x16);
+            this.cam_importeBruto_Linea.TabIndex = 1;
+            this.cam_importeBruto_Linea.TextAlign = HorizontalAlignment.Right;
+            this.cod_linea.BackColor = Color.LemonChiffon;
+            this.cod_linea.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cod_linea.Location = new Point(0x7e, 0x42);
+            this.cod_linea.Name = "cod_linea";
+            this.cod_linea.NombreCampo = "linea";
+            this.cod_linea.Size = new Size(80, 0x1a);
+            this.cod_linea.TabIndex = 2;
+            this.label1.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label1.Location = new Point(6, 0x42);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(120, 0x1a);
+            this.label1.TabIndex = 0x36;
+            this.label1.Text = "Código:";
+            this.label1.TextAlign = ContentAlignment.MiddleRight;
+            this.cod_numMatricula.BackColor = Color.LemonChiffon;
+            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Numerico;
+            this.cod_numMatricula.Location = new Point(0x7e, 0x24);
+            this.cod_numMatricula.Name = "cod_numMatricula";
+            this.cod_numMatricula.NavegaFormula = new string[] { "This.seccion>Navega.seccion", "ThisAsociado>Navega.numMatricula" };
+            this.cod_numMatricula.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Alumno.FrFicha";
+            this.cod_numMatricula.NombreCampo = "numMatricula";
+            this.cod_numMatricula.Size = new Size(80, 0x1a);
+            this.cod_numMatricula.TabIndex = 1;
+            this.cod_numMatricula.Validar_ValorMinimo = "1";
+            this.label2.Location = new Point(6, 7);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(120, 0x1a);
+            this.label2.TabIndex = 0x37;
+            this.label2.Text = "Sección:";
+            this.label2.TextAlign = ContentAlignment.MiddleRight;
+            this.label3.Location = new Point(6, 0x24);
+            this.label3.Name = "label3";
+            this.label3.Size = new Size(120, 0x1a);
+            this.label3.TabIndex = 0x38;
+            this.label3.Text = "Nº matrícula:";
+            this.label3.TextAlign = ContentAlignment.MiddleRight;
+            this.cod_seccion.BackColor = Color.LemonChiffon;
+            this.cod_seccion.DropDownWidth = 250;
+            this.cod_seccion.FormulaAutoRellena = new string[] { "SELECT codigo, nombre", "FROM Secciones", "ORDER BY codigo", ";" };
+            this.cod_seccion.ListaValoresRellena = null;
+            this.cod_seccion.Location = new Point(0x7e, 5);
+            this.cod_seccion.MaxDropDownItems = 12;
+            this.cod_seccion.Name = "cod_seccion";
+            this.cod_seccion.NavegaFormula = new string[] { "ThisAsociado>Navega.codigo" };
+            this.cod_seccion.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Genericos.FrSecciones";
+            this.cod_seccion.NombreCampo = "seccion";
+            this.cod_seccion.Size = new Size(100, 0x1c);
+            this.cod_seccion.TabIndex = 0;
+            this.cod_seccion.TabIndexPrincipal = true;
+            this.nav_Alumno.BackColor = Color.FromArgb(0xdd, 0xdd, 0xdd);
+            this.nav_Alumno.ControlAsociado = this.cod_numMatricula;
+            this.nav_Alumno.Cursor = Cursors.Help;
+            this.nav_Alumno.ForeColor = Color.Black;
+            this.nav_Alumno.Image = (Image) resources.GetObject("nav_Alumno.Image");
+            this.nav_Alumno.ImageAlign = ContentAlignment.BottomLeft;
+            this.nav_Alumno.Location = new Point(0xe7, 0x23);
+            this.nav_Alumno.Name = "nav_Alumno";
+            this.nav_Alumno.PuedeModificarFichaNavegada = false;
+            this.nav_Alumno.Size = new Size(0x1e, 0x1d);
+            this.nav_Alumno.TabIndex = 0x3a;
+            this.nav_Alumno.TabStop = false;
+            this.nav_Alumno.TextAlign = ContentAlignment.MiddleRight;
+            this.nav_Alumno.UseVisualStyleBackColor = false;
+            this.nav_Seccion.BackColor = Color.FromArgb(0xdd, 0xdd, 0xdd);
+            this.nav_Seccion.ControlAsociado = this.cod_seccion;
+            this.nav_Seccion.Cursor = Cursors.Help;
+            this.nav_Seccion.ForeColor = Color.Black;
+            this.nav_Seccion.Image = (Image) resources.GetObject("nav_Seccion.Image");
+            this.nav_Seccion.ImageAlign = ContentAlignment.BottomLeft;
+            this.nav_Seccion.Location = new Point(0xe7, 5);
+            this.nav_Seccion.Name = "nav_Seccion";
+            this.nav_Seccion.PuedeModificarFichaNavegada = false;
+            this.nav_Seccion.Size = new Size(30, 0x1c);
+            this.nav_Seccion.TabIndex = 0x39;
+            this.nav_Seccion.TabStop = false;
+            this.nav_Seccion.TextAlign = ContentAlignment.MiddleRight;
+            this.nav_Seccion.UseVisualStyleBackColor = false;
+            this.cal_seccionNombre.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.cal_seccionNombre.BackColor = Color.LemonChiffon;
+            this.cal_seccionNombre.Calculado_DependeDe = new string[] { "This.seccion" };
+            this.cal_seccionNombre.Calculado_Formula = new string[] { "SELECT nombre", "FROM Secciones", "WHERE codigo= <<Valor|This.seccion|0>>", ";" };
+            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_seccionNombre.Enabled = false;
+            this.cal_seccionNombre.EsEnabled = false;
+            this.cal_seccionNombre.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cal_seccionNombre.Location = new Point(0x114, 9);
+            this.cal_seccionNombre.Name = "cal_seccionNombre";
+            this.cal_seccionNombre.Size = new Size(0x1a7, 0x1a);
+            this.cal_seccionNombre.TabIndex = 4;
+            this.cal_AlumnoNombre.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.cal_AlumnoNombre.BackColor = Color.LemonChiffon;
+            this.cal_AlumnoNombre.Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
+            this.cal_AlumnoNombre.Calculado_Formula = new string[] { "SELECT {{Func.CONCAT.Ini}}Alumnos.apellido1 {{Func.CONCAT.Sep}} \" \" {{Func.CONCAT.Sep}} Alumnos.apellido2 {{Func.CONCAT.Sep}} \", \" {{Func.CONCAT.Sep}} Alumnos.nombre {{Func.CONCAT.Fin}}", "FROM Alumnos", "WHERE seccion           = <<Valor|This.seccion|0>>", "  AND    numMatricula  = <<Valor|This.numMatricula|0>>", ";" };
+            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_AlumnoNombre.Enabled = false;
+            this.cal_AlumnoNombre.EsEnabled = false;
+            this.cal_AlumnoNombre.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cal_AlumnoNombre.Location = new Point(0x114, 0x27);
+            this.cal_AlumnoNombre.Name = "cal_AlumnoNombre";
+            this.cal_AlumnoNombre.Size = new Size(0x1a7, 0x1a);
+            this.cal_AlumnoNombre.TabIndex = 5;
+            base.AutoScaleBaseSize = new Size(6, 15);
+            base.ClientSize = new Size(0x2f0, 0x170);
+            base.Name = "FrTarifas";
+            base.NombreFichero = "Alumnos_TarifaContrato";
+            this.Text = "Tarifas según contrato.";
+            this.tabsMant.ResumeLayout(false);
+            this.tabFicha.ResumeLayout(false);
+            this.TFic_GrCen.ResumeLayout(false);
+            this.TFic_GrCen.PerformLayout();
+            this.TFic_GrInf.ResumeLayout(false);
+            this.TFic_GrSup.ResumeLayout(false);
+            this.TFic_GrSup.PerformLayout();
+            this.TFic_GrCodigos.ResumeLayout(false);
+            this.TFic_GrCodigos.PerformLayout();
+            this.TFic_GrInfIzq.ResumeLayout(false);
+            this.TFic_GrInfDer.ResumeLayout(false);
+            this.tabLista.ResumeLayout(false);
+            this.TLis_GrInf.ResumeLayout(false);
+            this.TLis_GrCen.ResumeLayout(false);
+            this.TLis_GrInfDer.ResumeLayout(false);
+            this.TLis_DataGrid.EndInit();
+            this.frZennerexBordeCen.ResumeLayout(false);
+            base.ResumeLayout(false);
+        }
+
+        private void inicializaFormulario()
+        {
+        }
+    }
+}
