@@ -8,12 +8,12 @@ using Zennerex.SelreRix;
 namespace Zennerex.SelreRix
 {
     /// <summary>
-    /// Only static members are used, and being abstract keeps the class from being instantiated.
+    /// Only static members are used, and being static keeps the class from being instantiated (and lets AEntero be called as an extension).
     /// Every AXxx method follows the same order. Null and DBNull give the type's default, and an
     /// exact type match is returned as is. Looser conversions are then tried in turn. Only if all
     /// of them fail is the default returned, or an exception thrown.
     /// </summary>
-    public abstract class Convertir
+    public static class Convertir
     {
         //--------------------------------------------------------------------
         public static String AString(object valor)
@@ -380,7 +380,7 @@ namespace Zennerex.SelreRix
             return resultado;
         }
         //---------------------------------------------------------------
-        public static System.Int64 AEntero(object valor)
+        public static System.Int64 AEntero(this object valor)
         {
             return AEntero(valor, true);
         }

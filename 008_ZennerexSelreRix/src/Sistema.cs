@@ -838,7 +838,7 @@ namespace Zennerex.SelreRix {
     /// </summary>
     /// <param name="fichero"></param>
     /// <returns></returns>
-    private static string dameRutaFicheroConfig(string fichero){
+    internal static string dameRutaFicheroConfig(string fichero){
       string retorno="";
       string elFichero=fichero;
 

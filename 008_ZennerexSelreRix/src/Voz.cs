@@ -53,8 +53,8 @@ namespace Zennerex.SelreRix
 
             destruido = false;
 
-            // Mac & Linux no soportan voz
-            if (!Sistema.SO_EsLinux)
+            // En Linux (Mono) Voz_SAPI5 habla con espeak-ng
+            // (sin System.Speech)
             {
                 try
                 {                
