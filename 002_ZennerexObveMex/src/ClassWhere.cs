@@ -326,5 +326,17 @@ namespace Zennerex.ObveMex {
          return laRespuesta;
       }
 
+      /// <summary>
+      /// Construye las columnas "definicion AS nombre"
+      /// de las definiciones añadidas con add_CalcDef.
+      /// </summary>
+      private System.String[] construyeSqlAs() {
+         System.String[] laRespuesta = new System.String[this.listaCalc_Def.Count];
+         for (Int32 i = 0; i < this.listaCalc_Def.Count; i++) {
+            laRespuesta[i] = (System.String)this.listaCalc_Def.GetByIndex(i) + " AS " + (System.String)this.listaCalc_Def.GetKey(i);
+         }
+         return laRespuesta;
+      }///
+
    }
 }

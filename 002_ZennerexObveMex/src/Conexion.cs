@@ -345,16 +345,16 @@ namespace Zennerex.ObveMex
                 {
                     switch (tipoConexion)
                     {
-                        case BDImportar.Tipo_OLEDB:
+                        case Constantes.ConexionTipo_OLEDB:
                             nombre = (string)parametrosConexion["DATA SOURCE"];
                             break;
-                        case BDImportar.Tipo_VFPDB:
+                        case Constantes.ConexionTipo_VFPDB:
                             nombre = (string)parametrosConexion["DATA SOURCE"];
                             break;
-                        case BDImportar.Tipo_ODBC1:
+                        case Constantes.ConexionTipo_ODBC1:
                             nombre = (string)parametrosConexion["DATA SOURCE"];
                             break;
-                        case BDImportar.Tipo_MYSQL:
+                        case Constantes.ConexionTipo_MYSQL:
                             nombre = (string)parametrosConexion["DATABASE"];
                             break;
                         default:
@@ -381,25 +381,25 @@ namespace Zennerex.ObveMex
                 {
                     switch (tipoConexion)
                     {
-                        case BDImportar.Tipo_OLEDB:
+                        case Constantes.ConexionTipo_OLEDB:
                             {
                                 string fichero = (string)parametrosConexion["DATA SOURCE"];
                                 nombre = Zennerex.SelreRix.Ficheros.DamePathAbsoluta(fichero);
                             }
                             break;
-                        case BDImportar.Tipo_VFPDB:
+                        case Constantes.ConexionTipo_VFPDB:
                             {
                                 string fichero = (string)parametrosConexion["DATA SOURCE"];
                                 nombre = Zennerex.SelreRix.Ficheros.DamePathAbsoluta(fichero);
                             }
                             break;
-                        case BDImportar.Tipo_ODBC1:
+                        case Constantes.ConexionTipo_ODBC1:
                             {
                                 string fichero = (string)parametrosConexion["DATA SOURCE"];
                                 nombre = Zennerex.SelreRix.Ficheros.DamePathAbsoluta(fichero);
                             }
                             break;
-                        case BDImportar.Tipo_MYSQL:
+                        case Constantes.ConexionTipo_MYSQL:
                             //no se puede hacer nada
                             break;
                         default:
@@ -428,7 +428,7 @@ namespace Zennerex.ObveMex
                 {
                     switch (tipoConexion)
                     {
-                        case BDImportar.Tipo_MYSQL:
+                        case Constantes.ConexionTipo_MYSQL:
                             {
                                 cadena = "";
                                 cadena += (string)parametrosConexion["SERVER"];
@@ -1171,16 +1171,16 @@ namespace Zennerex.ObveMex
             bool ret = false;
             switch (tipoConexion)
             {
-                case BDImportar.Tipo_OLEDB:
+                case Constantes.ConexionTipo_OLEDB:
                     ret = RutinasOleDb.CreaCopiaSeguridad(this, pathDonde);
                     break;
-                case BDImportar.Tipo_VFPDB:
+                case Constantes.ConexionTipo_VFPDB:
                     ret = RutinasVfpDb.CreaCopiaSeguridad(this, pathDonde);
                     break;
-                case BDImportar.Tipo_ODBC1:
+                case Constantes.ConexionTipo_ODBC1:
                     ret = RutinasOdbc1.CreaCopiaSeguridad(this, pathDonde);
                     break;
-                case BDImportar.Tipo_MYSQL:
+                case Constantes.ConexionTipo_MYSQL:
                     ret = RutinasMySql.CreaCopiaSeguridad(this, pathDonde);
                     break;
                 default:
@@ -1203,16 +1203,16 @@ namespace Zennerex.ObveMex
             {
                 switch (tipoConexion)
                 {
-                    case BDImportar.Tipo_OLEDB:
+                    case Constantes.ConexionTipo_OLEDB:
                         miConexion = RutinasOleDb.InstanciaIDbConnection(cadenaConexion);
                         break;
-                    case BDImportar.Tipo_VFPDB:
+                    case Constantes.ConexionTipo_VFPDB:
                         miConexion = RutinasVfpDb.InstanciaIDbConnection(cadenaConexion);
                         break;
-                    case BDImportar.Tipo_ODBC1:
+                    case Constantes.ConexionTipo_ODBC1:
                         miConexion = RutinasOdbc1.InstanciaIDbConnection(cadenaConexion);
                         break;
-                    case BDImportar.Tipo_MYSQL:
+                    case Constantes.ConexionTipo_MYSQL:
                         miConexion = RutinasMySql.InstanciaIDbConnection(cadenaConexion);
                         break;
                     default:
@@ -1353,13 +1353,13 @@ namespace Zennerex.ObveMex
             {
                 switch (tipoConexion)
                 {
-                    case BDImportar.Tipo_OLEDB:
+                    case Constantes.ConexionTipo_OLEDB:
                         break;
-                    case BDImportar.Tipo_VFPDB:
+                    case Constantes.ConexionTipo_VFPDB:
                         break;
-                    case BDImportar.Tipo_ODBC1:
+                    case Constantes.ConexionTipo_ODBC1:
                         break;
-                    case BDImportar.Tipo_MYSQL:
+                    case Constantes.ConexionTipo_MYSQL:
                         esquemaConexion = (string)parametrosConexion["DATABASE"];
                         break;
                 }
@@ -1382,16 +1382,16 @@ namespace Zennerex.ObveMex
             {
                 switch (tipoConexion)
                 {
-                    case BDImportar.Tipo_OLEDB:
+                    case Constantes.ConexionTipo_OLEDB:
                         elNombre = RutinasOleDb.DameRutaBaseDatos(this, completa);
                         break;
-                    case BDImportar.Tipo_VFPDB:
+                    case Constantes.ConexionTipo_VFPDB:
                         elNombre = RutinasVfpDb.DameRutaBaseDatos(this, completa);
                         break;
-                    case BDImportar.Tipo_ODBC1:
+                    case Constantes.ConexionTipo_ODBC1:
                         elNombre = RutinasOdbc1.DameRutaBaseDatos(this, completa);
                         break;
-                    case BDImportar.Tipo_MYSQL:
+                    case Constantes.ConexionTipo_MYSQL:
                         elNombre = RutinasMySql.DameRutaBaseDatos(this, completa);
                         break;
                     default:
@@ -1430,16 +1430,16 @@ namespace Zennerex.ObveMex
             {
                 switch (tipoConexion)
                 {
-                    case BDImportar.Tipo_OLEDB:
+                    case Constantes.ConexionTipo_OLEDB:
                         ret = nombre;
                         break;
-                    case BDImportar.Tipo_VFPDB:
+                    case Constantes.ConexionTipo_VFPDB:
                         ret = nombre;
                         break;
-                    case BDImportar.Tipo_ODBC1:
+                    case Constantes.ConexionTipo_ODBC1:
                         ret = nombre;
                         break;
-                    case BDImportar.Tipo_MYSQL:
+                    case Constantes.ConexionTipo_MYSQL:
                         ret = nombre;
                         break;
                     default:
@@ -1556,16 +1556,16 @@ namespace Zennerex.ObveMex
             bool esUsoComoComodinEnClasifOdbc1 = false;
             switch (this.TipoConexion)
             {
-                case BDImportar.Tipo_OLEDB:
+                case Constantes.ConexionTipo_OLEDB:
                     esUsoComoComodinEnNombreTxt = true;
                     break;
-                case BDImportar.Tipo_VFPDB:
+                case Constantes.ConexionTipo_VFPDB:
                     esUsoComoComodinEnNombreTxt = true;
                     break;
-                case BDImportar.Tipo_ODBC1:
+                case Constantes.ConexionTipo_ODBC1:
                     esUsoComoComodinEnClasifOdbc1 = true;
                     break;
-                case BDImportar.Tipo_MYSQL:
+                case Constantes.ConexionTipo_MYSQL:
                     esUsoComoComodinEnClasifMySql = true;
                     break;
                 default:

@@ -117,7 +117,7 @@ namespace Zennerex.ObveMex
                 string[] lc = MiFichero.ListaCampos;
                 SortedList resu = new SortedList(lc.Length);
                 
-                ClassValoresDeCampo campoTmp;
+                ClassValorDeFicha campoTmp;
                 foreach (string campo in lc)
                 {
                     campoTmp = elValor[campo];

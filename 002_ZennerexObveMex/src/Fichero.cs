@@ -166,6 +166,15 @@ namespace Zennerex.ObveMex
 		
 		
 		/// <summary>
+		/// Cierra el fichero: lo mismo que Dispose.
+		/// </summary>
+		public void Cerrar()
+		{
+			destructor();
+		}
+		
+		
+		/// <summary>
 		/// Only drops the reference to the adapter; the connection is not closed here.
 		/// </summary>
 		private void destructor()

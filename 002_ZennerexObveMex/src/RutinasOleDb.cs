@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using Zennerex.SelreRix;
-using Zennerex.SelreRix.Recursos;
 using Zennerex.ObveMex.Recursos;
 using System.Collections;
 
