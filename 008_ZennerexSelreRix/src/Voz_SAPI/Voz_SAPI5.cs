@@ -98,7 +98,9 @@ namespace Zennerex.SelreRix.Voz_SAPI
             info.Arguments = "-v es" + (string.IsNullOrEmpty(wav) ? "" : " -w \"" + wav + "\"") + " --stdin";
             info.RedirectStandardInput = true;
             procesoEspeak = Process.Start(info);
-            procesoEspeak.StandardInput.Write(texto);
+            // espeak-ng lee UTF-8, sea cual sea la codificación de la consola.
+            byte[] utf8 = System.Text.Encoding.UTF8.GetBytes(texto);
+            procesoEspeak.StandardInput.BaseStream.Write(utf8, 0, utf8.Length);
             procesoEspeak.StandardInput.Close();
         }
     }
