@@ -109,32 +109,23 @@ namespace Zennerex.RenbeTro.Clases
 
 			bool SO_EsWinXP		= true;
 
-			// Despite the name, true selects the embedded-viewer branch: NT4, 2000, XP and Linux
-			// get true; 3.1, 95, 98, ME, NT and any other value get false.
+			// Despite the name, true selects the embedded-viewer branch: 2000, XP and Linux
+			// get true; 98, ME, NT and any other value get false.
 			switch (versionSO)
 			{
-				case Sistema.VersionesSO.Win_31:
+				case Sistema.VersionesSO.Win98:
 					SO_EsWinXP = false;
 					break;
-				case Sistema.VersionesSO.Win_95:
+				case Sistema.VersionesSO.WinMe:
 					SO_EsWinXP = false;
 					break;
-				case Sistema.VersionesSO.Win_98:
+				case Sistema.VersionesSO.WinNt:
 					SO_EsWinXP = false;
 					break;
-				case Sistema.VersionesSO.Win_ME:
-					SO_EsWinXP = false;
-					break;
-				case Sistema.VersionesSO.Win_NT:
-					SO_EsWinXP = false;
-					break;
-				case Sistema.VersionesSO.Win_NT4:
+				case Sistema.VersionesSO.Win2000:
 					SO_EsWinXP = true;
 					break;
-				case Sistema.VersionesSO.Win_2000:
-					SO_EsWinXP = true;
-					break;
-				case Sistema.VersionesSO.Win_XP:
+				case Sistema.VersionesSO.WinXp:
 					SO_EsWinXP = true;
 					break;
 				case Sistema.VersionesSO.Linux:

@@ -48,35 +48,35 @@ namespace Zennerex.RenbeTro.Clases {
                     // The field's type in the table definition picks the typed getter and
                     // formatter; the record value must be readable through that getter.
                     switch(tipoZennerex) {
-                        // Real numbers and autonumeric keys share the real-number format and the
+                        // Real numbers and plain numbers share the real-number format and the
                         // decimal getter.
-                        case ENUM_CampoTipo_DataBase.e_NumeroReal:
-                        case ENUM_CampoTipo_DataBase.e_ClaveAutonumerica:
+                        case ENUM_CampoTipo_DataBase.NUMERO_REAL:
+                        case ENUM_CampoTipo_DataBase.NUMERO:
                             sustParaDevolver = SustituyeVariable_NumeroReal(sustParaDevolver, 
                                 nomFichero,nomCampo,rgAct.ElValor[nomCampo].Actual_Decimal);
                             break;
-                        case ENUM_CampoTipo_DataBase.e_Entero:
+                        case ENUM_CampoTipo_DataBase.NUMERO_ENTERO:
                             sustParaDevolver = SustituyeVariable_Entero(sustParaDevolver, 
                                 nomFichero,nomCampo,rgAct.ElValor[nomCampo].Actual_Entero);
                             break;
                         // Decimal fields are formatted here with 0 decimals.
-                        case ENUM_CampoTipo_DataBase.e_NumeroDecimal:
+                        case ENUM_CampoTipo_DataBase.NUMERO_DECIMAL:
                             sustParaDevolver = SustituyeVariable_NumeroDecimal(sustParaDevolver, 
                                 nomFichero,nomCampo,rgAct.ElValor[nomCampo].Actual_Decimal,0);
                             break;
-                        case ENUM_CampoTipo_DataBase.e_Fecha:
+                        case ENUM_CampoTipo_DataBase.FECHA:
                             sustParaDevolver = SustituyeVariable_Fecha(sustParaDevolver,
                                 nomFichero, nomCampo, rgAct.ElValor[nomCampo].Actual_DateTime);
                             break;
-                        case ENUM_CampoTipo_DataBase.e_Hora:
+                        case ENUM_CampoTipo_DataBase.HORA:
                             sustParaDevolver = SustituyeVariable_Hora(sustParaDevolver,
                                 nomFichero, nomCampo, rgAct.ElValor[nomCampo].Actual_DateTime);
                             break;
-                        case ENUM_CampoTipo_DataBase.e_FechaYHora:
+                        case ENUM_CampoTipo_DataBase.FECHA_HORA:
                             sustParaDevolver = SustituyeVariable_FechaHora(sustParaDevolver,
                                 nomFichero, nomCampo, rgAct.ElValor[nomCampo].Actual_DateTime);
                             break;
-                        case ENUM_CampoTipo_DataBase.e_Booleano:
+                        case ENUM_CampoTipo_DataBase.BOOLEANO:
                             sustParaDevolver = SustituyeVariable_Booleano(sustParaDevolver,
                                 nomFichero, nomCampo, rgAct.ElValor[nomCampo].Actual_Bool);
                             break;

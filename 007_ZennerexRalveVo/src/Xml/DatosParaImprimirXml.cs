@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using Zennerex.ObveMex;
 using Zennerex.ObveMex.Enumeradores;
-using Zennerex.ObveMex.Control;
 using Zennerex.SelreRix;
 
 namespace Zennerex.RalveVo.Xml {
@@ -405,26 +404,26 @@ namespace Zennerex.RalveVo.Xml {
                     string campo = rg.ListaCampos[i];
                     string valor = "";
                     switch(fic.ElCampo[campo].TipoZennerex) {
-                        case ENUM_CampoTipo_DataBase.MONEYC: valor = rg.ElValor[campo].Actual_Decimal.ToString(); break; 
-                        case ENUM_CampoTipo_DataBase.MONEYN: valor = rg.ElValor[campo].Actual_Decimal.ToString(); break; 
+                        case ENUM_CampoTipo_DataBase.NUMERO: valor = rg.ElValor[campo].Actual_Decimal.ToString(); break; 
+                        case ENUM_CampoTipo_DataBase.NUMERO_REAL: valor = rg.ElValor[campo].Actual_Decimal.ToString(); break; 
                     
-                        case ENUM_CampoTipo_DataBase.INTEGER: valor = rg.ElValor[campo].Actual_Entero.ToString(); break; 
-                        case ENUM_CampoTipo_DataBase.DECIMAL: valor = rg.ElValor[campo].Actual_Decimal.ToString(); break; 
+                        case ENUM_CampoTipo_DataBase.NUMERO_ENTERO: valor = rg.ElValor[campo].Actual_Entero.ToString(); break; 
+                        case ENUM_CampoTipo_DataBase.NUMERO_DECIMAL: valor = rg.ElValor[campo].Actual_Decimal.ToString(); break; 
 
-                        case ENUM_CampoTipo_DataBase.DATETIME: valor = FechaHora.FmtLocal_Fecha(rg.ElValor[campo].Actual_DateTime);
+                        case ENUM_CampoTipo_DataBase.FECHA: valor = FechaHora.FmtLocal_Fecha(rg.ElValor[campo].Actual_DateTime);
                             break;
 
-                        case ENUM_CampoTipo_DataBase.TIME: valor = FechaHora.FmtLocal_Hora(rg.ElValor[campo].Actual_DateTime);
+                        case ENUM_CampoTipo_DataBase.HORA: valor = FechaHora.FmtLocal_Hora(rg.ElValor[campo].Actual_DateTime);
                             break;
 
-                        case ENUM_CampoTipo_DataBase.DATETIMEDTS: valor = FechaHora.FmtLocal_FechaHora(rg.ElValor[campo].Actual_DateTime); 
+                        case ENUM_CampoTipo_DataBase.FECHA_HORA: valor = FechaHora.FmtLocal_FechaHora(rg.ElValor[campo].Actual_DateTime); 
                             break;
 
-                        case ENUM_CampoTipo_DataBase.BOOL: valor = rg.ElValor[campo].Actual_Bool.ToString(); break; 
+                        case ENUM_CampoTipo_DataBase.BOOLEANO: valor = rg.ElValor[campo].Actual_Bool.ToString(); break; 
 
 
-                        case ENUM_CampoTipo_DataBase.VARCHARC: valor = rg.ElValor[campo].Actual_String; break; 
-                        case ENUM_CampoTipo_DataBase.VARCHARN: valor = rg.ElValor[campo].Actual_String; break; 
+                        case ENUM_CampoTipo_DataBase.TEXTO: valor = rg.ElValor[campo].Actual_String; break; 
+                        case ENUM_CampoTipo_DataBase.MEMO: valor = rg.ElValor[campo].Actual_String; break; 
 
                         default: valor = rg.ElValor[campo].Actual_String; break; 
                     }

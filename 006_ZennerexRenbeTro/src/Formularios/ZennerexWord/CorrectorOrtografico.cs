@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Zennerex.RenbeTro.Clases;
-using Word;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace Zennerex.RenbeTro.Formularios.ZennerexWord {
     /// <summary>
