@@ -201,7 +201,7 @@ namespace Zennerex.AutoZennerexOpciones.MisForm
 			// Rows come only from the defaults file, so a key found only in the current file is
 			// never listed. Each key maps to a list of its attributes.
 			SortedList lstValorDef=Zennerex.SelreRix.Xml.AppConfig_DameListaClaves("./MiConfigDefecto.xml", "Zennerex", "miConfig");
-			SortedList lstValorAct=Zennerex.SelreRix.Xml.AppConfig_DameListaClaves("./MiConfig.config", "configuration", "appSettings");
+			SortedList lstValorAct=Zennerex.SelreRix.Xml.AppConfig_DameListaClaves("./miConfig.config", "configuration", "appSettings");
 
 			int nClaves=lstValorDef.Count;
 			for (int j=0; j<nClaves; j++) {
@@ -280,7 +280,8 @@ namespace Zennerex.AutoZennerexOpciones.MisForm
 					Zennerex.SelreRix.Sistema.ParametroConfiguracionGraba(pathConfig, clave, valorAct);
 				}
 			}
-
+			// Mono no cierra un formulario deshabilitado
+			this.Enabled=true;
 		}
 		
 		
@@ -367,7 +368,7 @@ namespace Zennerex.AutoZennerexOpciones.MisForm
 			// The value is written only if the current row still holds this key, so a late
 			// Validated cannot write into another row.
 			if (filaAct>=0 && gridClaves["Clave",filaAct].Value.ToString()==clave) {
-				gridClaves["valorAct",filaAct].Value=valor;
+				gridClaves["ValorAct",filaAct].Value=valor;
 			}
 		}
 		
