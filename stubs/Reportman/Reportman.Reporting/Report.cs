@@ -15,6 +15,7 @@
 //   </Report>                                              zero or more parameters; Value, Visible (default
 //                                                          true) and ReadOnly (default false) are optional
 // Each ":ALIAS" of a parameter in a dataset's SQL is sent as a query parameter with its value.
+// The SQL may span lines; it is written in Access SQL as the reports are (Imprimir rewrites it for MySQL).
 namespace Reportman.Reporting
 {
 	using System;
@@ -57,8 +58,9 @@ namespace Reportman.Reporting
 				DataInfo datos = new DataInfo();
 				datos.Alias = nodo.GetAttribute("Alias");
 				datos.DatabaseAlias = nodo.GetAttribute("DatabaseAlias");
-				datos.SQL = nodo.SelectSingleNode("SQL")?.InnerText;
-				datos.SQLOverride = nodo.SelectSingleNode("SQLOverride")?.InnerText;
+				// XML reads line breaks as "\n"; the SQL gets back the "\r\n" of the Windows files.
+				datos.SQL = nodo.SelectSingleNode("SQL")?.InnerText.Replace("\n", "\r\n");
+				datos.SQLOverride = nodo.SelectSingleNode("SQLOverride")?.InnerText.Replace("\n", "\r\n");
 				DataInfo.Add(datos);
 			}
 			foreach (XmlElement nodo in doc.DocumentElement.SelectNodes("Param"))

@@ -488,8 +488,7 @@ namespace Zennerex.SelroZo.ZennerexReportMan
 								fRecorrer = -1;
 								break;
 							case '<':
-								// A bare "<" is also recorded as "=", so it too becomes "is".
-								operador = "=";
+								operador = "<";
 								fOperador = fRecorrer;
 								fRecorrer = -1;
 								break;
