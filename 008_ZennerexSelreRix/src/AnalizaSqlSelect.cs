@@ -134,8 +134,9 @@ namespace Zennerex.SelreRix
 
         /// <summary>
         /// Une dos SELECT en uno: los WHERE de ambas se unen con AND; los campos, el ORDER BY y
-        /// el FROM se toman de una de ellas (campos y ORDER BY de la segunda y FROM de la
-        /// primera, salvo que se pida otra cosa; si la elegida no tiene, de la otra).
+        /// el FROM se toman de una de ellas (campos y ORDER BY de la segunda y FROM de la que
+        /// tenga joins, o de la primera, salvo que se pida otra cosa; si la elegida no tiene,
+        /// de la otra).
         /// Con distinctRow los campos van tras SELECT DISTINCTROW.
         /// </summary>
         public static string MezclaDosInstruccionesSql(string sql1, string sql2, bool camposDe1, bool orderByDe1, bool distinctRow, bool fromDe2)
@@ -146,7 +147,9 @@ namespace Zennerex.SelreRix
             string[] p2 = partes(sql2);
 
             string campos = quitaDistinct(elige(camposDe1 ? p1 : p2, camposDe1 ? p2 : p1, 0));
-            string from = elige(fromDe2 ? p2 : p1, fromDe2 ? p1 : p2, 1);
+            // El FROM con joins gana al que solo tiene el fichero; si los dos o ninguno, el pedido.
+            bool join1 = DameJoin(sql1) != "", join2 = DameJoin(sql2) != "";
+            string from = (join1 != join2) ? (join1 ? p1[1] : p2[1]) : elige(fromDe2 ? p2 : p1, fromDe2 ? p1 : p2, 1);
             string where = "";
             if (p1[2] != "") where = "( " + p1[2] + " )";
             if (p2[2] != "") where += (where != "" ? " AND " : "") + "( " + p2[2] + " )";

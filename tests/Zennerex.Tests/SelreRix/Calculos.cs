@@ -63,8 +63,9 @@ namespace Zennerex.Tests.SelreRix
             Assert.Equal("SELECT DISTINCTROW Alumnos.Matricula, Alumnos.Nombre FROM ( Alumnos INNER JOIN Cobros ON Cobros.Matricula = Alumnos.Matricula ) "
                 + "WHERE ( Cobros.Importe > 10 ) AND ( Alumnos.Baja = 0 ) ORDER BY Alumnos.Nombre ;",
                 AnalizaSqlSelect.MezclaDosInstruccionesSql(busca, lista, false, false, true));
-            Assert.Equal("SELECT * FROM Alumnos WHERE ( Matricula = 3 ) AND ( Alumnos.Baja = 0 ) ORDER BY Alumnos.Nombre ;",
-                AnalizaSqlSelect.MezclaDosInstruccionesSql("SELECT * FROM Alumnos WHERE Matricula = 3 ;", lista, true, false, false, true));
+            Assert.Equal("SELECT * FROM ( Alumnos INNER JOIN Cobros ON Cobros.Matricula = Alumnos.Matricula ) WHERE ( Matricula = 3 ) AND ( Cobros.Importe > 10 ) ;",
+                AnalizaSqlSelect.MezclaDosInstruccionesSql("SELECT * FROM Alumnos WHERE Matricula = 3 ;", busca, true, false, false));
+            Assert.Equal(lista, AnalizaSqlSelect.MezclaDosInstruccionesSql("", lista, false, false, true, true));
         }
     }
 }

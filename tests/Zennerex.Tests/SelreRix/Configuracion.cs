@@ -1,4 +1,6 @@
+using System.CodeDom.Compiler;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 using Zennerex.SelreRix;
@@ -49,6 +51,30 @@ namespace Zennerex.Tests.SelreRix
             Assert.Equal("true", ((SortedList)lista["voz"])["value"]);
             Assert.Empty(Xml.AppConfig_DameListaClaves(f, "configuration", "appSettings"));
             Assert.Empty(Xml.AppConfig_DameListaClaves(f + ".falta", "Zennerex", "miConfig"));
+        }
+
+        [Fact]
+        public void MiConfigSeLeeAntesQueElConfigDelPrograma()
+        {
+            // Hace falta un programa: la ruta de miConfig.config es la del ejecutable de entrada.
+            string exe = ficheroNuevo("Prueba.exe");
+            string carpeta = Path.GetDirectoryName(exe);
+            File.Copy(typeof(Sistema).Assembly.Location, Path.Combine(carpeta, "Zennerex.SelreRix.dll"));
+            var par = new CompilerParameters(new[] { "System.dll", typeof(Sistema).Assembly.Location }, exe) { GenerateExecutable = true };
+            var res = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(par,
+                "class P { static void Main() { foreach (var k in new[] { \"a\", \"b\", \"c\" }) " +
+                "System.Console.Write(Zennerex.SelreRix.Sistema.ParametroConfiguracionLee_Alternativo(k, \"def\") + \";\"); } }");
+            Assert.Empty(res.Errors);
+            Sistema.ParametroConfiguracionGraba(exe + ".config", "a", "exe");
+            Sistema.ParametroConfiguracionGraba(exe + ".config", "b", "exe");
+            Sistema.ParametroConfiguracionGraba(Path.Combine(carpeta, "miConfig.config"), "a", "mi");
+
+            var info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(info))
+            {
+                Assert.Equal("mi;exe;def;", p.StandardOutput.ReadToEnd());
+                p.WaitForExit();
+            }
         }
     }
 }
