@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.Threading;
 using Xunit;
@@ -6,11 +7,18 @@ using Zennerex.SelreRix;
 namespace Zennerex.Tests.SelreRix
 {
     /// <summary>Dígitos de control, importes con IVA y sentencias SELECT.</summary>
-    public class Calculos
+    public class Calculos : IDisposable
     {
+        private readonly CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+
         public Calculos()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+        }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentCulture = cultura;
         }
 
         [Fact]

@@ -7,12 +7,20 @@ using Zennerex.SelreRix;
 namespace Zennerex.Tests.SelreRix
 {
     /// <summary>Cadena, Convertir, FechaHora, Ficheros y los textos de Recursos, en español de España.</summary>
-    public class Conversiones
+    public class Conversiones : IDisposable
     {
+        private readonly CultureInfo cultura = Thread.CurrentThread.CurrentCulture, culturaUI = Thread.CurrentThread.CurrentUICulture;
+
         public Conversiones()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("es-ES");
+        }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentCulture = cultura;
+            Thread.CurrentThread.CurrentUICulture = culturaUI;
         }
 
         [Fact]
