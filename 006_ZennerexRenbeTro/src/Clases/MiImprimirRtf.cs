@@ -110,6 +110,7 @@ namespace Zennerex.RenbeTro.Clases {
                         yaMostrado=true;
                     }
                 }
+                ret_val=true;
             } catch(Exception e) {
                 ret_val=false;
                 Depurar.muestraMensajeExcepcion(e,"MiImprimirRtf.muestraDocumento");
