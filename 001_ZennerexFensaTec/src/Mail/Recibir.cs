@@ -149,7 +149,7 @@ namespace Zennerex.FensaTec.Mail
 		// Los textos Base 64 de los attaches:
 		public string ZennerexAttach_Base64(int cual)
 		{
-			return mensajeActual.Cuerpo_UnAttach_Base64(0);
+			return mensajeActual.Cuerpo_UnAttach_Base64(cual);
 		}
 
 		// Conecta, abre y autentifica:

@@ -58,7 +58,7 @@ namespace Zennerex.FensaTec.ZennerexSocket
       string programaServidor, decimal versionServidor,
       string programaCliente, decimal versionCliente,
       string accion, string subAccion, string flag,
-      string[] losDatos)
+      params string[] losDatos)
     {
       loRecibido = "";
       constructor();
