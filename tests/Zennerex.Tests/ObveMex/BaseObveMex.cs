@@ -19,7 +19,6 @@ namespace Zennerex.Tests.ObveMex
 
         public BaseObveMex()
         {
-            Mensajes.Vigila();
             string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
             using (Conexion raiz = new Conexion("MYSQL", cadena, false))
             {
@@ -48,39 +47,38 @@ namespace Zennerex.Tests.ObveMex
     public class ColeccionObveMex : ICollectionFixture<BaseObveMex> { }
 
     /// <summary>
-    /// ObveMex avisa de sus errores con mensajes modales (Depurar.muestraMensaje*). Aquí se cierran solos y se
-    /// cuentan, para que una prueba vea el aviso sin quedarse parada.
+    /// ObveMex avisa de sus errores con mensajes modales (Depurar.muestraMensaje*). Mientras vive, cierra los
+    /// mensajes que se abren en el hilo de la prueba y los cuenta, para que la prueba vea el aviso sin quedarse parada.
     /// </summary>
-    internal static class Mensajes
+    internal sealed class Mensajes : IDisposable
     {
-        private static System.Threading.Timer vigilante;
-        private static readonly List<Form> vistos = new List<Form>();
+        private readonly Timer reloj = new Timer { Interval = 200 };
+        private readonly List<Form> cerrados = new List<Form>();
 
-        internal static void Vigila()
+        internal Mensajes()
         {
-            if (vigilante != null) return;
-            vigilante = new System.Threading.Timer(_ =>
-            {
-                try
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f.GetType().Name == "MessageBoxForm" && !vistos.Contains(f))
-                        {
-                            lock (vistos) vistos.Add(f);
-                            f.BeginInvoke(new MethodInvoker(f.Close));
-                        }
-                }
-                catch (InvalidOperationException) { }
-            }, null, 300, 300);
+            reloj.Tick += Atiende;
+            reloj.Start();
         }
 
-        /// <summary>Cuántos mensajes se han mostrado (y cerrado) mientras corría la acción.</summary>
-        internal static int Cuenta(Action accion)
+        internal int Cerrados => cerrados.Count;
+
+        private void Atiende(object sender, EventArgs e)
         {
-            int antes;
-            lock (vistos) antes = vistos.Count;
-            accion();
-            lock (vistos) return vistos.Count - antes;
+            List<Form> abiertos = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                if (!f.InvokeRequired && f.GetType().Name == "MessageBoxForm" && !cerrados.Contains(f)) abiertos.Add(f);
+            foreach (Form f in abiertos)
+            {
+                cerrados.Add(f);
+                f.DialogResult = DialogResult.OK;
+            }
+        }
+
+        public void Dispose()
+        {
+            reloj.Stop();
+            reloj.Dispose();
         }
     }
 }

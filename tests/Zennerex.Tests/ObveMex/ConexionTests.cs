@@ -8,10 +8,12 @@ namespace Zennerex.Tests.ObveMex
 {
     /// <summary>La conexión MYSQL, el esquema de una tabla, las rutinas de SQL, las transacciones y el dialecto.</summary>
     [Collection("ObveMex")]
-    public class ConexionTests
+    public class ConexionTests : IDisposable
     {
         private readonly BaseObveMex bd;
+        private readonly Mensajes mensajes = new Mensajes();
         public ConexionTests(BaseObveMex bd) { this.bd = bd; }
+        public void Dispose() { mensajes.Dispose(); }
 
         [Fact]
         public void Conexion_AbreCierraYListaLasTablas()

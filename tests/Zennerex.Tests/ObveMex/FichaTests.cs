@@ -9,10 +9,12 @@ namespace Zennerex.Tests.ObveMex
 {
     /// <summary>Fichas: alta, lectura, cambio y baja; listas con ClassWhere; disparadores; Cazador; Estructura.</summary>
     [Collection("ObveMex")]
-    public class FichaTests
+    public class FichaTests : IDisposable
     {
         private readonly BaseObveMex bd;
+        private readonly Mensajes mensajes = new Mensajes();
         public FichaTests(BaseObveMex bd) { this.bd = bd; }
+        public void Dispose() { mensajes.Dispose(); }
 
         private Ficha NuevoAlumno(Fichero alumnos, string nombre, decimal importe, bool activo)
         {
@@ -71,9 +73,8 @@ namespace Zennerex.Tests.ObveMex
             Ficha b = tarifas.NuevaFicha();
             b.ElValor["clave"].Actual = "D1";
             b.ElValor["precio"].Actual = 2m;
-            bool creada = true;
-            Assert.Equal(1, Mensajes.Cuenta(() => creada = b.RgCreate()));
-            Assert.False(creada);
+            Assert.False(b.RgCreate());
+            Assert.Equal(1, mensajes.Cerrados);
             Assert.False(b.Grabada);
             Assert.Equal(1m, tarifas.NuevaFicha("D1").ElValor["precio"].Actual_Decimal);
         }
