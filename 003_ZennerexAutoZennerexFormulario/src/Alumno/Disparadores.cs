@@ -1,17 +1,13 @@
 using System;
 using System.Windows.Forms;
 
-using Zennerex.CytaTia.Dialogos;
 
 using Zennerex.ObveMex;
 using Zennerex.ObveMex.Enumeradores;
 
-using Zennerex.SelreRix.Enumeradores;
 
-using Zennerex.RenbeTro.Excel;
 
-using Zennerex.AutoZennerex.Clases.Constantes;
-using Zennerex.AutoZennerex.Clases.Comunes;
+using static Zennerex.AutoZennerex.Clases.Comunes;
 using Zennerex.AutoZennerex.Formulario.Genericos;
 
 using Zennerex.AutoZennerex.Formulario.Alumno;
@@ -42,7 +38,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 
 			switch (tipoAccion)
 			{
-				case ENUM_DisparadorFichero.Alta:
+				case ENUM_DisparadorFichero.RG_CREATE:
 				{
 					// ha habido cambio en la fecha de caducidad
 					if (viejoFecha != nuevoFecha)
@@ -64,7 +60,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 					break;
 				}
 
-				case ENUM_DisparadorFichero.Modificacion:
+				case ENUM_DisparadorFichero.RG_UPDATE:
 				{
 					// ha habido cambio en la fecha de caducidad
 					if (viejoFecha != nuevoFecha)
@@ -115,7 +111,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 					break;
 				}
 
-				case ENUM_DisparadorFichero.Baja:
+				case ENUM_DisparadorFichero.RG_DELETE:
 				{
 					// Deleting a student always tries to remove its reminder.
 					if (Util_Avisos.BorraFicha_Por_Alumno_CaducaCarnet(rg))
@@ -165,19 +161,19 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 						// For any other action, tipo is left unset.
 						switch (tipoAccion)
 						{
-							case ENUM_DisparadorFichero.Alta:
+							case ENUM_DisparadorFichero.RG_CREATE:
 							{
 								rgMov.ElValor["tipo" ].Actual = "1-Alta";
 								break;
 							}
 
-							case ENUM_DisparadorFichero.Modificacion:
+							case ENUM_DisparadorFichero.RG_UPDATE:
 							{
 								rgMov.ElValor["tipo" ].Actual = "2-Modif";
 								break;
 							}
 
-							case ENUM_DisparadorFichero.Baja:
+							case ENUM_DisparadorFichero.RG_DELETE:
 							{
 								rgMov.ElValor["tipo" ].Actual = "3-Baja";
 								break;

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Zennerex;
 using Zennerex.ObveMex;
-using Zennerex.CytaTia.CtrlFormularios;
 
 namespace Zennerex.AutoZennerex.Formulario.Genericos
 {

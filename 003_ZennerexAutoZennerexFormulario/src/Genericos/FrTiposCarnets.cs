@@ -7,11 +7,8 @@ using Zennerex.ObveMex.Enumeradores;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlDataGrid;
 using Zennerex.CytaTia.CtrlHeredado;
-using Zennerex.CytaTia.CtrlMenu;
 using Zennerex.CytaTia.CtrlNavega;
-using Zennerex.CytaTia.Funciones;
 using Zennerex.CytaTia.Interfaces;
-using Zennerex.AutoZennerex.DB;
 using Zennerex.AutoZennerex.Plantillas;
 
 namespace Zennerex.AutoZennerex.Formulario.Genericos

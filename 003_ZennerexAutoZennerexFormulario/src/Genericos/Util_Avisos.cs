@@ -2,7 +2,7 @@ using System;
 
 using Zennerex.ObveMex;
 using Zennerex.SelreRix;
-using Zennerex.AutoZennerex.Clases.Comunes;
+using static Zennerex.AutoZennerex.Clases.Comunes;
 
 namespace Zennerex.AutoZennerex.Formulario.Genericos
 {

@@ -1,11 +1,5 @@
-using lib=Zennerex.SelreRix.Lib;
-using Zennerex.AutoZennerex.Librerias;
 using Zennerex.AutoZennerex.Clases;
-using Zennerex.AutoZennerex.Clases.Comunes;
-using Zennerex.AutoZennerex.Clases.Comunes.Control;
-using Zennerex.AutoZennerex.Clases.Comunes.Config;
-using Zennerex.AutoZennerex.Clases.Comunes.Datos;
-using Zennerex.AutoZennerex.Clases.Comunes.ObveMex;
+using static Zennerex.AutoZennerex.Clases.Comunes;
 
 
 using Zennerex.ObveMex;
@@ -38,15 +32,15 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
             // Any other action type leaves "tipo" unset, yet the row is still created.
             switch (tipoAccion)
             {
-                case ENUM_DisparadorFichero.Alta: 
+                case ENUM_DisparadorFichero.RG_CREATE: 
                     fiDrvLocate.ElValor["tipo"].Actual = "1-Alta"; 
                     break;
 
-                case ENUM_DisparadorFichero.Modificar:
+                case ENUM_DisparadorFichero.RG_UPDATE:
                     fiDrvLocate.ElValor["tipo"].Actual = "2-Modif";
                     break;
 
-                case ENUM_DisparadorFichero.Eliminar:
+                case ENUM_DisparadorFichero.RG_DELETE:
                     fiDrvLocate.ElValor["tipo"].Actual = "3-Baja";
                     break;
             }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Zennerex.ObveMex;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.CtrlBasicos;
-using Zennerex.CytaTia.CtrlConsulta;
 using Zennerex.CytaTia.CtrlDataGrid;
 using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.CtrlHeredado;

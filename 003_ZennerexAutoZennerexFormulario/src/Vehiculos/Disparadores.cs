@@ -1,5 +1,6 @@
 using System;
 using Zennerex.ObveMex;
+using Enumeradores = Zennerex.ObveMex.Enumeradores;
 using System.Windows.Forms;
 namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 {
@@ -16,7 +17,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
             long codAviso;
             switch (tipoAccion)
             {
-                case Enumeradores.ENUM_DisparadorFichero.INSERTA:
+                case Enumeradores.ENUM_DisparadorFichero.RG_CREATE:
 
                     // On insert a reminder is created only when the planned date differs from its
                     // previous value.
@@ -35,7 +36,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
                     }
                     break;
 
-                case Enumeradores.ENUM_DisparadorFichero.MODIFICA:
+                case Enumeradores.ENUM_DisparadorFichero.RG_UPDATE:
 
                     if (fPrevista_new != fPrevista_old)
                     {
@@ -60,7 +61,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
                     }
                     break;
 
-                case Enumeradores.ENUM_DisparadorFichero.BORRA:
+                case Enumeradores.ENUM_DisparadorFichero.RG_DELETE:
                     if (Genericos.Util_Avisos.BorraFicha_Por_Vehiculo_Mantenimiento(rg))
                     {
                         rg.ElValor["codigo_Aviso"].Actual = 0;

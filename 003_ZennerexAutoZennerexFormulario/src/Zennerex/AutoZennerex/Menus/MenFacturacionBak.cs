@@ -5,26 +5,18 @@ using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Resources;
 
-using Zennerex.ObveMex.Clases.Sql;
 using Zennerex.SelreRix;
-using Zennerex.SelreRix.Comunes;
-using Zennerex.SelreRix.Enumeradores;
 
 using Zennerex.CytaTia;
 using Zennerex.CytaTia.CtrlVarios;
 using Zennerex.CytaTia.Clases.Enumeradores;
-using Zennerex.CytaTia.Clases.Formularios;
-using Zennerex.CytaTia.Clases.Ventanas;
 
 using Zennerex.RalveVo;
-using Zennerex.RalveVo.Enumeradores;
-using Zennerex.RalveVo.Informes;
 
 using Zennerex.AutoZennerex.Recursos;
 using Zennerex.AutoZennerex.Clases;
 using Zennerex.AutoZennerex.Plantillas;
 using Zennerex.AutoZennerex.Formulario;
-using Zennerex.AutoZennerex.Formulario.Facturacion;
 
 namespace Zennerex.AutoZennerex.Menus
 {
@@ -123,7 +115,7 @@ namespace Zennerex.AutoZennerex.Menus
             this.zennerexCtrlBoton_MuestraForm17.Size = new System.Drawing.Size(190, 30);
             this.zennerexCtrlBoton_MuestraForm17.TabIndex = 1;
             this.zennerexCtrlBoton_MuestraForm17.Text = "Generación de facturas";
-            this.zennerexCtrlBoton_MuestraForm17.TipoAccion = Zennerex.CytaTia.Clases.Enumeradores.ENUM_ZennerexCtrlBoton_MuestraForm_TipoAccion.Formulario;
+            this.zennerexCtrlBoton_MuestraForm17.TipoAccion = Zennerex.CytaTia.Clases.Enumeradores.ENUM_ZennerexCtrlBoton_MuestraForm_TipoAccion.Dialogo;
             // 
             // zennerexCtrlBoton_MuestraForm1
             // 

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Zennerex.AutoZennerex.Plantillas.CtrlFromulario;
-using Zennerex.AutoZennerex.Clases.Generales;
 using Zennerex.CytaTia.CtrlFromulario;
 
 namespace Zennerex.AutoZennerex.Plantillas

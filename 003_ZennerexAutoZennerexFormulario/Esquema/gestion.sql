@@ -1,0 +1,137 @@
+-- Base de datos "gestion" de AutoZennerex (MariaDB): catálogos, avisos y cajas.
+
+CREATE TABLE IF NOT EXISTS Secciones (
+  codigo INT NOT NULL,
+  nombre VARCHAR(50) NULL,
+  direccion VARCHAR(60) NULL,
+  poblacion VARCHAR(40) NULL,
+  cp VARCHAR(10) NULL,
+  provincia VARCHAR(30) NULL,
+  esCentral TINYINT(1) NOT NULL DEFAULT 0,
+  dgtSeccion INT NULL,
+  dgtNumero VARCHAR(10) NULL,
+  dgtDigControl VARCHAR(5) NULL,
+  jefatura VARCHAR(50) NULL,
+  zonaExamen VARCHAR(50) NULL,
+  dgtTasaNormal VARCHAR(10) NULL,
+  dgtTasaCiclo VARCHAR(10) NULL,
+  dgtTasaCambioExpediente VARCHAR(10) NULL,
+  director VARCHAR(50) NULL,
+  enConceptoDe VARCHAR(50) NULL,
+  nombreAutoescuela VARCHAR(60) NULL,
+  nif VARCHAR(15) NULL,
+  caja_Codigo VARCHAR(6) NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Examinadores (
+  codigo VARCHAR(10) NOT NULL,
+  nombre VARCHAR(50) NULL,
+  observaciones TEXT NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS ConceptosCobros (
+  codigo VARCHAR(10) NOT NULL,
+  descripcion VARCHAR(60) NULL,
+  ctaContab VARCHAR(20) NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tipoDgt: 0-Ninguno, 1-Expediente, 2-Tasa, 3-Teórica, 4-Práctico.
+CREATE TABLE IF NOT EXISTS ConceptosDeuda (
+  codigo VARCHAR(10) NOT NULL,
+  descripcion VARCHAR(60) NULL,
+  importeBruto DECIMAL(12,2) NULL,
+  importeNeto DECIMAL(12,2) NULL,
+  iva DECIMAL(5,2) NULL,
+  esPractica TINYINT(1) NOT NULL DEFAULT 0,
+  duracionMinutos INT NULL,
+  esConceptoContrato TINYINT(1) NOT NULL DEFAULT 0,
+  esRequisitoTrafico TINYINT(1) NOT NULL DEFAULT 0,
+  tipoDgt VARCHAR(20) NULL,
+  cuentaConvocatorias TINYINT(1) NOT NULL DEFAULT 0,
+  pruebaFinal TINYINT(1) NOT NULL DEFAULT 0,
+  mesesCaducidad INT NULL,
+  diasRepetir1 INT NULL,
+  diasRepetir2 INT NULL,
+  diasRepetir3 INT NULL,
+  diasRepetir4 INT NULL,
+  diasRepetir5 INT NULL,
+  esCirculacion TINYINT(1) NOT NULL DEFAULT 0,
+  esCircuitoCerrado TINYINT(1) NOT NULL DEFAULT 0,
+  exencionesComun TINYINT(1) NOT NULL DEFAULT 0,
+  exencionesMecanicaBTP TINYINT(1) NOT NULL DEFAULT 0,
+  exencionesMecanicaCD TINYINT(1) NOT NULL DEFAULT 0,
+  exencionesEspecifico TINYINT(1) NOT NULL DEFAULT 0,
+  exencionesCircuitoCerrado TINYINT(1) NOT NULL DEFAULT 0,
+  exencionesCirculacion TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS TiposCarnets (
+  codigo VARCHAR(10) NOT NULL,
+  descripcion VARCHAR(60) NULL,
+  dgtClasePermiso VARCHAR(10) NULL,
+  codigo_ConceptoPapeles VARCHAR(10) NULL,
+  noCobrarAltaPapeles TINYINT(1) NOT NULL DEFAULT 0,
+  esLicenciaCiclomotor TINYINT(1) NOT NULL DEFAULT 0,
+  maximoConvocatorias INT NULL,
+  caducidad INT NULL,
+  mesesAntelacion INT NULL,
+  dgtTasaNormal VARCHAR(10) NULL,
+  dgtTasaCambioExpediente VARCHAR(10) NULL,
+  dgtTasaCiclo VARCHAR(10) NULL,
+  fechaAlta DATE NULL,
+  dadoDeBaja TINYINT(1) NOT NULL DEFAULT 0,
+  fechaBaja DATE NULL,
+  observaciones TEXT NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS TiposCarnets_ConceptosARealizar (
+  codigo_TiposCarnets VARCHAR(10) NOT NULL,
+  linea INT NOT NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NULL,
+  orden INT NULL,
+  cantidad INT NULL,
+  noCobrarAlta TINYINT(1) NOT NULL DEFAULT 0,
+  observacion VARCHAR(100) NULL,
+  PRIMARY KEY (codigo_TiposCarnets, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS TiposCarnets_ConceptosAprobados (
+  codigo_TiposCarnets VARCHAR(10) NOT NULL,
+  linea INT NOT NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NULL,
+  observacion VARCHAR(100) NULL,
+  PRIMARY KEY (codigo_TiposCarnets, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tipo: 1-Caduca carnet, 2-Mantenimiento vehículo. codigo: el siguiente libre (Ficha.RgCreate).
+CREATE TABLE IF NOT EXISTS Avisos (
+  codigo INT NOT NULL,
+  fecha DATE NULL,
+  tipo VARCHAR(30) NULL,
+  referencia VARCHAR(50) NULL,
+  descripcion VARCHAR(100) NULL,
+  avisado TINYINT(1) NOT NULL DEFAULT 0,
+  observaciones TEXT NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Caja (
+  codigo VARCHAR(6) NOT NULL,
+  descripcion VARCHAR(50) NULL,
+  observaciones TEXT NULL,
+  ctaContab VARCHAR(20) NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Versión de los datos de esta base de datos (ObveMex Estructura).
+CREATE TABLE IF NOT EXISTS Parametros (
+  clave VARCHAR(50) NOT NULL,
+  valorEntero INT NULL,
+  fecha DATETIME NULL,
+  PRIMARY KEY (clave)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
