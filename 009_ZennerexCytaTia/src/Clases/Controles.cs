@@ -33,7 +33,7 @@ namespace Zennerex.CytaTia.Clases
 
 				// With no containing form, or a form not yet bound, the requested value passes
 				// through unchanged.
-				if (elForm != null && elForm.MiEstado != Zennerex.CytaTia.Clases.Enumeradores.ENUM_EstadoMantenimiento.SIN_ENLAZAR) {
+				if (elForm != null && elForm.MiEstado != Zennerex.CytaTia.Clases.Enumeradores.ENUM_EstadoMantenimiento.INDETERMINADO) {
 
 					bool esDataGrid = false;
 					bool esDataGridBusqueda = false;

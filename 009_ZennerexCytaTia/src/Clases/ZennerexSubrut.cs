@@ -1276,59 +1276,54 @@ namespace Zennerex.CytaTia.Clases
                     Zennerex.ObveMex.ClassCampoDeTabla elCampo = dameDefCampo(elControl);
                     if (elCampo != null)
                     {
-                        // The database field kind is translated to the control kind. textoNCorto
-                        // maps to the navigable text type, and unmapped kinds give zero.
+                        // The database field kind is translated to the control kind of the same name;
+                        // unmapped kinds give zero.
                         switch (elCampo.TipoZennerex)
                         {
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.horafecha:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.FECHA_HORA:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horafecha;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.fechahora:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.FECHA:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.fecha:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.HORA:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.hora:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.TEXTO:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.textoNCorto:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.MEMO:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.texto2:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.NUMERO_REAL:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.real_4:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.NUMERO_ENTERO:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.entero:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.NUMERO_DECIMAL:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
                                 }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.decimales_3:
+                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.NUMERO:
                                 {
                                     resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales;
-                                }break;
-                            case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_DataBase.real_8:
-                                {
-                                    resultado =
-                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble;
+                                        Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO;
                                 }break;
                             default:
                                 {
@@ -1375,46 +1370,46 @@ namespace Zennerex.CytaTia.Clases
                     int decimales = elControl.FormatoCampo_Decimales;
                     switch (tipo)
                     {
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega:
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO:
                             {
                             }
                             break;
                         // "G", "d" and "T" are the .NET standard general date-time, short date and
                         // long time formats, so their output follows the current culture.
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA:
                             {
                                 resultado = "G";
                             }
                             break;
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA:
                             {
                                 resultado = "d";
                             }
                             break;
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA:
                             {
                                 resultado = "T";
                             }
                             break;
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS:
                             {
                                 resultado = "HH:mm";
                             }
                             break;
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo :
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO :
                             {
                             // The long integer format has no group separators. Any length up to 31
                             // digits shows as plain digits.
                             resultado = "###############################";
                             }
                             break;
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
                             {
                                 resultado = "###,###,###,###,###,###,###,##0";
                             }
                             break;
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
                             {
                                 // For example, decimales with 2 decimals gives
                                 // "###,###,###,###,###,###,###,##0.00", which shows 1234.5 as
@@ -1430,8 +1425,8 @@ namespace Zennerex.CytaTia.Clases
                                 }
                             }
                             break;
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real:
-                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL:
+                        case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO:
                             {
                                 resultado = "###,###,###,###,###,###,###,##0";
                                 if (decimales >= 1)
@@ -1485,39 +1480,39 @@ namespace Zennerex.CytaTia.Clases
                         {
                             switch (tipo)
                             {
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_FechaHora_SiFmt(valor, formato);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_Fecha_SiFmt(valor, formato);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_Hora_SiFmt(valor, formato);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_Hora_SiFmt(valor, formato);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
                                      resultado = Zennerex.SelreRix.Cadena.ConvierteA_Entero_SiFmt(valor, formato);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Entero_SiFmt(valor, formato);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Decimal_SiFmt(valor, formato);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Real_SiFmt(valor, formato);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Real_SiFmt(valor, formato);
                                     break;
                             }
@@ -1556,39 +1551,39 @@ namespace Zennerex.CytaTia.Clases
                             {
                                 // Date and time values are edited in the same shape as they are
                                 // displayed. Numbers are edited raw, without group separators.
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA:
                                     {
                                         // Los tipos fecha se editan como si fuesen a mostrar
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_FechaHora_SiFmt(valor, formato);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA:
                                     {
                                         // Los tipos fecha se editan como si fuesen a mostrar
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_FechaHora_SiFmt(valor, formato);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS:
                                     {
                                         // Los tipos fecha se editan como si fuesen a mostrar
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_FechaHora_SiFmt(valor, formato);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA:
                                     break;
                             }
                         }
@@ -1623,44 +1618,44 @@ namespace Zennerex.CytaTia.Clases
                             {
                                 // This reverses the display format back to the stored form before
                                 // saving. Text is left as it is.
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_FechaHora_NoFmt(valor);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_Fecha_NoFmt(valor);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_Hora_NoFmt(valor);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS:
                                     {
                                         resultado = Zennerex.SelreRix.Cadena.ConvierteA_Hora_NoFmt(valor);
                                     }
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Entero_NoFmt(valor);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Entero_NoFmt(valor);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Decimal_NoFmt(valor);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Real_NoFmt(valor);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO:
                                     resultado = Zennerex.SelreRix.Cadena.ConvierteA_Real_NoFmt(valor);
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO:
                                     break;
-                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega:
+                                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO:
                                     break;
                             }
                         }
@@ -1857,37 +1852,37 @@ namespace Zennerex.CytaTia.Clases
             //
             switch(control.FormatoCampo_Tipo)
             {
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA:
                 {
                     aceptar="0123456789/-: ";
                     esDecimal=false;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA:
                 {
                     aceptar="0123456789/-";
                     esDecimal=false;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA:
                 {
                     aceptar="0123456789:";
                     esDecimal=false;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS:
                 {
                     aceptar="0123456789:";
                     esDecimal=false;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO:
                 {
                     aceptar="";
                     esDecimal=false;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO :
                 {
                     aceptar="";
                     esDecimal=false;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO :
                 {
                     // realdoble, decimales and real accept the decimal separator; entero and
                     // enterolargo accept only digits and the minus sign. All five count as decimal
@@ -1895,22 +1890,22 @@ namespace Zennerex.CytaTia.Clases
                     aceptar="0123456789-"+separadorDecimal;
                     esDecimal=true;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
                 {
                     aceptar="0123456789-";
                     esDecimal=true;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO :
                 {
                     aceptar="0123456789-";
                     esDecimal=true;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
                 {
                     aceptar="0123456789-"+separadorDecimal;
                     esDecimal=true;
                 }break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real:
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL:
                 {
                     aceptar="0123456789-"+separadorDecimal;
                     esDecimal=true;
@@ -2224,94 +2219,94 @@ namespace Zennerex.CytaTia.Clases
                 // to the storage string for the type.
                 switch (elTipo)
                 {
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA :
                         {
                             valor = Zennerex.SelreRix.Cadena.Completa_FechaHora(valor);
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA :
                         {
                             valor = Zennerex.SelreRix.Cadena.Completa_Fecha(valor);
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA :
                         {
                             valor = Zennerex.SelreRix.Cadena.Completa_Hora(valor);
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS :
                         {
                             valor = Zennerex.SelreRix.Cadena.Completa_Hora(valor);
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO :
                         {
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO :
                         {
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO :
                         {
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO :
                         {
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL :
                         {
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL :
                         {
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO :
                         {
                         } break;
                 }
                 Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex eltipoGuardar = elTipo;
                 switch (eltipoGuardar)
                 {
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO :
                         {
                         } break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO :
                         { }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA :
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_FechaHora(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA :
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Fecha(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA :
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Hora(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS :
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Hora(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero:
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Entero(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo:
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Entero(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real :
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL :
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Real(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble:
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO:
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Real(valor);
                         }
                         break;
-                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales:
+                    case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
                         {
                             resultado = Zennerex.SelreRix.Cadena.ConvierteA_Str_Decimal(valor);
                         }
@@ -2394,41 +2389,41 @@ namespace Zennerex.CytaTia.Clases
             int _elValiDecimales = elControl.FormatoCampo_Decimales;
             switch (eltipo)
             {
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA :
                     {
                         valorEdicion = Zennerex.SelreRix.Cadena.Completa_FechaHora(valor);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA :
                     {
                         valorEdicion = Zennerex.SelreRix.Cadena.Completa_Fecha(valor);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA :
                     {
                         valorEdicion = Zennerex.SelreRix.Cadena.Completa_Hora(valor);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS :
                     {
                         valorEdicion = Zennerex.SelreRix.Cadena.Completa_Hora(valor);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO :
                     {
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega  :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO  :
                     {
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO :
                     {
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO :
                     {
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL :
                     {
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL :
                     {
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO :
                     {
                     }break;
             }
@@ -2440,39 +2435,39 @@ namespace Zennerex.CytaTia.Clases
             // in the minimum and maximum check.
             switch (eltipo)
             {
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_FechaHora(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Fecha(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Hora(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Hora(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Entero(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Entero(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Decimal(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Decimal(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Decimal(valor, ref er1, ref er2);
                     } break;
@@ -2515,23 +2510,23 @@ namespace Zennerex.CytaTia.Clases
             int _elValiDecimales = elControl.FormatoCampo_Decimales;
             switch (eltipo)
             {
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fechahora :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_FechaHora(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.fecha :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Fecha(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.hora :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Hora(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.horaminuto :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Hora(valor, ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.texto :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_String_MinimoMaximo(
                                         valor,
@@ -2539,7 +2534,7 @@ namespace Zennerex.CytaTia.Clases
                                         elControl.Validar_ValorMaximo ,
                                         ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.textoNavega  :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO  :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_String_MinimoMaximo(
                                         valor,
@@ -2547,7 +2542,7 @@ namespace Zennerex.CytaTia.Clases
                                         elControl.Validar_ValorMaximo ,
                                         ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.entero :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Entero_MinimoMaximo(
                                                         valor,
@@ -2555,7 +2550,7 @@ namespace Zennerex.CytaTia.Clases
                                                         elControl.Validar_ValorMaximo ,
                                                         ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.enterolargo :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Entero_MinimoMaximo(
                                                         valor,
@@ -2563,7 +2558,7 @@ namespace Zennerex.CytaTia.Clases
                                                         elControl.Validar_ValorMaximo ,
                                                         ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.decimales :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Decimal_MinimoMaximo(
                                                         valor, 
@@ -2571,7 +2566,7 @@ namespace Zennerex.CytaTia.Clases
                                                         elControl.Validar_ValorMaximo ,
                                                         ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.real :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Decimal_MinimoMaximo(
                                                         valor, 
@@ -2579,7 +2574,7 @@ namespace Zennerex.CytaTia.Clases
                                                         elControl.Validar_ValorMaximo ,
                                                         ref er1, ref er2);
                     } break;
-                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.realdoble :
+                case Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO :
                     {
                         Zennerex.SelreRix.Cadena.bienFormateado_Decimal_MinimoMaximo(
                                                         valor, 

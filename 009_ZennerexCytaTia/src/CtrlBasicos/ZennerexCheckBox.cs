@@ -137,7 +137,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 
 					// An empty value is validated even when unchanged, so a required field cannot
 					// be skipped just by tabbing through it.
-					if(this.Modificado || ZennerexSubrut.Tests.SuValorEsVacio(this))
+					if(this.Modificado || SubrutZennerexCtrl.Tests.SuValorEsVacio(this))
 					{
 						// On a failed validation the focus stays here, the check box goes back to
 						// its value at entry and the modified flag is cleared, so the record never

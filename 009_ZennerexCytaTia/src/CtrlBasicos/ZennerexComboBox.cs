@@ -9,7 +9,6 @@ using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.Interfaces;
-using Zennerex.CytaTia.Mensajes;
 using Zennerex.CytaTia.SubrutZennerexCtrl;
 
 #pragma warning disable CS0169, CS0414, CS0219, CS0168
@@ -50,7 +49,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 		string validar_ValorDefecto_Salir = "";
 
 		ENUM_EstadoControl estadoControl = ENUM_EstadoControl.indeterminado;
-		ENUM_CampoTipo_Zennerex formatoCampo_Tipo = ENUM_CampoTipo_Zennerex.indeterminado;
+		ENUM_CampoTipo_Zennerex formatoCampo_Tipo = ENUM_CampoTipo_Zennerex.Indeterminado;
 		int formatoCampo_Decimales = -1;   // -1=EL QUE TENGAN LAS PROPIEDADES DEL CAMPO
 		string formatoCampo_Fmt = "";   // indeterminado si no se quiere. 1234,56, #,###.##, 
         string[] formulaAutoRellena = null;
@@ -116,7 +115,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 
 					// An empty field is validated even when unchanged, so required or
 					// default-on-exit rules still apply.
-					if (Modificado || Tests.SuValorEsVacio(this)){ 
+					if (Modificado || Tests.SuValorEsVacio((IZennerexControlNormal)this)){ 
 						// validamos cuando cambia el valor y cuando esta vacio sin importar cual es su estado anterior
 						if (!Validame(true)) { 
 							// On failure focus stays in the control, the value from before
@@ -737,7 +736,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 
 		[Category("Z_Zennerex_Comportamiento")]
 		[Browsable(true)]
-		[DefaultValue(ENUM_CampoTipo_Zennerex.indeterminado)]
+		[DefaultValue(ENUM_CampoTipo_Zennerex.Indeterminado)]
 		[Description("De que tipo son los valores que puede tomar este campo. Si es indeterminado lo cojera del NombreCampo")]
 		public  ENUM_CampoTipo_Zennerex FormatoCampo_Tipo{ 
 			get{return(ZennerexSubrut.DameTipoCampo(this));}
@@ -746,7 +745,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 		[Browsable(false)]
 		[Category("Z_Zennerex_Comportamiento")]
 		[Description("Valor asignado en tiempo de diseño a formatoCampo_Tipo.")]
-		[DefaultValue(ENUM_CampoTipo_Zennerex.indeterminado)]
+		[DefaultValue(ENUM_CampoTipo_Zennerex.Indeterminado)]
 		public  ENUM_CampoTipo_Zennerex FormatoCampo_Tipo_Diseño{ 
 			get{return(this.formatoCampo_Tipo);}
 		}

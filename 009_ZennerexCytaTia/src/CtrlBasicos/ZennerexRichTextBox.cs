@@ -16,7 +16,7 @@ using Zennerex.SelreRix;
 
 namespace Zennerex.CytaTia.CtrlBasicos
 {
-	public class ZennerexRichTextBox : miRichTextBox, IZennerexControlNormal
+	public class ZennerexRichTextBox : miRichTextBox, IZennerexControlNormal, IZennerexControlValorTexto
 	{
 		/// <summary> 
 		/// Variable del diseñador requerida.
@@ -119,7 +119,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 				modificado = Rtf != valor_Viejo;
 				// Modificado reads the field assigned on the previous line, so the comparison with
 				// valor_Viejo must come first.
-				if (Modificado || Tests.SuValorEsVacio(this))
+				if (Modificado || Tests.SuValorEsVacio((IZennerexControlNormal)this))
 					if (!Validame(true))
 					{
 						//Validar es quien muestra el mensaje de error correspondiente en caso de que el formato no esté OK. Pasamento el foco de control, y mantenemos el valor del texto anterior
@@ -787,7 +787,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 			}
 		}
 
-		[Browsable(true), Description("De que tipo son los valores que puede tomar este campo. Si es indeterminado lo cojera del NombreCampo"), DefaultValue(ENUM_CampoTipo_Zennerex.indeterminado), Category("Z_Zennerex_Comportamiento")]
+		[Browsable(true), Description("De que tipo son los valores que puede tomar este campo. Si es indeterminado lo cojera del NombreCampo"), DefaultValue(ENUM_CampoTipo_Zennerex.Indeterminado), Category("Z_Zennerex_Comportamiento")]
 		public ENUM_CampoTipo_Zennerex FormatoCampo_Tipo
 		{
 			// The getter returns the resolved type, not the stored one. The stored design-time
@@ -800,7 +800,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 			{	formatoCampo_Tipo = value;
 			}
 		}
-		[Browsable(false), Description("Valor asignado en tiempo de diseño a formatoCampo_Tipo."), DefaultValue(ENUM_CampoTipo_Zennerex.indeterminado), Category("Z_Zennerex_Comportamiento")]
+		[Browsable(false), Description("Valor asignado en tiempo de diseño a formatoCampo_Tipo."), DefaultValue(ENUM_CampoTipo_Zennerex.Indeterminado), Category("Z_Zennerex_Comportamiento")]
 		public ENUM_CampoTipo_Zennerex FormatoCampo_Tipo_Diseño
 		{
 			get 

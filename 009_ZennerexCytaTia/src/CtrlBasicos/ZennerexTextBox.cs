@@ -13,7 +13,7 @@ using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.Clases.Enumeradores;
 
 namespace Zennerex.CytaTia.CtrlBasicos {
-public class ZennerexTextBox : miTextBox, IZennerexControlNormal
+public class ZennerexTextBox : miTextBox, IZennerexControlNormal, IZennerexControlValorTexto
 {
 	#region CONSTRUCTOR Y PREPARACION ENTRADA
 
@@ -98,7 +98,7 @@ public class ZennerexTextBox : miTextBox, IZennerexControlNormal
     modificado = (Text_NoFmt != valor_Viejo);
     // A value that is still empty is validated even when unchanged, so a required field cannot be
     // passed just by tabbing through it.
-    if (modificado || SubrutZennerexCtrl.Tests.SuValorEsVacio(this))
+    if (modificado || SubrutZennerexCtrl.Tests.SuValorEsVacio((IZennerexControlNormal)this))
     {
      // When validation fails, focus stays in the box (e.Cancel) and the value goes back to the one
      // held on entering, so no invalid value reaches the dependants.
@@ -791,7 +791,7 @@ public string Valor_Obligado
  }
 
  [Category("Z_Zennerex_Comportamiento"),
-  Browsable(true), DefaultValue(Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.indeterminado),
+  Browsable(true), DefaultValue(Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Indeterminado),
   Description("De que tipo son los valores que puede tomar este campo. Si es indeterminado lo cojera del NombreCampo")
  ]
  public Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex FormatoCampo_Tipo
@@ -801,7 +801,7 @@ public string Valor_Obligado
  }
 
  [Category("Z_Zennerex_Comportamiento"),
-  Browsable(false), DefaultValue(Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.indeterminado),
+  Browsable(false), DefaultValue(Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Indeterminado),
   Description("Valor asignado en tiempo de diseño a formatoCampo_Tipo.")
  ]
  public Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex FormatoCampo_Tipo_Diseño

@@ -8,8 +8,6 @@ using Zennerex.SelreRix;
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.CytaTia.Clases;
 using Zennerex.ObveMex;
-using Zennerex.ObveMex.Clases;
-using Zennerex.ObveMex.Interfaces;
 using Zennerex.CytaTia.Clases.Enumeradores;
 
 namespace Zennerex.CytaTia.CtrlDataGrid {

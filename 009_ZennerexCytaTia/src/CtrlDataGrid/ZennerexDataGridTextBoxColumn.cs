@@ -17,7 +17,7 @@ using Zennerex.CytaTia.Interfaces;
 
 namespace Zennerex.CytaTia.CtrlDataGrid
 {
-	public class ZennerexDataGridTextBoxColumn:DataGridTextBoxColumn, IZennerexControlColumna
+	public class ZennerexDataGridTextBoxColumn:DataGridTextBoxColumn, IZennerexControlColumna, IZennerexControlValorTexto
 	{	
 
 		#region Constructor y datos del control

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Zennerex.CytaTia.CtrlSistema;
 using Zennerex.CytaTia.CtrlHeredado;
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.CytaTia.CtrlBasicos;
-using Zennerex.CytaTia.CtrlResources;
 using Zennerex.SelreRix;
 
 

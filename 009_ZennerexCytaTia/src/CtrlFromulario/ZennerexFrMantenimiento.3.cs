@@ -1,5 +1,4 @@
 using Zennerex.SelreRix;
-using Zennerex.CytaTia.BasesClases;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.CytaTia.Clases.Listas;

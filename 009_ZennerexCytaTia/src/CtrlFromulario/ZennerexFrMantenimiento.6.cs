@@ -5,6 +5,7 @@ using Zennerex.CytaTia.CtrlBase;
 
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.CytaTia.Clases;
+using Enumeradores = Zennerex.CytaTia.Clases.Enumeradores;
 
 
 namespace Zennerex.CytaTia.CtrlFromulario

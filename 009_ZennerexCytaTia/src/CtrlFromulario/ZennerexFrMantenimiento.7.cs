@@ -5,9 +5,8 @@ using System.Data;
 using System.Windows.Forms;
 using Zennerex.ObveMex;
 using Zennerex.SelreRix;
-using Zennerex.SelreRix.Enumeradores;
 using Zennerex.CytaTia.Clases;
-using Zennerex.CytaTia.Datos;
+using Enumeradores = Zennerex.CytaTia.Clases.Enumeradores;
 
 namespace Zennerex.CytaTia.CtrlFromulario
 {
@@ -1167,7 +1166,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
                 if (control is Zennerex.CytaTia.CtrlBasicos.ZennerexCheckBox)
                 {
-                    tipoCampo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.AD_BOOL;
+                    tipoCampo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.BOOLEANO;
                 }
                 else
                 {

@@ -176,22 +176,22 @@ namespace Zennerex.CytaTia.CtrlFromulario
 							#region bloque de =
 							switch(tipoCampo)
 							{
-								case ENUM_CampoTipo_Zennerex.Zennerex_strTrim:
+								case ENUM_CampoTipo_Zennerex.TEXTO:
 									PONLIKE=true;
 									suOperando="Like";
 									break;
-								case ENUM_CampoTipo_Zennerex.Zennerex_strChk:
+								case ENUM_CampoTipo_Zennerex.MEMO:
 									PONLIKE=true;
 									suOperando="Like";
 									break;
-								case ENUM_CampoTipo_Zennerex.Zennerex_strCat:
+								case ENUM_CampoTipo_Zennerex.Indeterminado:
 									if (!testIgual)
 									{
 										PONLIKE=true;
 									}
 									suOperando="Like";
 									break;
-								case ENUM_CampoTipo_Zennerex.Zennerex_bool:
+								case ENUM_CampoTipo_Zennerex.BOOLEANO:
 									suOperando="{{=bool}}";
 									break;
 							}
@@ -202,7 +202,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 						{
 							switch(tipoCampo)
 							{
-								case ENUM_CampoTipo_Zennerex.Zennerex_bool:
+								case ENUM_CampoTipo_Zennerex.BOOLEANO:
 									suOperando="{{<>bool}}";
 									break;
 							}
@@ -234,16 +234,16 @@ namespace Zennerex.CytaTia.CtrlFromulario
 						string cornillaOpcional2="";
 						switch(tipoCampo)
 						{
-							case ENUM_CampoTipo_Zennerex.Zennerex_bool:
+							case ENUM_CampoTipo_Zennerex.BOOLEANO:
 								valorAPonerEnWhere=suValor;
 								cornillaOpcional2="";
 								break;
-							case ENUM_CampoTipo_Zennerex.Zennerex_DT:
-							case ENUM_CampoTipo_Zennerex.Zennerex_oldDT:
+							case ENUM_CampoTipo_Zennerex.FECHA_HORA:
+							case ENUM_CampoTipo_Zennerex.FECHA:
 								DateTime fChkZennerex = Zennerex.SelreRix.Convertir.AFechaHora(suValor,false);
 								valorAPonerEnWhere = FechaHora.Fmt_aaaa_mm_dd(fChkZennerex);
 								cornillaOpcional2 = TrataTxt.DameSqlSelect_SeparadorFecha(DbConexion);
-								if (tipoCampo==ENUM_CampoTipo_Zennerex.Zennerex_oldDT && !testIgual && suOperando=="=")
+								if (tipoCampo==ENUM_CampoTipo_Zennerex.FECHA && !testIgual && suOperando=="=")
 								{
 									if (fChkZennerex.Hour==0 && fChkZennerex.Minute==0 && fChkZennerex.Second==0)
 									{
@@ -253,24 +253,24 @@ namespace Zennerex.CytaTia.CtrlFromulario
 									}
 								}
 								break;
-							case ENUM_CampoTipo_Zennerex.Zennerex_Hora:
-							case ENUM_CampoTipo_Zennerex.Zennerex_HoraCorta:
+							case ENUM_CampoTipo_Zennerex.HORA:
+							case ENUM_CampoTipo_Zennerex.HORA_MINUTOS:
 								DateTime fZennerex = Zennerex.SelreRix.Convertir.AFechaHora(suValor,false);
 								valorAPonerEnWhere = FechaHora.Fmt_aaaa_mm_dd(fZennerex);// por ahora lo convierte tambien como fecha
 								cornillaOpcional2 = TrataTxt.DameSqlSelect_SeparadorFecha(DbConexion);
 
 								break;
-							case ENUM_CampoTipo_Zennerex.Zennerex_int:
-							case ENUM_CampoTipo_Zennerex.Zennerex_long:
-							case ENUM_CampoTipo_Zennerex.Zennerex_float:
-							case ENUM_CampoTipo_Zennerex.Zennerex_double:
-							case ENUM_CampoTipo_Zennerex.Zennerex_decimal:
+							case ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
+							case ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
+							case ENUM_CampoTipo_Zennerex.NUMERO_REAL:
+							case ENUM_CampoTipo_Zennerex.NUMERO:
+							case ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
 								valorAPonerEnWhere=suValor;
 								cornillaOpcional2="";
 								break;
-							case ENUM_CampoTipo_Zennerex.Zennerex_strTrim:
-							case ENUM_CampoTipo_Zennerex.Zennerex_strCat:
-							case ENUM_CampoTipo_Zennerex.Zennerex_strChk:
+							case ENUM_CampoTipo_Zennerex.TEXTO:
+							case ENUM_CampoTipo_Zennerex.Indeterminado:
+							case ENUM_CampoTipo_Zennerex.MEMO:
 								valorAPonerEnWhere=suValor;
 								cornillaOpcional2 = "\"";
 								break;
@@ -387,7 +387,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
 				ENUM_ListaIZennerexControles_Tipo laIZennerexTipo = control.ListaIZennerex_Tipo;
 				string laIZennerexClave = control.ListaIZennerex_Clave;
-				if (laIZennerexTipo != ENUM_ListaIZennerexControles_Tipo.SINDEFINIR && laIZennerexClave!="")
+				if (laIZennerexTipo != ENUM_ListaIZennerexControles_Tipo.INDETERMINADO && laIZennerexClave!="")
 				{
 					switch(laIZennerexTipo)
 					{
@@ -427,7 +427,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
 				ENUM_ListaIZennerexControles_Tipo laIZennerexTipo = control.ListaIZennerex_Tipo;
 				string laIZennerexClave = control.ListaIZennerex_Clave;
-				if (laIZennerexTipo != ENUM_ListaIZennerexControles_Tipo.SINDEFINIR && laIZennerexClave!="")
+				if (laIZennerexTipo != ENUM_ListaIZennerexControles_Tipo.INDETERMINADO && laIZennerexClave!="")
 				{
 					switch(laIZennerexTipo)
 					{
@@ -539,10 +539,10 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				vaciaListaControlesMuestra(this.ListaControles_Muestra);
 				Zennerex.SelreRix.Sistema.ConsumeEventos();
 
-				if (this.FormularioVaciado!=null)
+				if (this.EventoFicha_FormularioVaciado_Invoca!=null)
 				{
 					RespuestaEvento respo = new RespuestaEvento(ENUM_EventoFicha_Tipo.FORMULARIO_VACIADO);
-					this.FormularioVaciado(this,respo);
+					this.EventoFicha_FormularioVaciado_Invoca(this,respo);
 					Zennerex.SelreRix.Sistema.ConsumeEventos();
 				}
 			}

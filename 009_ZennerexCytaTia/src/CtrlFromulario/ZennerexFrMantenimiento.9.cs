@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using Zennerex.SelreRix;
 using Zennerex.CytaTia.Clases;
+using Enumeradores = Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.CytaTia.CtrlHeredado;
 
 namespace Zennerex.CytaTia.CtrlFromulario

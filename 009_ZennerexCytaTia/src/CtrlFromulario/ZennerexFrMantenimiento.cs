@@ -4,18 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using Zennerex.SelreRix.App;
-using Zennerex.SelreRix.AppGestor;
-using Zennerex.SelreRix.Cadenas;
-using Zennerex.SelreRix.Entorno;
-using Zennerex.SelreRix.Informe;
-using Zennerex.SelreRix.Resumen;
-using Zennerex.SelreRix.Tiempos;
 using Zennerex.ObveMex;
-using Zennerex.ZennerexCom.Datos.Paquete;
-using Zennerex.CytaTia.Formularios;
 using Zennerex.CytaTia.Clases;
-using Zennerex.CytaTia.Clases.Eventos;
 using Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.CytaTia.Clases.Listas;
 using Zennerex.CytaTia.Interfaces;

@@ -169,7 +169,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
 			{
 				// The helper caches its result through the two ref flags, so later reads reuse the
 				// stored value.
-				Clases.Controles.CalcularEnTiempoDeDiseño_CtrlNormal((Interfaces.IZennerexBase)this, this.DesignMode, ref this.enTiempoDeDiseño_Calc, ref this.enTiempoDeDiseño);
+				Clases.Controles.CalcularEnTiempoDeDiseño_CtrlNormal(this, this.DesignMode, ref this.enTiempoDeDiseño_Calc, ref this.enTiempoDeDiseño);
 				return this.enTiempoDeDiseño;
 			}
 		}

@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.ComponentModel;
 using Zennerex.CytaTia.Clases;
-using Zennerex.CytaTia.Clases.Controles;
 using Zennerex.CytaTia.Interfaces;
-using Zennerex.Genericas.Clases;
-using Zennerex.Genericas.Interfaces;
-using Zennerex.CytaTia.Elementos;
-using Zennerex.Genericas.Constantes;
-using Zennerex.CytaTia.Constantes;
 
 namespace Zennerex.CytaTia.CtrlHeredado
 {

@@ -342,13 +342,13 @@ namespace Zennerex.CytaTia.CtrlHeredado
 		[Category("Z_Zennerex_Comportamiento"), Description("Si esta en tiempo de diseño"), Browsable(true)]
 		public bool ModoDiseño
 		{
-			// Recomputed on every read instead of cached.
+			// Computed once and cached through the ref pair, like the other controls.
 			get
 			{
 				Clases.Controles.CalcularEnTiempoDeDiseño_CtrlNormal(this,
 					DesignMode,
-					out enTiempoDeDiseño_Calc,
-					out enTiempoDeDiseño);
+					ref enTiempoDeDiseño_Calc,
+					ref enTiempoDeDiseño);
 				return enTiempoDeDiseño;
 			}
 		}	

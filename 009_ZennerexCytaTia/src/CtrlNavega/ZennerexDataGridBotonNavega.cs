@@ -270,7 +270,7 @@ namespace Zennerex.CytaTia.CtrlNavega
         /// </summary>
         private void muestraImagen()
         {
-            if (!this.ModoDiseño && this.TipoImagen != ENUM_NavegaTipoImagen.SINIMAGEN)
+            if (!this.ModoDiseño && this.TipoImagen != ENUM_NavegaTipoImagen.Ninguna)
             {
                 int imagenAUsar = 0;
                 switch (this.TipoImagen)

@@ -9,7 +9,6 @@ using Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.CytaTia.Interfaces;
 
 using Zennerex.CytaTia.CtrlFromulario;
-using Zennerex.CytaTia.CtrlPropiedades;
 
 using Zennerex.SelreRix;
 
@@ -423,7 +422,7 @@ namespace Zennerex.CytaTia.CtrlNavega
 			// In design mode the designer keeps the image set in InitializeComponent.
 			if (!ModoDiseño) 
 			{
-				if (TipoImagen != ENUM_NavegaTipoImagen.NADA) 
+				if (TipoImagen != ENUM_NavegaTipoImagen.Ninguna) 
 				{
 					int filaImagen = 0;
 					int columnaImagen = 0;

@@ -68,11 +68,11 @@ namespace Zennerex.CytaTia.SubrutZennerexCtrl
 			bool resultado=false;
 			if (elControl!=null){
 				switch(elControl.FormatoCampo_Tipo){
-					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CHAR:
-					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.COUNTER:
-					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.INT:
-					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MONEY:
-					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERIC:
+					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL:
+					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
+					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
+					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
+					case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO:
                         if (elControl.Valor_Decimal==0)
 							resultado=true;
 						break;
@@ -123,11 +123,11 @@ namespace Zennerex.CytaTia.SubrutZennerexCtrl
             }else{
                 string valorTrim = valor.Trim();
                 switch (tipoCampo){
-				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CHAR:
-				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.COUNTER:
-				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.INT:
-				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MONEY:
-				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERIC:
+				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL:
+				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO_TEXTO:
+				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO:
+				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
+				    case ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO:
                         if (valorTrim=="" || valorTrim=="0")
 						    resultado=true;
 					    break;
