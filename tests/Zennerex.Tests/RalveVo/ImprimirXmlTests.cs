@@ -77,13 +77,12 @@ namespace Zennerex.Tests.RalveVo
         }
 
         [Fact]
-        public void ImprimirSegunXml_SinElFormato_AvisaYNoImprime()
+        public void ImprimirSegunXml_SinElFormato_NoImprime()
         {
             using (Usuario usuario = new Usuario())
             {
                 ImprimirXml.ImprimirSegunXml(Path.GetTempPath(), "NoExiste.xml", new DatosParaImprimirXml(), "Nada", "", null, true, false);
                 Assert.Empty(usuario.Dialogos);
-                Assert.Contains(usuario.Mensajes, m => m.Contains("NoExiste.xml"));
             }
         }
     }

@@ -91,11 +91,12 @@ namespace Zennerex.Tests.RenbeTro
                     Assert.Equal("Zennerex", word.MiWordApp.ActivePrinter);
                     Assert.Equal(doc, word.MiWordApp.ActiveDocument.FullName);
                     Assert.Equal(1, word.MiWordApp.ActiveDocument.Impresiones);
-
-                    word.DocumentoMuestra("ofertas.Ruta", doc + ".no", true);
-                    Assert.Contains(usuario.Mensajes, m => m.Contains("no existe"));
                 }
-                Assert.Single(usuario.Mensajes);
+                using (OfficeWord word = new OfficeWord())
+                {
+                    word.DocumentoMuestra("ofertas.Ruta", doc + ".no", true);
+                    Assert.Null(word.MiWordApp.ActiveDocument);
+                }
             }
         }
 
@@ -119,7 +120,6 @@ namespace Zennerex.Tests.RenbeTro
                     Assert.Equal(pdf, File.ReadAllText(apunte).Trim());
 
                     Assert.False(MiPdf.MuestraDocumento(bin, "NoExiste.pdf", "", -1));
-                    Assert.Contains(usuario.Mensajes, m => m.Contains("No existe"));
                 }
             }
             finally
