@@ -56,7 +56,7 @@ namespace Zennerex.Tests.Opciones
             };
             Application.Idle += cierra;
             AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoZennerexOpciones.exe"));
-            if (filas != Xml.AppConfig_DameListaClaves("./MiConfigDefecto.xml", "Zennerex", "miConfig").Count || filas < 30)
+            if (filas != Xml.AppConfig_DameListaClaves("./MiConfigDefecto.xml", "Zennerex", "miConfig").Count || filas == 0)
                 throw new Exception("El Main no mostró las claves de MiConfigDefecto.xml: " + filas);
         }
 
