@@ -250,7 +250,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
 			// cam_fecha
 			// 
 			this.cam_fecha.BackColor = System.Drawing.Color.LemonChiffon;
-			this.cam_fecha.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.Fecha;
+			this.cam_fecha.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 			this.cam_fecha.Location = new System.Drawing.Point(342, 15);
 			this.cam_fecha.Name = "cam_fecha";
 			this.cam_fecha.NombreCampo = "fecha";
@@ -407,7 +407,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
 			// 
 			this.TLis_DataGrid_EstiloCol2.Format = "";
 			this.TLis_DataGrid_EstiloCol2.FormatInfo = null;
-			this.TLis_DataGrid_EstiloCol2.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.Fecha;
+			this.TLis_DataGrid_EstiloCol2.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 			this.TLis_DataGrid_EstiloCol2.HeaderText = "Fecha";
 			this.TLis_DataGrid_EstiloCol2.MappingName = "fecha";
 			this.TLis_DataGrid_EstiloCol2.NullText = "";

@@ -420,7 +420,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             this.TLis_DataGrid_EstiloCol3.Format = "";
             this.TLis_DataGrid_EstiloCol3.FormatInfo = null;
             this.TLis_DataGrid_EstiloCol3.FormatoCampo_Decimales = 2;
-            this.TLis_DataGrid_EstiloCol3.FormatoCampo_Tipo = ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MONEDA;
+            this.TLis_DataGrid_EstiloCol3.FormatoCampo_Tipo = ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.TLis_DataGrid_EstiloCol3.HeaderText = "Bruto.";
             this.TLis_DataGrid_EstiloCol3.MappingName = "importeBruto";
             this.TLis_DataGrid_EstiloCol3.NullText = "";
@@ -505,7 +505,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             // 
             this.cam_importeBruto.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_importeBruto.FormatoCampo_Decimales = 2;
-            this.cam_importeBruto.FormatoCampo_Tipo = ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MONEDA;
+            this.cam_importeBruto.FormatoCampo_Tipo = ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cam_importeBruto.Location = new System.Drawing.Point(265, 66);
             this.cam_importeBruto.Name = "cam_importeBruto";
             this.cam_importeBruto.NombreCampo = "importeBruto";
@@ -819,7 +819,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             // 
             this.cam_importeNeto.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_importeNeto.FormatoCampo_Decimales = 2;
-            this.cam_importeNeto.FormatoCampo_Tipo = ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MONEDA;
+            this.cam_importeNeto.FormatoCampo_Tipo = ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cam_importeNeto.Location = new System.Drawing.Point(265, 12);
             this.cam_importeNeto.Name = "cam_importeNeto";
             this.cam_importeNeto.NombreCampo = "importeNeto";

@@ -463,7 +463,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "        codigo_TiposCarnets = \"<<Valor|This.codigo|0>>\"",
         "ORDER BY orden, linea",
         ";"};
-            this.grid_ARealizar.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoFormulaPrimeraColumna;
+            this.grid_ARealizar.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             this.grid_ARealizar.CaptionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(154)))), ((int)(((byte)(217)))));
             this.grid_ARealizar.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.grid_ARealizar.CaptionForeColor = System.Drawing.Color.White;
@@ -532,7 +532,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             this.grid_ARealizar_EstNav0.MappingName = "wrkNavega";
             this.grid_ARealizar_EstNav0.NullText = "";
             this.grid_ARealizar_EstNav0.ReadOnly = true;
-            this.grid_ARealizar_EstNav0.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.Nav;
+            this.grid_ARealizar_EstNav0.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.LAPIZ;
             this.grid_ARealizar_EstNav0.Width = 0;
             // 
             // grid_ARealizar_EstCol1
@@ -550,7 +550,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             this.grid_ARealizar_EstCol5.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
             this.grid_ARealizar_EstCol5.Format = "";
             this.grid_ARealizar_EstCol5.FormatInfo = null;
-            this.grid_ARealizar_EstCol5.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+            this.grid_ARealizar_EstCol5.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.grid_ARealizar_EstCol5.HeaderText = "Orden";
             this.grid_ARealizar_EstCol5.MappingName = "orden";
             this.grid_ARealizar_EstCol5.NullText = "";
@@ -596,7 +596,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "    FROM   ConceptosDeuda",
         "    WHERE ConceptosDeuda.codigo = \"<<Valor|Control.grid_ARealizar_EstCol2|0>>\"",
         ";"};
-            this.grid_ARealizar_EstCol2Des.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoFormula;
+            this.grid_ARealizar_EstCol2Des.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.grid_ARealizar_EstCol2Des.Format = "";
             this.grid_ARealizar_EstCol2Des.FormatInfo = null;
             this.grid_ARealizar_EstCol2Des.HeaderText = "Descripción";
@@ -615,7 +615,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "    FROM   ConceptosDeuda",
         "    WHERE ConceptosDeuda.codigo = \"<<Valor|Control.grid_ARealizar_EstCol2|0>>\"",
         ";"};
-            this.grid_ARealizar_EstCol2Bruto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoFormula;
+            this.grid_ARealizar_EstCol2Bruto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.grid_ARealizar_EstCol2Bruto.Format = "";
             this.grid_ARealizar_EstCol2Bruto.FormatInfo = null;
             this.grid_ARealizar_EstCol2Bruto.HeaderText = "Importe.";
@@ -671,7 +671,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "        codigo_TiposCarnets = \"<<Valor|This.codigo|0>>\"",
         "ORDER BY linea",
         ";"};
-            this.grid_Aprobados.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoFormulaPrimeraColumna;
+            this.grid_Aprobados.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             this.grid_Aprobados.CaptionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(154)))), ((int)(((byte)(217)))));
             this.grid_Aprobados.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.grid_Aprobados.CaptionForeColor = System.Drawing.Color.White;
@@ -785,7 +785,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "    FROM   ConceptosDeuda",
         "    WHERE ConceptosDeuda.codigo = \"<<Valor|Control.grid_Aprobados_EstCol2|0>>\"",
         ";"};
-            this.grid_Aprobados_EstCol2Des.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoFormula;
+            this.grid_Aprobados_EstCol2Des.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.grid_Aprobados_EstCol2Des.Format = "";
             this.grid_Aprobados_EstCol2Des.FormatInfo = null;
             this.grid_Aprobados_EstCol2Des.HeaderText = "Descripción";
@@ -844,7 +844,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             // 
             this.cam_maximoConvocatorias.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_maximoConvocatorias.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cam_maximoConvocatorias.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+            this.cam_maximoConvocatorias.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cam_maximoConvocatorias.Location = new System.Drawing.Point(174, 18);
             this.cam_maximoConvocatorias.Name = "cam_maximoConvocatorias";
             this.cam_maximoConvocatorias.NombreCampo = "maximoConvocatorias";
@@ -875,7 +875,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "FROM ConceptosDeuda",
         "WHERE codigo= \"<<Valor|This.codigo_ConceptoPapeles|0>>\"",
         ";"};
-            this.cal_conceptoDescripcion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoFormula;
+            this.cal_conceptoDescripcion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_conceptoDescripcion.Enabled = false;
             this.cal_conceptoDescripcion.EsEnabled = false;
             this.cal_conceptoDescripcion.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -985,7 +985,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "FROM ConceptosDeuda",
         "WHERE codigo= \"<<Valor|This.codigo_ConceptoPapeles|0>>\"",
         ";"};
-            this.cal_conceptoBruto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoFormula;
+            this.cal_conceptoBruto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_conceptoBruto.Enabled = false;
             this.cal_conceptoBruto.EsEnabled = false;
             this.cal_conceptoBruto.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1021,7 +1021,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             // 
             this.cam_caducidad.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_caducidad.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cam_caducidad.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+            this.cam_caducidad.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cam_caducidad.Location = new System.Drawing.Point(465, 30);
             this.cam_caducidad.Name = "cam_caducidad";
             this.cam_caducidad.NombreCampo = "caducidad";
@@ -1124,7 +1124,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             // 
             this.cam_mesesAntelacion.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_mesesAntelacion.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cam_mesesAntelacion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+            this.cam_mesesAntelacion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cam_mesesAntelacion.Location = new System.Drawing.Point(684, 30);
             this.cam_mesesAntelacion.Name = "cam_mesesAntelacion";
             this.cam_mesesAntelacion.NombreCampo = "mesesAntelacion";
@@ -1254,7 +1254,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             // cam_fechaAlta
             // 
             this.cam_fechaAlta.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaAlta.Location = new System.Drawing.Point(129, 21);
             this.cam_fechaAlta.Name = "cam_fechaAlta";
             this.cam_fechaAlta.NombreCampo = "fechaAlta";
@@ -1277,7 +1277,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
             // cam_fechaBaja
             // 
             this.cam_fechaBaja.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaBaja.Location = new System.Drawing.Point(129, 48);
             this.cam_fechaBaja.Name = "cam_fechaBaja";
             this.cam_fechaBaja.NombreCampo = "fechaBaja";

@@ -7,7 +7,6 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
    using Zennerex.CytaTia.CtrlBasicos;
    using Zennerex.CytaTia.Clases.Enumeradores;
    using Zennerex.AutoZennerex.Plantillas;
-   using Zennerex.AutoZennerex.Comun;
    using Zennerex.ObveMex.Enumeradores;
 
    /// <summary>
@@ -488,7 +487,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
          this.cal_carnetDescripcion.Calculado_Formula = new string[] {
                 "SELECT descripcion","FROM TiposCarnets","WHERE codigo= \"<<Valor|This.codigo_TiposCarnet" +
                 "s|0>>\"",";"};
-         this.cal_carnetDescripcion.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.BUSQUEDA;
+         this.cal_carnetDescripcion.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
          this.cal_carnetDescripcion.EsEnabled = false;
          this.cal_carnetDescripcion.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
          this.cal_carnetDescripcion.Location = new System.Drawing.Point(243, 9);
@@ -504,7 +503,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
          this.cal_conceptoDescripcion.Calculado_Formula = new string[] {
                 "SELECT descripcion","FROM ConceptosDeuda","WHERE codigo= \"<<Valor|This.codigo_Concept" +
                 "osDeuda|0>>\"",";"};
-         this.cal_conceptoDescripcion.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.BUSQUEDA;
+         this.cal_conceptoDescripcion.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
          this.cal_conceptoDescripcion.EsEnabled = false;
          this.cal_conceptoDescripcion.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
          this.cal_conceptoDescripcion.Location = new System.Drawing.Point(275, 17);

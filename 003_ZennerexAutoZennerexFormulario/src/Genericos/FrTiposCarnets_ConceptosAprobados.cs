@@ -403,7 +403,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "FROM TiposCarnets",
         "WHERE codigo= \"<<Valor|This.codigo_TiposCarnets|0>>\"",
         ";"};
-            this.cal_carnetDescripcion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ENUM_Prop_Calculado_Tipo_1_SQL;
+            this.cal_carnetDescripcion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_carnetDescripcion.EsEnabled = false;
             this.cal_carnetDescripcion.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cal_carnetDescripcion.Location = new System.Drawing.Point(246, 9);
@@ -421,7 +421,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
         "FROM ConceptosDeuda",
         "WHERE codigo= \"<<Valor|This.codigo_ConceptosDeuda|0>>\"",
         ";"};
-            this.cal_conceptoDescripcion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ENUM_Prop_Calculado_Tipo_1_SQL;
+            this.cal_conceptoDescripcion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_conceptoDescripcion.EsEnabled = false;
             this.cal_conceptoDescripcion.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cal_conceptoDescripcion.Location = new System.Drawing.Point(270, 27);

@@ -365,8 +365,8 @@ namespace Zennerex.AutoZennerex.Formulario.Usuarios
 			// dia_Seccion
 			// 
 			this.dia_Seccion.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_Seccion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Defecto_Privado;
-			this.dia_Seccion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TipoCadena;
+			this.dia_Seccion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
+			this.dia_Seccion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
 			this.dia_Seccion.Location = new System.Drawing.Point(138, 24);
 			this.dia_Seccion.Name = "dia_Seccion";
 			this.dia_Seccion.Size = new System.Drawing.Size(40, 22);
@@ -384,7 +384,7 @@ namespace Zennerex.AutoZennerex.Formulario.Usuarios
 			// dia_Caja
 			// 
 			this.dia_Caja.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_Caja.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Defecto_Privado;
+			this.dia_Caja.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_Caja.Location = new System.Drawing.Point(138, 51);
 			this.dia_Caja.MaxLength = 6;
 			this.dia_Caja.Name = "dia_Caja";
@@ -429,7 +429,7 @@ namespace Zennerex.AutoZennerex.Formulario.Usuarios
 			// dia_Profesor
 			// 
 			this.dia_Profesor.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_Profesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Defecto_Privado;
+			this.dia_Profesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_Profesor.Location = new System.Drawing.Point(138, 78);
 			this.dia_Profesor.MaxLength = 6;
 			this.dia_Profesor.Name = "dia_Profesor";

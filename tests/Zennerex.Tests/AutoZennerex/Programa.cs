@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Xml;
+using MySql.Data.MySqlClient;
+using Xunit;
+using Zennerex.ObveMex;
+
+namespace Zennerex.Tests.AutoZennerex
+{
+    /// <summary>
+    /// El programa en un dominio propio, arrancado con su AutoZennerex.exe.config cambiado solo en el servidor
+    /// y el nombre de sus cuatro bases de datos: zennerex_test_az_gestion, _facturacion, _ofertas y _varios,
+    /// creadas de nuevo con el esquema que lleva el programa (Esquema/*.sql).
+    /// </summary>
+    public class Programa : IDisposable
+    {
+        public const string Prefijo = "zennerex_test_az_";
+        private readonly AppDomain dominio;
+        private readonly EnElPrograma dentro;
+
+        public Programa()
+        {
+            string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
+            using (Conexion raiz = new Conexion("MYSQL", cadena, false))
+            {
+                foreach (string b in new[] { "gestion", "facturacion", "ofertas", "varios" })
+                {
+                    Rutinas.EjecutaSqlNonQuery(raiz, "DROP DATABASE IF EXISTS " + Prefijo + b + ";");
+                    Rutinas.EjecutaSqlNonQuery(raiz, "CREATE DATABASE " + Prefijo + b + " CHARACTER SET utf8mb4;");
+                    using (Conexion con = new Conexion("MYSQL", Regex.Replace(cadena, "(?i)(database)=[^;]*", "$1=" + Prefijo + b), false))
+                        Rutinas.EjecutaSqlNonQuery(con, File.ReadAllText(Path.Combine(Arranque.Carpeta, "Esquema", b + ".sql")));
+                }
+            }
+
+            MySqlConnectionStringBuilder servidor = new MySqlConnectionStringBuilder(cadena);
+            XmlDocument config = new XmlDocument();
+            config.Load(Path.Combine(Arranque.Carpeta, "AutoZennerex.exe.config"));
+            foreach (XmlElement e in config.SelectNodes("/configuration/appSettings/add"))
+            {
+                string clave = e.GetAttribute("key");
+                if (clave == "dbZennerex.Connection.Red.Ip") e.SetAttribute("value", servidor.Server);
+                if (clave == "dbZennerex.Connection.Red.Puerto") e.SetAttribute("value", servidor.Port.ToString());
+                if (clave == "dbZennerex.Connection.Red.User") e.SetAttribute("value", servidor.UserID);
+                if (clave == "dbZennerex.Connection.Red.Passwd") e.SetAttribute("value", servidor.Password);
+                if (clave.StartsWith("dbZennerex.ConnectionString."))
+                    e.SetAttribute("value", e.GetAttribute("value").Replace("Database=", "Database=" + Prefijo));
+            }
+            string fichero = Path.Combine(Arranque.Carpeta, "AutoZennerex.pruebas.config");
+            config.Save(fichero);
+
+            dominio = AppDomain.CreateDomain("AutoZennerex", null,
+                new AppDomainSetup { ApplicationBase = Arranque.Carpeta, ConfigurationFile = fichero });
+            dentro = (EnElPrograma)dominio.CreateInstanceAndUnwrap(typeof(EnElPrograma).Assembly.FullName, typeof(EnElPrograma).FullName);
+        }
+
+        /// <summary>Ejecuta dentro del programa la prueba de ese nombre (un método de Escenarios).</summary>
+        public void Ejecuta(string prueba)
+        {
+            string fallo = dentro.Ejecuta(prueba);
+            Assert.True(fallo == "", fallo);
+        }
+
+        public void Dispose()
+        {
+            AppDomain.Unload(dominio);
+        }
+    }
+
+    /// <summary>El lado del dominio del programa: ejecuta una prueba y devuelve su fallo como texto.</summary>
+    public class EnElPrograma : MarshalByRefObject
+    {
+        public string Ejecuta(string prueba)
+        {
+            try
+            {
+                typeof(Escenarios).GetMethod(prueba).Invoke(null, null);
+                return "";
+            }
+            catch (TargetInvocationException e)
+            {
+                return e.InnerException.ToString();
+            }
+        }
+
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+    }
+}
