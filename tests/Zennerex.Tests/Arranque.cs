@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 
+// The parts' tests drive forms, message boxes, printing and shared settings: one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Zennerex.Tests
 {
     /// <summary>What every test shares: the folder the tests run in, and the MariaDB test database set by .ci/run.</summary>
