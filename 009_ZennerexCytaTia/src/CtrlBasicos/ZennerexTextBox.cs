@@ -492,14 +492,19 @@ public ListaIZennerexControles ListaEnLaQueEstoy
  public string Text_NoFmt
  {
   // Reading the value when a forced value is set also writes it into the control through
-  // ponEnValor, so this getter has side effects.
+  // ponEnValor, so this getter has side effects. The field takes the forced value first, so the
+  // read that ponEnValor makes comes back here without calling it again.
   get
   {
    string texto_NoFmt = text_NoFmt;
    if (Valor_Obligado != "")
    {
     texto_NoFmt = Valor_Obligado;
-    ponEnValor(texto_NoFmt, true, false);
+    if (text_NoFmt != texto_NoFmt)
+    {
+     text_NoFmt = texto_NoFmt;
+     ponEnValor(texto_NoFmt, true, false);
+    }
    }
    return texto_NoFmt;
   }

@@ -474,11 +474,11 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
             #region Evento 'BUSQUEDA DESPUES'
 
-            if (this.o != null)
+            if (this.EventoBusqueda_Despues_Invoca != null)
             {
                 Zennerex.SelreRix.Sistema.ConsumeEventos();
                 RespuestaEvento ee = new RespuestaEvento(Enumeradores.ENUM_EventoFicha_Tipo.BUSQUEDA_DESPUES);
-                this.o(this, ee);
+                this.EventoBusqueda_Despues_Invoca(this, ee);
             }
 
             #endregion

@@ -58,27 +58,27 @@ namespace Zennerex.CytaTia.CtrlFromulario
             switch (queEvento)
             {
                 case Enumeradores.ENUM_EventoFicha_Tipo.LEE_ANTES:
-                    metodoEvento = f;
+                    metodoEvento = EventoFicha_LeeAntes_Invoca;
                     queHaRealizado = "Evento LeeAntes";
                     break;
                 case Enumeradores.ENUM_EventoFicha_Tipo.LEE_DESPUES:
-                    metodoEvento = h;
+                    metodoEvento = EventoFicha_LeeDespues_Invoca;
                     queHaRealizado = "Evento LeeDespues";
                     break;
                 case Enumeradores.ENUM_EventoFicha_Tipo.GRABA_ANTES:
-                    metodoEvento = i;
+                    metodoEvento = EventoFicha_GrabaAntes_Invoca;
                     queHaRealizado = "Evento GrabaAntes";
                     break;
                 case Enumeradores.ENUM_EventoFicha_Tipo.GRABA_DESPUES:
-                    metodoEvento = j;
+                    metodoEvento = EventoFicha_GrabaDespues_Invoca;
                     queHaRealizado = "Evento GrabaDespues";
                     break;
                 case Enumeradores.ENUM_EventoFicha_Tipo.BORRA_ANTES:
-                    metodoEvento = k;
+                    metodoEvento = EventoFicha_BorraAntes_Invoca;
                     queHaRealizado = "Evento BorraAntes";
                     break;
                 case Enumeradores.ENUM_EventoFicha_Tipo.BORRA_DESPUES:
-                    metodoEvento = l;
+                    metodoEvento = EventoFicha_BorraDespues_Invoca;
                     queHaRealizado = "Evento BorraDespues";
                     break;
             }

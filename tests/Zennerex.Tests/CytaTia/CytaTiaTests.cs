@@ -1,0 +1,203 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+using Zennerex.CytaTia.Clases;
+using Zennerex.CytaTia.Clases.Enumeradores;
+using Zennerex.CytaTia.Interfaces;
+using Zennerex.CytaTia.SubrutZennerexCtrl;
+using CtrlTests = Zennerex.CytaTia.SubrutZennerexCtrl.Tests;
+using Zennerex.ObveMex;
+using Zennerex.ObveMex.Enumeradores;
+using Zennerex.Tests.ObveMex;
+
+namespace Zennerex.Tests.CytaTia
+{
+    /// <summary>Usuarios y permisos leidos de la base de datos, y aplicados a un mantenimiento.</summary>
+    [Collection("CytaTia")]
+    public class UsuariosPermisosTests : IDisposable
+    {
+        private readonly BaseCytaTia bd;
+        private readonly Mensajes mensajes = new Mensajes();
+        public UsuariosPermisosTests(BaseCytaTia bd) { this.bd = bd; }
+        public void Dispose() { mensajes.Dispose(); }
+
+        [Fact]
+        public void Usuarios_Autentifica()
+        {
+            Usuarios usuarios = new Usuarios(bd.Con);
+            Assert.True(usuarios.Autentifica("ana", "clave1"));
+            Assert.False(usuarios.Autentifica("ana", "clave2"));
+            // Un usuario dado de baja no entra ni con su clave.
+            Assert.False(usuarios.Autentifica("baja", "clave3"));
+            Assert.Equal(40, usuarios.miNivel("ana"));
+            Assert.Equal(99, usuarios.miNivel("jefe"));
+        }
+
+        [Fact]
+        public void Permisos_RestriccionesDeFicheroYDeCampo()
+        {
+            Permisos ana = new Permisos(bd.Con, "ana");
+            Assert.False(ana.Fichero_PuedoModif("cyt_padres"));
+            Assert.False(ana.Fichero_PuedoAlta("cyt_padres"));
+            Assert.True(ana.Fichero_PuedoBaja("cyt_padres"));
+            Assert.True(ana.Fichero_PuedoVer("cyt_padres"));
+            // Sin fila propia vale la de "*".
+            Assert.False(ana.Fichero_PuedoVer("cyt_lineas"));
+            SortedList obligados = ana.Campos_ValoresObligados("cyt_padres");
+            Assert.Equal("C1", obligados["caja"]);
+            Assert.Equal("3", obligados["seccion"]);
+            Assert.False(ana.TengoNivelSuficiente(60));
+
+            // El administrador no tiene restricciones.
+            Permisos jefe = new Permisos(bd.Con, "jefe");
+            Assert.True(jefe.Fichero_PuedoVer("cyt_lineas"));
+            Assert.Equal("", jefe.Campo_ValorObligatorio("cyt_padres", "caja"));
+            Assert.True(jefe.TengoNivelSuficiente(60));
+        }
+
+        [Fact]
+        public void Mantenimiento_AplicaLosPermisos()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "ana")))
+            {
+                Assert.False(fr.FlgPuedeModificar);
+                Assert.False(fr.FlgPuedeAlta);
+                Assert.True(fr.FlgPuedeBaja);
+                Assert.Equal("C1", fr.cam_caja.Valor_Obligado);
+                // Sin permiso de modificar, leer la ficha la deja solo para ver.
+                Assert.True(fr.Lee("1"));
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_SOLOVER, fr.MiEstado);
+                Assert.Equal("Uno", fr.cam_nombre.Valor);
+            }
+        }
+    }
+
+    /// <summary>El mantenimiento: validaciones de sus campos, consultas con datos de la ficha y la rejilla de lineas.</summary>
+    [Collection("CytaTia")]
+    public class MantenimientoTests : IDisposable
+    {
+        private readonly BaseCytaTia bd;
+        private readonly Mensajes mensajes = new Mensajes();
+        public MantenimientoTests(BaseCytaTia bd) { this.bd = bd; }
+        public void Dispose() { mensajes.Dispose(); }
+
+        [Fact]
+        public void Tests_ValoresVacios()
+        {
+            Assert.True(CtrlTests.SuValorEsVacio_FormatoCampo("0", ENUM_CampoTipo_Zennerex.NUMERO_ENTERO));
+            Assert.False(CtrlTests.SuValorEsVacio_FormatoCampo("0", ENUM_CampoTipo_Zennerex.TEXTO));
+            Assert.True(CtrlTests.SuValorEsVacio_FormatoCampo("  ", ENUM_CampoTipo_Zennerex.TEXTO));
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                Assert.True(fr.Lee("1"));
+                // Un campo numerico de la tabla a cero cuenta como vacio; uno de texto no.
+                fr.cam_edad.Valor = "0";
+                fr.cam_nombre.Valor = "0";
+                Assert.True(CtrlTests.SuValorEsVacio((IZennerexControlNormal)fr.cam_edad));
+                Assert.False(CtrlTests.SuValorEsVacio((IZennerexControlNormal)fr.cam_nombre));
+            }
+        }
+
+        [Fact]
+        public void Validar_Rango()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                Assert.True(fr.Lee("1"));
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_MODIFICA, fr.MiEstado);
+                fr.cam_edad.Valor = "150";
+                Assert.False(fr.cam_edad.Validame(false));
+                fr.cam_edad.Valor = "abc";
+                Assert.False(fr.cam_edad.Validame(false));
+                fr.cam_edad.Valor = "50";
+                Assert.True(fr.cam_edad.Validame(false));
+            }
+        }
+
+        [Fact]
+        public void ZennerexSql_ConDatosDeLaFicha()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                string[] formula = { "SELECT * FROM t WHERE a = <<Valor|This.codigo|0>>", "AND b = '<<Valor|Control.cam_nombre|x>>'", ";" };
+                Assert.Equal("SELECT * FROM t WHERE a = 0 AND b = 'x' ;", ZennerexSql.DameStringSql_ConDatos(formula, fr));
+                Assert.True(fr.Lee("2"));
+                Assert.Equal("SELECT * FROM t WHERE a = 2 AND b = 'Dos' ;", ZennerexSql.DameStringSql_ConDatos(formula, fr));
+            }
+        }
+
+        [Fact]
+        public void Rejilla_SeRellenaYGrabaSusLineas()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                Assert.True(fr.Lee("1"));
+                Assert.Equal(2, fr.gridLineas.FilasCantidad);
+                Assert.Equal("b", fr.gridLineas.Fila_DameLa(1)["texto"]);
+
+                fr.gridLineas.Fila_DameLa(0)["texto"] = "A";
+                fr.gridLineas.FilaElimina(1);
+                DataRow nueva = fr.gridLineas.FilaAñade();
+                // La fila nueva lleva ya el codigo de la ficha.
+                Assert.Equal(1, nueva["codigo"]);
+                nueva["texto"] = "c";
+                fr.gridLineas.ValidaFilaAñadida();
+                Assert.True(fr.gridLineas.Valor_HaCambiado);
+
+                Assert.True(fr.GrabaRegistroYContinua());
+                Assert.False(fr.gridLineas.Valor_HaCambiado);
+                Assert.Equal("A,c", Lineas(1));
+                Assert.Equal("otra", Lineas(2));
+                // La linea nueva toma el siguiente numero libre de la ficha.
+                Assert.Equal(2L, Convert.ToInt64(Rutinas.EjecutaSqlSelectValorUnico(bd.Con, "SELECT MAX(linea) FROM cyt_lineas WHERE codigo = 1;")));
+            }
+        }
+
+        private string Lineas(int codigo)
+        {
+            DataSet ds = bd.Con.DameUnDataSet("SELECT texto FROM cyt_lineas WHERE codigo = " + codigo + " ORDER BY texto;");
+            string resultado = "";
+            foreach (DataRow fila in ds.Tables[0].Rows) resultado += (resultado == "" ? "" : ",") + fila[0];
+            return resultado;
+        }
+    }
+
+    /// <summary>
+    /// El NIF: al salir del campo (Validated, como en las fichas del programa) se le pone la letra si el usuario
+    /// dice que si.
+    /// </summary>
+    [Collection("CytaTia")]
+    public class ValidarNifTests : IDisposable
+    {
+        private readonly BaseCytaTia bd;
+        private readonly Timer responde = new Timer { Interval = 200 };
+        public ValidarNifTests(BaseCytaTia bd)
+        {
+            this.bd = bd;
+            responde.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.Yes; break; }
+            };
+            responde.Start();
+        }
+        public void Dispose() { responde.Dispose(); }
+
+        [Fact]
+        public void Validar_DigitoControlNif()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                Assert.True(fr.Lee("1"));
+                fr.cam_nif.Validated += (s, e) => Validar.DigitoControl_NIF(s);
+                fr.ActiveControl = fr.cam_nif;
+                fr.cam_nif.Text = "12345678";
+                fr.SelectNextControl(fr.cam_nif, true, true, true, true);
+                Application.DoEvents();
+                Assert.Equal("12345678Z", fr.cam_nif.Valor);
+            }
+        }
+    }
+}
