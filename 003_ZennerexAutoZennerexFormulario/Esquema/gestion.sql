@@ -135,3 +135,162 @@ CREATE TABLE IF NOT EXISTS Parametros (
   fecha DATETIME NULL,
   PRIMARY KEY (clave)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- issue 9 (Alumno): la ficha del alumno y sus líneas.
+CREATE TABLE IF NOT EXISTS Alumnos (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  nombre VARCHAR(40) NULL,
+  apellido1 VARCHAR(40) NULL,
+  apellido2 VARCHAR(40) NULL,
+  dni VARCHAR(15) NULL,
+  dniCaduca DATE NULL,
+  fechaNacimiento DATE NULL,
+  lugarNacimiento VARCHAR(50) NULL,
+  esHombre TINYINT(1) NOT NULL DEFAULT 0,
+  direccion VARCHAR(60) NULL,
+  numero VARCHAR(10) NULL,
+  piso VARCHAR(10) NULL,
+  letra VARCHAR(10) NULL,
+  cp VARCHAR(10) NULL,
+  pueblo VARCHAR(40) NULL,
+  municipio VARCHAR(40) NULL,
+  provincia VARCHAR(30) NULL,
+  nivelEstudios VARCHAR(30) NULL,
+  foto VARCHAR(255) NULL,
+  fechaAlta DATE NULL,
+  fechaBaja DATE NULL,
+  fechaCaducaContrato DATE NULL,
+  codigo_Profesor VARCHAR(10) NULL,
+  codigo_Vehiculo VARCHAR(10) NULL,
+  codigo_CarnetQuiere VARCHAR(10) NULL,
+  esTrasladoExpediente TINYINT(1) NOT NULL DEFAULT 0,
+  centroReconocimiento VARCHAR(60) NULL,
+  validezLimitada TINYINT(1) NOT NULL DEFAULT 0,
+  condicionesRestrictivas TINYINT(1) NOT NULL DEFAULT 0,
+  lentes TINYINT(1) NOT NULL DEFAULT 0,
+  idiomaAutonomia TINYINT(1) NOT NULL DEFAULT 0,
+  carnet_FechaObtencion DATE NULL,
+  carnet_FechaCaducidad DATE NULL,
+  codigo_Aviso INT NULL,
+  ctaContab VARCHAR(20) NULL,
+  obsCobro TEXT NULL,
+  obsGeneral TEXT NULL,
+  obsHorario TEXT NULL,
+  calculadosConceptos TINYINT(1) NOT NULL DEFAULT 0,
+  drvLoc_Pin VARCHAR(10) NULL,
+  PRIMARY KEY (seccion, numMatricula)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tipo: Tlfn, Movil, Mail, Fax.
+CREATE TABLE IF NOT EXISTS Alumnos_Tlfns (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  linea INT NOT NULL,
+  contacto VARCHAR(50) NULL,
+  tipo VARCHAR(10) NULL,
+  numero VARCHAR(60) NULL,
+  obs VARCHAR(100) NULL,
+  PRIMARY KEY (seccion, numMatricula, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Alumnos_CarnetsTiene (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  linea INT NOT NULL,
+  codigo_TiposCarnets VARCHAR(10) NULL,
+  fechaCaduca DATE NULL,
+  PRIMARY KEY (seccion, numMatricula, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Alumnos_TarifaContrato (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  linea INT NOT NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NULL,
+  importeBruto DECIMAL(12,2) NULL,
+  importeNeto DECIMAL(12,2) NULL,
+  PRIMARY KEY (seccion, numMatricula, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Conceptos cargados al alumno (las prácticas son líneas con fecha, profesor y vehículo).
+CREATE TABLE IF NOT EXISTS Alumnos_Deudas (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  linea INT NOT NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NULL,
+  cantidad DECIMAL(12,2) NULL,
+  duracion INT NULL,
+  fechaHora_Inicio DATETIME NULL,
+  fechaHora_Fin DATETIME NULL,
+  codigo_Profesor VARCHAR(10) NULL,
+  codigo_Vehiculo VARCHAR(10) NULL,
+  importeBruto_Unidad DECIMAL(12,2) NULL,
+  importeNeto_Unidad DECIMAL(12,2) NULL,
+  importeBruto_Linea DECIMAL(12,2) NULL,
+  importeNeto_Linea DECIMAL(12,2) NULL,
+  importeIva_Linea DECIMAL(12,2) NULL,
+  porcentajeIva DECIMAL(5,2) NULL,
+  salarioProfesor_Unidad DECIMAL(12,2) NULL,
+  salarioProfesor_Total DECIMAL(12,2) NULL,
+  retenerCobro TINYINT(1) NOT NULL DEFAULT 0,
+  noPresentado TINYINT(1) NOT NULL DEFAULT 0,
+  observaciones TEXT NULL,
+  drvLoc_FechaHora_Inicio DATETIME NULL,
+  drvLoc_FechaHora_Fin DATETIME NULL,
+  drvLoc_Firmado VARCHAR(50) NULL,
+  PRIMARY KEY (seccion, numMatricula, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Alumnos_Cobros (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  linea INT NOT NULL,
+  fechaHora DATETIME NULL,
+  codigo_ConceptosCobros VARCHAR(10) NULL,
+  importeBruto DECIMAL(12,2) NULL,
+  importeNeto DECIMAL(12,2) NULL,
+  porcentajeIva DECIMAL(5,2) NULL,
+  importeIva DECIMAL(12,2) NULL,
+  observaciones TEXT NULL,
+  caja_Codigo VARCHAR(6) NULL,
+  cajaCierre_Contador INT NULL,
+  factura_Serie VARCHAR(10) NULL,
+  factura_NumFactura INT NULL,
+  factura_Generacion VARCHAR(30) NULL,
+  PRIMARY KEY (seccion, numMatricula, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tipoDgt: 1-Expediente, 3-Teórica, 4-Práctico. apto: 1-Si, 2-No, 3-No presentado.
+CREATE TABLE IF NOT EXISTS Alumnos_RequisitosTrafico (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  linea INT NOT NULL,
+  codigo_TiposCarnets VARCHAR(10) NULL,
+  orden INT NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NULL,
+  codigo_ConceptosTasa VARCHAR(10) NULL,
+  tipoDgt VARCHAR(20) NULL,
+  numeroPresentacion INT NULL,
+  apto VARCHAR(20) NULL,
+  codigo_Examinador VARCHAR(10) NULL,
+  fechaSolicitado DATE NULL,
+  fechaRealizado DATE NULL,
+  fechaRealizacionMenor DATE NULL,
+  fechaRealizacionMaxima DATE NULL,
+  fechaCaduca DATE NULL,
+  seccionExpediente INT NULL,
+  numExpediente INT NULL,
+  obs TEXT NULL,
+  PRIMARY KEY (seccion, numMatricula, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Alumnos_RequisitosExento (
+  seccion INT NOT NULL,
+  numMatricula INT NOT NULL,
+  linea INT NOT NULL,
+  codigo_TiposCarnets VARCHAR(10) NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NULL,
+  tipoDgt VARCHAR(20) NULL,
+  PRIMARY KEY (seccion, numMatricula, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
