@@ -647,7 +647,8 @@ namespace Zennerex.CytaTia.CtrlBasicos
 				Conexion conexion = MiConexion;
 				if (sql != null && sql.Trim() != "" && conexion != null)
 				{
-					DataSet ds = conexion.DameUnDataSet(sql);
+					// Los comodines {{...}} de la consulta se pasan al dialecto de la conexion.
+					DataSet ds = conexion.DameUnDataSet(TrataTxt.TrataCadenaSqlSelect(conexion, sql, true));
 					if (ds.Tables.Count >= 1)
 					{
 						tabla = ds.Tables[0];

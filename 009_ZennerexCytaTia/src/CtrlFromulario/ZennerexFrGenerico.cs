@@ -227,6 +227,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 			if (!ModoDiseño)
 			{
 				EsEnabled = false;
+				Enabled = false;
 				Show();
 				Refresh();
 				Sistema.ConsumeEventos();
@@ -253,6 +254,11 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
 		#region Enabled y ModoDiseño
 
+		/// <summary>
+		/// Si el formulario puede estar habilitado: a true lo habilita; a false solo impide que se
+		/// habilite (PonMensaje) y que se pongan focos. No lo inhabilita, porque Mono no cierra un
+		/// formulario inhabilitado y Salir lo pone a false antes de Close.
+		/// </summary>
 		[Category("Z_Zennerex_Comportamiento"), Browsable(true), DefaultValue(true)]
 		[Description("Si se puede cambiar la propiedad Enabled a true")]
 		public bool EsEnabled
@@ -261,9 +267,9 @@ namespace Zennerex.CytaTia.CtrlFromulario
 			set
 			{
 				esEnabled = value;
-				if (EsEnabled != Enabled && !ModoDiseño)
+				if (EsEnabled && !Enabled && !ModoDiseño)
 				{
-					Enabled = EsEnabled;
+					Enabled = true;
 				}
 			}
 		}

@@ -115,6 +115,8 @@ namespace Zennerex.Tests.CytaTia
             return control;
         }
 
+        internal ZennerexDataGrid Encontradas => TLis_DataGrid;
+
         /// <summary>Lee la ficha de ese codigo como al salir del campo codigo.</summary>
         internal bool Lee(string codigo)
         {

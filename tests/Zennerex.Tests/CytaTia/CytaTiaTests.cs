@@ -155,6 +155,59 @@ namespace Zennerex.Tests.CytaTia
             }
         }
 
+        [Fact]
+        public void Busqueda_LlenaLaListaYLeeLaFicha()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                fr.TFic_BtBusquedas_HazClick();
+                Assert.Equal(ENUM_EstadoMantenimiento.BUSQUEDA, fr.MiEstado);
+                fr.cam_nombre.Valor = "Do";
+                fr.TFic_BtAceptar_HazClick();
+                // Una sola encontrada: se lee y queda para modificar, con sus lineas.
+                Assert.Equal(1, fr.Encontradas.FilasCantidad);
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_MODIFICA, fr.MiEstado);
+                Assert.Equal("2", fr.cod_codigo.Valor);
+                Assert.Equal(1, fr.gridLineas.FilasCantidad);
+
+                // Sin condiciones encuentra todas y se pasa de una a otra con Siguiente.
+                fr.TFic_BtCancelar_HazClick();
+                fr.TFic_BtBusquedas_HazClick();
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal(2, fr.Encontradas.FilasCantidad);
+                Assert.Equal("1", fr.cod_codigo.Valor);
+                fr.TFic_BtSiguiente_HazClick();
+                Assert.Equal("2", fr.cod_codigo.Valor);
+                Assert.Equal("Dos", fr.cam_nombre.Valor);
+            }
+        }
+
+        [Fact]
+        public void Utiles_MuestraElFormularioEnSuFichaHastaQueSeCierra()
+        {
+            ConexionesLista conexiones = new ConexionesLista(false);
+            conexiones["pruebas"] = bd.Con;
+            string visto = "";
+            using (FrPrueba fr = new FrPrueba())
+            using (Timer cierra = new Timer { Interval = 300 })
+            {
+                fr.MisPermisos = new Permisos(bd.Con, "jefe");
+                cierra.Tick += (s, e) =>
+                {
+                    // Mientras se inicializa se ve inhabilitado; ShowDialog_Haz lo habilita.
+                    if (!fr.EsEnabled) return;
+                    cierra.Stop();
+                    visto = fr.MiEstado + " " + fr.cam_nombre.Valor + " " + fr.gridLineas.FilasCantidad + " " + fr.Enabled;
+                    fr.TFic_BtCancelar_HazClick();
+                };
+                cierra.Start();
+                // Sin modal: Utiles espera a que el formulario se cierre.
+                Utiles.MuestraFormularioZennerex(null, fr, conexiones, "2", new SortedList());
+                Assert.True(fr.IsDisposed);
+            }
+            Assert.Equal("MANT_MODIFICA Dos 1 True", visto);
+        }
+
         private string Lineas(int codigo)
         {
             DataSet ds = bd.Con.DameUnDataSet("SELECT texto FROM cyt_lineas WHERE codigo = " + codigo + " ORDER BY texto;");
