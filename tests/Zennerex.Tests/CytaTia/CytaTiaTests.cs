@@ -156,6 +156,27 @@ namespace Zennerex.Tests.CytaTia
         }
 
         [Fact]
+        public void Alta_GrabaLaFichaConSusLineas()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                fr.cod_codigo.Valor = "3";
+                Assert.True(fr.MiEstado_ALTA(null));
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_ALTA, fr.MiEstado);
+                fr.cam_nombre.Valor = "Tres";
+                fr.cam_edad.Valor = "20";
+                Assert.Equal(0, fr.gridLineas.FilasCantidad);
+                fr.gridLineas.FilaAñade()["texto"] = "primera";
+                fr.gridLineas.ValidaFilaAñadida();
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal(ENUM_EstadoMantenimiento.NINGUNO, fr.MiEstado);
+            }
+            Assert.Equal("Tres", Rutinas.EjecutaSqlSelectValorUnico(bd.Con, "SELECT nombre FROM cyt_padres WHERE codigo = 3;"));
+            Assert.Equal("primera", Lineas(3));
+            Rutinas.EjecutaSqlNonQuery(bd.Con, "DELETE FROM cyt_padres WHERE codigo = 3;");
+        }
+
+        [Fact]
         public void Busqueda_LlenaLaListaYLeeLaFicha()
         {
             using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
@@ -218,15 +239,15 @@ namespace Zennerex.Tests.CytaTia
     }
 
     /// <summary>
-    /// El NIF: al salir del campo (Validated, como en las fichas del programa) se le pone la letra si el usuario
-    /// dice que si.
+    /// Lo que pregunta al usuario, respondiendo que si: la letra del NIF al salir del campo (Validated, como en las
+    /// fichas del programa) y el borrado de una ficha con sus lineas.
     /// </summary>
     [Collection("CytaTia")]
-    public class ValidarNifTests : IDisposable
+    public class RespondiendoSiTests : IDisposable
     {
         private readonly BaseCytaTia bd;
         private readonly Timer responde = new Timer { Interval = 200 };
-        public ValidarNifTests(BaseCytaTia bd)
+        public RespondiendoSiTests(BaseCytaTia bd)
         {
             this.bd = bd;
             responde.Tick += (s, e) =>
@@ -251,6 +272,22 @@ namespace Zennerex.Tests.CytaTia
                 Application.DoEvents();
                 Assert.Equal("12345678Z", fr.cam_nif.Valor);
             }
+        }
+
+        [Fact]
+        public void Borrar_BorraLaFichaYSusLineas()
+        {
+            Rutinas.EjecutaSqlNonQuery(bd.Con, "INSERT INTO cyt_padres VALUES (4,'Cuatro','',50,'');");
+            Rutinas.EjecutaSqlNonQuery(bd.Con, "INSERT INTO cyt_lineas VALUES (4,1,'x'), (4,2,'y');");
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                Assert.True(fr.Lee("4"));
+                Assert.Equal(2, fr.gridLineas.FilasCantidad);
+                fr.TFic_BtBorrar_HazClick();
+                Assert.Equal(ENUM_EstadoMantenimiento.NINGUNO, fr.MiEstado);
+            }
+            Assert.Null(Rutinas.EjecutaSqlSelectValorUnico(bd.Con, "SELECT nombre FROM cyt_padres WHERE codigo = 4;"));
+            Assert.Equal(0L, Convert.ToInt64(Rutinas.EjecutaSqlSelectValorUnico(bd.Con, "SELECT COUNT(*) FROM cyt_lineas WHERE codigo = 4;")));
         }
     }
 }
