@@ -219,8 +219,9 @@ namespace Zennerex.CytaTia.CtrlFromulario
 		#region Inicializacion y finalizacion (las llama Utiles al mostrar el formulario)
 
 		/// <summary>
-		/// Muestra el formulario inhabilitado mientras se inicializa, para que se vean los mensajes
-		/// de PonMensaje; ShowDialog_Haz lo vuelve a habilitar.
+		/// Deja el formulario inhabilitado mientras se inicializa; ShowDialog_Haz lo habilita al
+		/// mostrarlo. No se muestra antes: con Mono, un formulario ya mostrado que luego se abre modal
+		/// se toma por su propio dueño y queda inhabilitado.
 		/// </summary>
 		public void Inicializacion_MuestraTemporalmente()
 		{
@@ -228,8 +229,6 @@ namespace Zennerex.CytaTia.CtrlFromulario
 			{
 				EsEnabled = false;
 				Enabled = false;
-				Show();
-				Refresh();
 				Sistema.ConsumeEventos();
 			}
 		}

@@ -203,8 +203,10 @@ namespace Zennerex.Tests.CytaTia
             }
         }
 
-        [Fact]
-        public void Utiles_MuestraElFormularioEnSuFichaHastaQueSeCierra()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Utiles_MuestraElFormularioEnSuFichaHastaQueSeCierra(bool comoDialogo)
         {
             ConexionesLista conexiones = new ConexionesLista(false);
             conexiones["pruebas"] = bd.Con;
@@ -222,9 +224,11 @@ namespace Zennerex.Tests.CytaTia
                     fr.TFic_BtCancelar_HazClick();
                 };
                 cierra.Start();
-                // Sin modal: Utiles espera a que el formulario se cierre.
-                Utiles.MuestraFormularioZennerex(null, fr, conexiones, "2", new SortedList());
-                Assert.True(fr.IsDisposed);
+                // Modal o no, Utiles vuelve cuando el formulario se ha cerrado.
+                SortedList flags = new SortedList { { "Flag.EsDialogo", comoDialogo } };
+                DialogResult respuesta = Utiles.MuestraFormularioZennerex(null, fr, conexiones, "2", flags);
+                Assert.False(fr.Visible);
+                Assert.Equal(comoDialogo ? DialogResult.Cancel : DialogResult.None, respuesta);
             }
             Assert.Equal("MANT_MODIFICA Dos 1 True", visto);
         }
