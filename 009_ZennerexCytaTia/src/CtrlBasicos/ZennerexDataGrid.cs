@@ -309,6 +309,13 @@ namespace Zennerex.CytaTia.CtrlBasicos
 
 		protected override void OnDataSourceChanged(EventArgs e)
 		{
+			// Los datos que otro le ponga o le quite (ZennerexSubrut.VaciaDataSource) pasan a ser los
+			// suyos, para que FilasCantidad y las filas digan lo que muestra.
+			if (DataSource != miDataView)
+			{
+				miDataView = DataSource as DataView;
+				miTabla = (miDataView != null) ? miDataView.Table : null;
+			}
 			if (!chapuzaMono_EvitarDataSourceChanged_Por_FrMantenimiento)
 			{
 				base.OnDataSourceChanged(e);

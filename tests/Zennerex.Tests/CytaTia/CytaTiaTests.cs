@@ -193,6 +193,7 @@ namespace Zennerex.Tests.CytaTia
 
                 // Sin condiciones encuentra todas y se pasa de una a otra con Siguiente.
                 fr.TFic_BtCancelar_HazClick();
+                Assert.Equal(0, fr.Encontradas.FilasCantidad);
                 fr.TFic_BtBusquedas_HazClick();
                 fr.TFic_BtAceptar_HazClick();
                 Assert.Equal(2, fr.Encontradas.FilasCantidad);
