@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Xml;
 using MySql.Data.MySqlClient;
 using Xunit;
-using Zennerex.ObveMex;
 
 namespace Zennerex.Tests.AutoZennerex
 {
@@ -23,14 +21,15 @@ namespace Zennerex.Tests.AutoZennerex
         public Programa()
         {
             string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
-            using (Conexion raiz = new Conexion("MYSQL", cadena, false))
+            // Con MySql.Data directamente: un fallo aquí es una excepción, no un mensaje modal.
+            using (MySqlConnection raiz = new MySqlConnection(cadena))
             {
+                raiz.Open();
                 foreach (string b in new[] { "gestion", "facturacion", "ofertas", "varios" })
                 {
-                    Rutinas.EjecutaSqlNonQuery(raiz, "DROP DATABASE IF EXISTS " + Prefijo + b + ";");
-                    Rutinas.EjecutaSqlNonQuery(raiz, "CREATE DATABASE " + Prefijo + b + " CHARACTER SET utf8mb4;");
-                    using (Conexion con = new Conexion("MYSQL", Regex.Replace(cadena, "(?i)(database)=[^;]*", "$1=" + Prefijo + b), false))
-                        Rutinas.EjecutaSqlNonQuery(con, File.ReadAllText(Path.Combine(Arranque.Carpeta, "Esquema", b + ".sql")));
+                    new MySqlCommand("DROP DATABASE IF EXISTS " + Prefijo + b + "; CREATE DATABASE " + Prefijo + b
+                        + " CHARACTER SET utf8mb4; USE " + Prefijo + b + ";", raiz).ExecuteNonQuery();
+                    new MySqlCommand(File.ReadAllText(Path.Combine(Arranque.Carpeta, "Esquema", b + ".sql")), raiz).ExecuteNonQuery();
                 }
             }
 

@@ -25,9 +25,21 @@ namespace Zennerex.Tests.AutoZennerex
         }
 
         [Fact]
-        public void MenuPrincipal_OcultaLoQuePideMasNivelQueElDelUsuario()
+        public void MenuPrincipal_OcultaLoQuePideMasNivelQueElDeUnUsuarioHechoConFrUsuarios()
         {
             programa.Ejecuta(nameof(Escenarios.MenuSegunNivel));
+        }
+
+        [Fact]
+        public void FrSecciones_RechazaElCodigoVacioYDaDeAltaCambiaListaYBorra()
+        {
+            programa.Ejecuta(nameof(Escenarios.Secciones));
+        }
+
+        [Fact]
+        public void FrTiposCarnets_GrabaUnaLineaEnCadaRejillaCambiaYBorra()
+        {
+            programa.Ejecuta(nameof(Escenarios.TiposCarnets));
         }
     }
 }
