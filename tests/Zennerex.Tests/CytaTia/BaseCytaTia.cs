@@ -90,19 +90,22 @@ namespace Zennerex.Tests.CytaTia
             cam_edad.Validar_ValorMinimo = "18";
             cam_edad.Validar_ValorMaximo = "99";
             cam_caja = Campo("cam_caja", "caja", TFic_GrCen);
+            TFic_GrCen.Controls.Add(new Zennerex.CytaTia.CtrlNavega.ZennerexNavegaButton { Name = "nav_caja", Left = 130, ControlAsociado = cam_caja });
 
             gridLineas = new ZennerexDataGrid { Name = "gridLineas", Top = 150, Width = 300, Height = 120 };
             gridLineas.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             gridLineas.Calculado_DependeDe = new[] { "This.codigo" };
             gridLineas.Calculado_Formula = new[] { "SELECT * FROM cyt_lineas", "WHERE codigo = <<Valor|This.codigo|0>>", "ORDER BY linea", ";" };
             gridLineas.Calculado_CodigoAuto_NombreCampo = "linea";
+            // Como en el codigo del diseñador: el estilo entra en la rejilla antes que sus columnas.
             ZennerexDataGridTableStyle estilo = new ZennerexDataGridTableStyle();
+            gridLineas.TableStyles.Add(estilo);
             ZennerexDataGridTextBoxColumn colCodigo = new ZennerexDataGridTextBoxColumn { MappingName = "codigo", HeaderText = "Código" };
             colCodigo.ControlAlQueEsIgual = cod_codigo;
             estilo.GridColumnStyles.Add(colCodigo);
-            estilo.GridColumnStyles.Add(new ZennerexDataGridTextBoxColumn { MappingName = "linea", HeaderText = "Línea" });
-            estilo.GridColumnStyles.Add(new ZennerexDataGridTextBoxColumn { MappingName = "texto", HeaderText = "Texto" });
-            gridLineas.TableStyles.Add(estilo);
+            ZennerexDataGridTextBoxColumn colTexto = new ZennerexDataGridTextBoxColumn { MappingName = "texto", HeaderText = "Texto" };
+            estilo.GridColumnStyles.Add(colTexto);
+            estilo.GridColumnStyles.Add(new Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega { MappingName = "linea", HeaderText = "...", ControlAsociado = colTexto });
             TFic_GrCen.Controls.Add(gridLineas);
 
             NombreFichero = "cyt_padres";
