@@ -258,7 +258,7 @@ namespace Zennerex.Tests.CytaTia
             responde.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.Yes; break; }
+                    if (!f.InvokeRequired && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.Yes; break; }
             };
             responde.Start();
         }
