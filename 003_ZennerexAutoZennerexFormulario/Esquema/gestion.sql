@@ -294,3 +294,108 @@ CREATE TABLE IF NOT EXISTS Alumnos_RequisitosExento (
   tipoDgt VARCHAR(20) NULL,
   PRIMARY KEY (seccion, numMatricula, linea)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Issue 10: profesores (ficha, teléfonos, notas, salario por concepto, trabajos), vehículos y su
+-- mantenimiento, y la cola de movimientos para DrivingLocate.
+CREATE TABLE IF NOT EXISTS Profesores (
+  codigo VARCHAR(10) NOT NULL,
+  nombre VARCHAR(60) NULL,
+  dni VARCHAR(15) NULL,
+  direccion VARCHAR(60) NULL,
+  poblacion VARCHAR(40) NULL,
+  cp VARCHAR(10) NULL,
+  provincia VARCHAR(30) NULL,
+  seccion INT NULL,
+  fechaAlta DATE NULL,
+  fechaBaja DATE NULL,
+  codigo_Vehiculo VARCHAR(10) NULL,
+  foto VARCHAR(255) NULL,
+  observaciones TEXT NULL,
+  noEsProfesor TINYINT(1) NOT NULL DEFAULT 0,
+  salario_fijo DECIMAL(12,2) NULL,
+  drvLoc_Pin VARCHAR(10) NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Profesores_Tlfns (
+  codigo_Profesor VARCHAR(10) NOT NULL,
+  linea INT NOT NULL,
+  contacto VARCHAR(40) NULL,
+  tipo VARCHAR(10) NULL,
+  numero VARCHAR(60) NULL,
+  observaciones VARCHAR(100) NULL,
+  PRIMARY KEY (codigo_Profesor, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Profesores_Notas (
+  codigo_Profesor VARCHAR(10) NOT NULL,
+  linea INT NOT NULL,
+  fecha DATE NULL,
+  texto TEXT NULL,
+  PRIMARY KEY (codigo_Profesor, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Profesores_TarifaSalario (
+  codigo_Profesor VARCHAR(10) NOT NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NOT NULL,
+  salarioUnidad DECIMAL(12,2) NULL,
+  PRIMARY KEY (codigo_Profesor, codigo_ConceptosDeuda)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Profesores_Trabajos (
+  codigo_Profesor VARCHAR(10) NOT NULL,
+  linea INT NOT NULL,
+  fechaHora_Inicio DATETIME NULL,
+  fechaHora_Fin DATETIME NULL,
+  duracion INT NULL,
+  codigo_Vehiculo VARCHAR(10) NULL,
+  codigo_ConceptosDeuda VARCHAR(10) NULL,
+  observaciones TEXT NULL,
+  salarioProfesor_Unidad DECIMAL(12,2) NULL,
+  salarioProfesor_Total DECIMAL(12,2) NULL,
+  drvLoc_FechaHora_Inicio DATETIME NULL,
+  drvLoc_FechaHora_Fin DATETIME NULL,
+  drvLoc_Firmado VARCHAR(50) NULL,
+  PRIMARY KEY (codigo_Profesor, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Vehiculos (
+  codigo VARCHAR(10) NOT NULL,
+  matricula VARCHAR(15) NULL,
+  marca VARCHAR(30) NULL,
+  modelo VARCHAR(30) NULL,
+  color VARCHAR(20) NULL,
+  fechaAlta DATE NULL,
+  fechaBaja DATE NULL,
+  observaciones TEXT NULL,
+  foto VARCHAR(255) NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Vehiculos_Mantenimiento (
+  codigo_Vehiculo VARCHAR(10) NOT NULL,
+  linea INT NOT NULL,
+  concepto VARCHAR(60) NULL,
+  fechaPrevista DATE NULL,
+  fechaRealizada DATE NULL,
+  fechaProxima DATE NULL,
+  codigo_Aviso INT NULL,
+  PRIMARY KEY (codigo_Vehiculo, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS DrvLocate_Movimientos (
+  contador INT NOT NULL AUTO_INCREMENT,
+  fecha DATETIME NULL,
+  drvLocate_tratado TINYINT(1) NOT NULL DEFAULT 0,
+  tipo VARCHAR(10) NULL,
+  tabla VARCHAR(30) NULL,
+  codProfesor VARCHAR(10) NULL,
+  fechaHora_Inicio DATETIME NULL,
+  profTrabajos_codProfesor VARCHAR(10) NULL,
+  profTrabajos_linea INT NULL,
+  alumDeuda_seccion INT NULL,
+  alumDeuda_numMatricula INT NULL,
+  alumDeuda_linea INT NULL,
+  observaciones TEXT NULL,
+  PRIMARY KEY (contador)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -5,16 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Zennerex.ObveMex;
-using Zennerex.ObveMex.Clases;
 using Zennerex.CytaTia;
-using Zennerex.SelreRix.Utiles;
-using Zennerex.CytaTia.Utiles;
-using Zennerex.RalveVo.Clases;
-using Zennerex.CytaTia.Mensaje;
-using Zennerex.ObveMex.Recordset;
-using Zennerex.ObveMex.Sentencias;
 using Zennerex.ObveMex.Enumeradores;
-using Zennerex.AutoZennerex.Analizador;
 
 
 namespace Zennerex.AutoZennerex.Formulario.Profesores {
@@ -333,7 +325,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
         "FROM Profesores",
         "WHERE codigo= \"<<Valor|Control.cam_Codigo_Profesor|0>>\"",
         ";"};
-             this.cal_NombreProfesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.DepedienteDataosetServidor;
+             this.cal_NombreProfesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
              this.cal_NombreProfesor.Enabled = false;
              this.cal_NombreProfesor.EsBuscable = false;
              this.cal_NombreProfesor.EsEnabled = false;
@@ -398,7 +390,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.cam_fecha.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
              this.cam_fecha.BackColor = System.Drawing.Color.LemonChiffon;
              this.cam_fecha.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-             this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaBD;
+             this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
              this.cam_fecha.Location = new System.Drawing.Point(505, 7);
              this.cam_fecha.Name = "cam_fecha";
              this.cam_fecha.Size = new System.Drawing.Size(95, 21);
@@ -555,7 +547,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia6Estilo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
              this.gridDia6Estilo_col0.Format = "";
              this.gridDia6Estilo_col0.FormatInfo = null;
-             this.gridDia6Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.gridDia6Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.gridDia6Estilo_col0.HeaderText = "Inicio";
              this.gridDia6Estilo_col0.MappingName = "fechaHoraIni";
              this.gridDia6Estilo_col0.NullText = "";
@@ -567,7 +559,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia6Estilo_col1.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
              this.gridDia6Estilo_col1.Format = "";
              this.gridDia6Estilo_col1.FormatInfo = null;
-             this.gridDia6Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.gridDia6Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.gridDia6Estilo_col1.HeaderText = "Min.";
              this.gridDia6Estilo_col1.MappingName = "duracion";
              this.gridDia6Estilo_col1.NullText = "";
@@ -578,7 +570,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.gridDia6Estilo_col2.Format = "";
              this.gridDia6Estilo_col2.FormatInfo = null;
-             this.gridDia6Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.UnaLinea;
+             this.gridDia6Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
              this.gridDia6Estilo_col2.HeaderText = "Alumno";
              this.gridDia6Estilo_col2.MappingName = "nombreAlumno";
              this.gridDia6Estilo_col2.NullText = "";
@@ -681,7 +673,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia5Estilo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
              this.gridDia5Estilo_col0.Format = "";
              this.gridDia5Estilo_col0.FormatInfo = null;
-             this.gridDia5Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.gridDia5Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.gridDia5Estilo_col0.HeaderText = "Inicio";
              this.gridDia5Estilo_col0.MappingName = "fechaHoraIni";
              this.gridDia5Estilo_col0.NullText = "";
@@ -693,7 +685,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia5Estilo_col1.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
              this.gridDia5Estilo_col1.Format = "";
              this.gridDia5Estilo_col1.FormatInfo = null;
-             this.gridDia5Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.gridDia5Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.gridDia5Estilo_col1.HeaderText = "Min.";
              this.gridDia5Estilo_col1.MappingName = "duracion";
              this.gridDia5Estilo_col1.NullText = "";
@@ -704,7 +696,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.gridDia5Estilo_col2.Format = "";
              this.gridDia5Estilo_col2.FormatInfo = null;
-             this.gridDia5Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.UnaLinea;
+             this.gridDia5Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
              this.gridDia5Estilo_col2.HeaderText = "Alumno";
              this.gridDia5Estilo_col2.MappingName = "nombreAlumno";
              this.gridDia5Estilo_col2.NullText = "";
@@ -807,7 +799,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia4Estilo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
              this.gridDia4Estilo_col0.Format = "";
              this.gridDia4Estilo_col0.FormatInfo = null;
-             this.gridDia4Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.gridDia4Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.gridDia4Estilo_col0.HeaderText = "Inicio";
              this.gridDia4Estilo_col0.MappingName = "fechaHoraIni";
              this.gridDia4Estilo_col0.NullText = "";
@@ -819,7 +811,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia4Estilo_col1.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
              this.gridDia4Estilo_col1.Format = "";
              this.gridDia4Estilo_col1.FormatInfo = null;
-             this.gridDia4Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.gridDia4Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.gridDia4Estilo_col1.HeaderText = "Min.";
              this.gridDia4Estilo_col1.MappingName = "duracion";
              this.gridDia4Estilo_col1.NullText = "";
@@ -830,7 +822,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.gridDia4Estilo_col2.Format = "";
              this.gridDia4Estilo_col2.FormatInfo = null;
-             this.gridDia4Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.UnaLinea;
+             this.gridDia4Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
              this.gridDia4Estilo_col2.HeaderText = "Alumno";
              this.gridDia4Estilo_col2.MappingName = "nombreAlumno";
              this.gridDia4Estilo_col2.NullText = "";
@@ -933,7 +925,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia3Estilo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
              this.gridDia3Estilo_col0.Format = "";
              this.gridDia3Estilo_col0.FormatInfo = null;
-             this.gridDia3Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.gridDia3Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.gridDia3Estilo_col0.HeaderText = "Inicio";
              this.gridDia3Estilo_col0.MappingName = "fechaHoraIni";
              this.gridDia3Estilo_col0.NullText = "";
@@ -945,7 +937,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia3Estilo_col1.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
              this.gridDia3Estilo_col1.Format = "";
              this.gridDia3Estilo_col1.FormatInfo = null;
-             this.gridDia3Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.gridDia3Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.gridDia3Estilo_col1.HeaderText = "Min.";
              this.gridDia3Estilo_col1.MappingName = "duracion";
              this.gridDia3Estilo_col1.NullText = "";
@@ -956,7 +948,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.gridDia3Estilo_col2.Format = "";
              this.gridDia3Estilo_col2.FormatInfo = null;
-             this.gridDia3Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.UnaLinea;
+             this.gridDia3Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
              this.gridDia3Estilo_col2.HeaderText = "Alumno";
              this.gridDia3Estilo_col2.MappingName = "nombreAlumno";
              this.gridDia3Estilo_col2.NullText = "";
@@ -1059,7 +1051,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia2Estilo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
              this.gridDia2Estilo_col0.Format = "";
              this.gridDia2Estilo_col0.FormatInfo = null;
-             this.gridDia2Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.gridDia2Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.gridDia2Estilo_col0.HeaderText = "Inicio";
              this.gridDia2Estilo_col0.MappingName = "fechaHoraIni";
              this.gridDia2Estilo_col0.NullText = "";
@@ -1071,7 +1063,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia2Estilo_col1.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
              this.gridDia2Estilo_col1.Format = "";
              this.gridDia2Estilo_col1.FormatInfo = null;
-             this.gridDia2Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.gridDia2Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.gridDia2Estilo_col1.HeaderText = "Min.";
              this.gridDia2Estilo_col1.MappingName = "duracion";
              this.gridDia2Estilo_col1.NullText = "";
@@ -1082,7 +1074,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.gridDia2Estilo_col2.Format = "";
              this.gridDia2Estilo_col2.FormatInfo = null;
-             this.gridDia2Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.UnaLinea;
+             this.gridDia2Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
              this.gridDia2Estilo_col2.HeaderText = "Alumno";
              this.gridDia2Estilo_col2.MappingName = "nombreAlumno";
              this.gridDia2Estilo_col2.NullText = "";
@@ -1185,7 +1177,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia1Estilo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
              this.gridDia1Estilo_col0.Format = "";
              this.gridDia1Estilo_col0.FormatInfo = null;
-             this.gridDia1Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.gridDia1Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.gridDia1Estilo_col0.HeaderText = "Inicio";
              this.gridDia1Estilo_col0.MappingName = "fechaHoraIni";
              this.gridDia1Estilo_col0.NullText = "";
@@ -1197,7 +1189,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia1Estilo_col1.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
              this.gridDia1Estilo_col1.Format = "";
              this.gridDia1Estilo_col1.FormatInfo = null;
-             this.gridDia1Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.gridDia1Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.gridDia1Estilo_col1.HeaderText = "Min.";
              this.gridDia1Estilo_col1.MappingName = "duracion";
              this.gridDia1Estilo_col1.NullText = "";
@@ -1208,7 +1200,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.gridDia1Estilo_col2.Format = "";
              this.gridDia1Estilo_col2.FormatInfo = null;
-             this.gridDia1Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.UnaLinea;
+             this.gridDia1Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
              this.gridDia1Estilo_col2.HeaderText = "Alumno";
              this.gridDia1Estilo_col2.MappingName = "nombreAlumno";
              this.gridDia1Estilo_col2.NullText = "";
@@ -1311,7 +1303,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia0Estilo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
              this.gridDia0Estilo_col0.Format = "";
              this.gridDia0Estilo_col0.FormatInfo = null;
-             this.gridDia0Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.gridDia0Estilo_col0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.gridDia0Estilo_col0.HeaderText = "Inicio";
              this.gridDia0Estilo_col0.MappingName = "fechaHoraIni";
              this.gridDia0Estilo_col0.NullText = "";
@@ -1323,7 +1315,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.gridDia0Estilo_col1.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
              this.gridDia0Estilo_col1.Format = "";
              this.gridDia0Estilo_col1.FormatInfo = null;
-             this.gridDia0Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.gridDia0Estilo_col1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.gridDia0Estilo_col1.HeaderText = "Min.";
              this.gridDia0Estilo_col1.MappingName = "duracion";
              this.gridDia0Estilo_col1.NullText = "";
@@ -1334,7 +1326,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.gridDia0Estilo_col2.Format = "";
              this.gridDia0Estilo_col2.FormatInfo = null;
-             this.gridDia0Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.UnaLinea;
+             this.gridDia0Estilo_col2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
              this.gridDia0Estilo_col2.HeaderText = "Alumno";
              this.gridDia0Estilo_col2.MappingName = "nombreAlumno";
              this.gridDia0Estilo_col2.NullText = "";
@@ -1425,7 +1417,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // dia_DrvLoc_Duracion
              // 
              this.dia_DrvLoc_Duracion.BackColor = System.Drawing.Color.LemonChiffon;
-             this.dia_DrvLoc_Duracion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.dia_DrvLoc_Duracion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.dia_DrvLoc_Duracion.Location = new System.Drawing.Point(98, 40);
              this.dia_DrvLoc_Duracion.Name = "dia_DrvLoc_Duracion";
              this.dia_DrvLoc_Duracion.Size = new System.Drawing.Size(80, 21);
@@ -1445,7 +1437,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.dia_DrvLoc_Firma.BackColor = System.Drawing.Color.LemonChiffon;
              this.dia_DrvLoc_Firma.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-             this.dia_DrvLoc_Firma.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraSegundoBD;
+             this.dia_DrvLoc_Firma.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
              this.dia_DrvLoc_Firma.Location = new System.Drawing.Point(68, 64);
              this.dia_DrvLoc_Firma.Name = "dia_DrvLoc_Firma";
              this.dia_DrvLoc_Firma.Size = new System.Drawing.Size(110, 20);
@@ -1455,7 +1447,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.dia_DrvLoc_Inicio.BackColor = System.Drawing.Color.LemonChiffon;
              this.dia_DrvLoc_Inicio.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-             this.dia_DrvLoc_Inicio.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraSegundoBD;
+             this.dia_DrvLoc_Inicio.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
              this.dia_DrvLoc_Inicio.Location = new System.Drawing.Point(68, 18);
              this.dia_DrvLoc_Inicio.Name = "dia_DrvLoc_Inicio";
              this.dia_DrvLoc_Inicio.Size = new System.Drawing.Size(110, 20);
@@ -1512,7 +1504,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
         "FROM ConceptosDeuda",
         "WHERE codigo= \"<<Valor|Control.dia_codConceptos|0>>\"",
         ";"};
-             this.cal_codConceptos_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.DepedienteDataosetServidor;
+             this.cal_codConceptos_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
              this.cal_codConceptos_Nombre.Enabled = false;
              this.cal_codConceptos_Nombre.EsBuscable = false;
              this.cal_codConceptos_Nombre.EsEnabled = false;
@@ -1554,7 +1546,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
         "FROM Vehiculos",
         "WHERE (codigo=\"<<Valor|Control.dia_codVehiculo|0>>\")",
         ";"};
-             this.cal_VehiculoMatriculas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.DepedienteDataosetServidor;
+             this.cal_VehiculoMatriculas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
              this.cal_VehiculoMatriculas.Enabled = false;
              this.cal_VehiculoMatriculas.EsBuscable = false;
              this.cal_VehiculoMatriculas.EsEnabled = false;
@@ -1568,7 +1560,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              this.dia_FinFechaHora.BackColor = System.Drawing.Color.LemonChiffon;
              this.dia_FinFechaHora.EsEnabled = false;
              this.dia_FinFechaHora.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-             this.dia_FinFechaHora.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraSegundoBD;
+             this.dia_FinFechaHora.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
              this.dia_FinFechaHora.Location = new System.Drawing.Point(72, 94);
              this.dia_FinFechaHora.Name = "dia_FinFechaHora";
              this.dia_FinFechaHora.Size = new System.Drawing.Size(110, 20);
@@ -1577,7 +1569,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // dia_IniHora
              // 
              this.dia_IniHora.BackColor = System.Drawing.Color.LemonChiffon;
-             this.dia_IniHora.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraMinutoBD;
+             this.dia_IniHora.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA_MINUTOS;
              this.dia_IniHora.Location = new System.Drawing.Point(74, 40);
              this.dia_IniHora.Name = "dia_IniHora";
              this.dia_IniHora.Size = new System.Drawing.Size(80, 21);
@@ -1588,7 +1580,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // dia_Duracion
              // 
              this.dia_Duracion.BackColor = System.Drawing.Color.LemonChiffon;
-             this.dia_Duracion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+             this.dia_Duracion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.dia_Duracion.Location = new System.Drawing.Point(74, 62);
              this.dia_Duracion.Name = "dia_Duracion";
              this.dia_Duracion.Size = new System.Drawing.Size(80, 21);
@@ -1599,7 +1591,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // dia_IniFecha
              // 
              this.dia_IniFecha.BackColor = System.Drawing.Color.LemonChiffon;
-             this.dia_IniFecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaBD;
+             this.dia_IniFecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
              this.dia_IniFecha.Location = new System.Drawing.Point(74, 19);
              this.dia_IniFecha.Name = "dia_IniFecha";
              this.dia_IniFecha.Size = new System.Drawing.Size(80, 21);
@@ -1683,7 +1675,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.dia_seccion.BackColor = System.Drawing.Color.LemonChiffon;
              this.dia_seccion.EsEnabled = false;
-             this.dia_seccion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.EnteroLargo;
+             this.dia_seccion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.dia_seccion.Location = new System.Drawing.Point(92, 20);
              this.dia_seccion.Name = "dia_seccion";
              this.dia_seccion.NavegaFormula = new string[] {
@@ -1698,7 +1690,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.dia_numMatricula.BackColor = System.Drawing.Color.LemonChiffon;
              this.dia_numMatricula.EsEnabled = false;
-             this.dia_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.EnteroLargo;
+             this.dia_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
              this.dia_numMatricula.Location = new System.Drawing.Point(92, 44);
              this.dia_numMatricula.Name = "dia_numMatricula";
              this.dia_numMatricula.NavegaFormula = new string[] {
@@ -1723,7 +1715,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
         "FROM Secciones",
         "WHERE codigo= <<Valor|Control.dia_seccion|0>>",
         ";"};
-             this.cal_seccionSuNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.DepedienteDataosetServidor;
+             this.cal_seccionSuNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
              this.cal_seccionSuNombre.Enabled = false;
              this.cal_seccionSuNombre.EsBuscable = false;
              this.cal_seccionSuNombre.EsEnabled = false;
@@ -1748,7 +1740,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
         "WHERE seccion           = <<Valor|Control.dia_seccion|0>>",
         "  AND    numMatricula  = <<Valor|Control.dia_numMatricula|0>>",
         ";"};
-             this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.DepedienteDataosetServidor;
+             this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
              this.cal_AlumnoNombre.Enabled = false;
              this.cal_AlumnoNombre.EsBuscable = false;
              this.cal_AlumnoNombre.EsEnabled = false;
@@ -1761,7 +1753,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
              // 
              this.dia_NuevaFecha.BackColor = System.Drawing.Color.LemonChiffon;
              this.dia_NuevaFecha.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-             this.dia_NuevaFecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHoraSegundoBD;
+             this.dia_NuevaFecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
              this.dia_NuevaFecha.Location = new System.Drawing.Point(376, 68);
              this.dia_NuevaFecha.Name = "dia_NuevaFecha";
              this.dia_NuevaFecha.Size = new System.Drawing.Size(141, 21);

@@ -7,11 +7,9 @@ using System.Windows.Forms;
 using Zennerex.ObveMex;
 using Zennerex.SelreRix;
 using Zennerex.CytaTia.Interfaces;
-using Zennerex.CytaTia.Utiles;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlFromulario;
-using Zennerex.CytaTia.CtrlComplejos;
 using Zennerex.CytaTia.CtrlHeredado;
 
 using Zennerex.AutoZennerex.Clases;
@@ -20,7 +18,6 @@ using Zennerex.AutoZennerex.Formulario;
 using Zennerex.AutoZennerex.Formulario.Profesores;
 using Zennerex.AutoZennerex.Formulario.Alumno;
 using Zennerex.AutoZennerex.Formulario.Genericos;
-using Zennerex.AutoZennerex.Formulario.Treeview;
 
 
 ///-------------------------------
@@ -711,9 +708,9 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
     }
     private void grDatos_VaciaValores()
     {
-      for (int i = 0; i < ListaCtrl_datos.Count; i++)
+      for (int i = 0; i < listaCtrl_datos.Count; i++)
       {
-        IZennerexControlNormal ctrl = (IZennerexControlNormal)ListaCtrl_datos[i];
+        IZennerexControlNormal ctrl = (IZennerexControlNormal)listaCtrl_datos[i];
         ctrl.Vacia(false);
       }
     }

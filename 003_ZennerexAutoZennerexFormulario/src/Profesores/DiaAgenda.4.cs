@@ -70,7 +70,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores {
 		}
 
 		private void btImpParte_Click(object sender, System.EventArgs e) {
-			Util.Profesores.Util_Profesor.ImprimeParte(cam_Codigo_Profesor.Valor, cam_fecha.Valor_FechaHora);
+			Util_Profesor.ImprimeParte(cam_Codigo_Profesor.Valor, cam_fecha.Valor_FechaHora);
 		}
 
 		private void btQuita_Click(object sender, System.EventArgs e) {

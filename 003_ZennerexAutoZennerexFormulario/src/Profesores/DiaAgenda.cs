@@ -9,14 +9,11 @@ using System.Drawing;
 using Zennerex;
 using Zennerex.SelreRix;
 using Zennerex.CytaTia;
-using Zennerex.CytaTia.ManejaBd;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlNavega;
 using Zennerex.CytaTia.CtrlAuxiliares;
 using Zennerex.CytaTia.CtrlDataGrid;
-using Zennerex.CytaTia.CtrlGrafico;
 using Zennerex.ObveMex;
-using Zennerex.CytaTia.Wizard;
 using Zennerex.CytaTia.CtrlHeredado;
 
 using Zennerex.RenbeTro;

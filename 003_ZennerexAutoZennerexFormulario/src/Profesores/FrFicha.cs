@@ -9,7 +9,6 @@ using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlDataGrid;
 using Zennerex.CytaTia.CtrlNavega;
-using Zennerex.CytaTia.CtrlImprimeGrid;
 using Zennerex.CytaTia.CtrlHeredado;
 using Zennerex.ObveMex.Enumeradores;
 using Zennerex.SelreRix;
@@ -473,7 +472,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
         "WHERE (codigo_Profesor=\"<<Valor|This.codigo|0>>\")",
         "ORDER BY tipo, contacto",
         ";"};
-         this.listaTlfns.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Calculado_Normal;
+         this.listaTlfns.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
          this.listaTlfns.CaptionBackColor = System.Drawing.Color.Orange;
          this.listaTlfns.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
          this.listaTlfns.CaptionForeColor = System.Drawing.Color.Black;
@@ -718,7 +717,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
          // cam_fechaAlta
          // 
          this.cam_fechaAlta.BackColor = System.Drawing.Color.LemonChiffon;
-         this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Campo_Fecha;
+         this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
          this.cam_fechaAlta.Location = new System.Drawing.Point(342, 27);
          this.cam_fechaAlta.Name = "cam_fechaAlta";
          this.cam_fechaAlta.NombreCampo = "fechaAlta";
@@ -746,7 +745,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
          // cam_fechaBaja
          // 
          this.cam_fechaBaja.BackColor = System.Drawing.Color.LemonChiffon;
-         this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Campo_Fecha;
+         this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
          this.cam_fechaBaja.Location = new System.Drawing.Point(543, 27);
          this.cam_fechaBaja.Name = "cam_fechaBaja";
          this.cam_fechaBaja.NombreCampo = "fechaBaja";
@@ -797,7 +796,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
         "FROM Vehiculos",
         "WHERE (codigo=\"<<Valor|This.codigo_Vehiculo|0>>\")",
         ";"};
-         this.cal_VehiculoMatricula.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Calculado_OneATexto;
+         this.cal_VehiculoMatricula.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
          this.cal_VehiculoMatricula.Enabled = false;
          this.cal_VehiculoMatricula.EsEnabled = false;
          this.cal_VehiculoMatricula.Location = new System.Drawing.Point(338, 130);
@@ -914,7 +913,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
         "FROM Secciones",
         "WHERE codigo= <<Valor|This.seccion|0>>",
         ";"};
-         this.cal_nombreSecciones.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Calculado_OneATexto;
+         this.cal_nombreSecciones.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
          this.cal_nombreSecciones.Enabled = false;
          this.cal_nombreSecciones.EsEnabled = false;
          this.cal_nombreSecciones.Location = new System.Drawing.Point(338, 104);
@@ -1067,7 +1066,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
          this.cam_noEsProfesor_Si.Location = new System.Drawing.Point(20, 34);
          this.cam_noEsProfesor_Si.Name = "cam_noEsProfesor_Si";
          this.cam_noEsProfesor_Si.NombreCampo = "noEsProfesor";
-         this.cam_noEsProfesor_Si.RB_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_RB_Tipos.Campo_RB_Booleano;
+         this.cam_noEsProfesor_Si.RB_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_RB_Tipos.boleano;
          this.cam_noEsProfesor_Si.RB_ValorInterno = "true";
          this.cam_noEsProfesor_Si.Size = new System.Drawing.Size(84, 18);
          this.cam_noEsProfesor_Si.TabIndex = 1;
@@ -1081,7 +1080,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
          this.cam_noEsProfesor_No.Location = new System.Drawing.Point(20, 14);
          this.cam_noEsProfesor_No.Name = "cam_noEsProfesor_No";
          this.cam_noEsProfesor_No.NombreCampo = "noEsProfesor";
-         this.cam_noEsProfesor_No.RB_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_RB_Tipos.Campo_RB_Booleano;
+         this.cam_noEsProfesor_No.RB_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_RB_Tipos.boleano;
          this.cam_noEsProfesor_No.RB_ValorInterno = "false";
          this.cam_noEsProfesor_No.Size = new System.Drawing.Size(84, 18);
          this.cam_noEsProfesor_No.TabIndex = 0;
@@ -1114,7 +1113,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
         "WHERE (codigo_Profesor=\"<<Valor|This.codigo|0>>\")",
         "ORDER BY fecha DESC",
         ";"};
-         this.gridNotas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Calculado_Normal;
+         this.gridNotas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
          this.gridNotas.CaptionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(154)))), ((int)(((byte)(217)))));
          this.gridNotas.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
          this.gridNotas.CaptionForeColor = System.Drawing.Color.White;
@@ -1174,7 +1173,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
          // 
          this.gridNotas_EstCol1.Format = "";
          this.gridNotas_EstCol1.FormatInfo = null;
-         this.gridNotas_EstCol1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Campo_Fecha;
+         this.gridNotas_EstCol1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
          this.gridNotas_EstCol1.HeaderText = "Fecha";
          this.gridNotas_EstCol1.MappingName = "fecha";
          this.gridNotas_EstCol1.NullText = "";
@@ -1223,7 +1222,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
         "ORDER BY",
         "    codigo_ConceptosDeuda",
         ";"};
-         this.gridSalarios.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Calculado_Normal;
+         this.gridSalarios.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
          this.gridSalarios.CaptionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(154)))), ((int)(((byte)(217)))));
          this.gridSalarios.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
          this.gridSalarios.CaptionForeColor = System.Drawing.Color.White;
@@ -1309,7 +1308,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
         "FROM ConceptosDeuda",
         "WHERE codigo=\"<<Valor|Control.gridSalarios_EstCol1|0>>\"",
         ";"};
-         this.gridSalarios_EstCol1Des.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Calculado_OneATexto;
+         this.gridSalarios_EstCol1Des.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
          this.gridSalarios_EstCol1Des.Format = "";
          this.gridSalarios_EstCol1Des.FormatInfo = null;
          this.gridSalarios_EstCol1Des.HeaderText = "Descripción";
@@ -1324,7 +1323,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
          this.gridSalarios_EstCol2.Format = "";
          this.gridSalarios_EstCol2.FormatInfo = null;
          this.gridSalarios_EstCol2.FormatoCampo_Decimales = 2;
-         this.gridSalarios_EstCol2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Campo_Numerico;
+         this.gridSalarios_EstCol2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
          this.gridSalarios_EstCol2.HeaderText = "Importe.";
          this.gridSalarios_EstCol2.MappingName = "salarioUnidad";
          this.gridSalarios_EstCol2.NullText = "";
@@ -1357,7 +1356,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
          // 
          this.cam_salario_fijo.BackColor = System.Drawing.Color.LemonChiffon;
          this.cam_salario_fijo.FormatoCampo_Decimales = 2;
-         this.cam_salario_fijo.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Campo_Numerico;
+         this.cam_salario_fijo.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
          this.cam_salario_fijo.Location = new System.Drawing.Point(90, 6);
          this.cam_salario_fijo.Name = "cam_salario_fijo";
          this.cam_salario_fijo.NombreCampo = "salario_fijo";

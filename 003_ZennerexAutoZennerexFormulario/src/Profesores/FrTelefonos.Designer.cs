@@ -400,7 +400,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
             this.cod_codigo_Profesor.Name = "cod_codigo_Profesor";
             this.cod_codigo_Profesor.NavegaFormula = new string[] {
         "ThisAsociado>Navega.codigo"};
-            this.cod_codigo_Profesor.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Genericos.FrTiposCarnets";
+            this.cod_codigo_Profesor.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Profesores.FrFicha";
             this.cod_codigo_Profesor.NombreCampo = "codigo_Profesor";
             this.cod_codigo_Profesor.PierdeFocoAutomatico = true;
             this.cod_codigo_Profesor.Size = new System.Drawing.Size(95, 28);
@@ -443,7 +443,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
         "FROM Profesores",
         "WHERE codigo= \"<<Valor|This.codigo_Profesor|0>>\"",
         ";"};
-            this.cal_nombreProfesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL;
+            this.cal_nombreProfesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_nombreProfesor.Enabled = false;
             this.cal_nombreProfesor.EsEnabled = false;
             this.cal_nombreProfesor.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -6,16 +6,12 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 	using System.Windows.Forms;
 
 	using Zennerex.ObveMex.Enumeradores;
-	using Zennerex.CytaTia.CtrlXML;
 	using Zennerex.CytaTia.CtrlBasicos;
 	using Zennerex.CytaTia.CtrlDataGrid;
-	using Zennerex.CytaTia.CtrlPanelInforme;
 	using Zennerex.CytaTia.CtrlMuestra;
-	using Zennerex.CytaTia.CtrlMarco;
 	using Zennerex.CytaTia.CtrlHeredado;
 	using Zennerex.CytaTia.Clases;
 	using Zennerex.CytaTia.Clases.Enumeradores;
-	using Zennerex.CytaTia.Formularios;
 
 	using Zennerex.AutoZennerex.Plantillas;
 	
@@ -446,7 +442,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			// cam_fechaAlta
 			// 
 			((System.Windows.Forms.Control)(this.cam_fechaAlta)).BackColor = System.Drawing.Color.LemonChiffon;
-			this.cam_fechaAlta.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.DateTime;
+			this.cam_fechaAlta.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.Control)(this.cam_fechaAlta)).Location = new System.Drawing.Point(210, 105);
 			((System.Windows.Forms.Control)(this.cam_fechaAlta)).Name = "cam_fechaAlta";
 			this.cam_fechaAlta.NombreCampo = "fechaAlta";
@@ -465,7 +461,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			// cam_fechaBaja
 			// 
 			((System.Windows.Forms.Control)(this.cam_fechaBaja)).BackColor = System.Drawing.Color.LemonChiffon;
-			this.cam_fechaBaja.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.DateTime;
+			this.cam_fechaBaja.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.Control)(this.cam_fechaBaja)).Location = new System.Drawing.Point(210, 130);
 			((System.Windows.Forms.Control)(this.cam_fechaBaja)).Name = "cam_fechaBaja";
 			this.cam_fechaBaja.NombreCampo = "fechaBaja";
@@ -550,7 +546,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			// 
 			this.TLis_DataGrid_EstCol6.Format = "";
 			this.TLis_DataGrid_EstCol6.FormatInfo = null;
-			this.TLis_DataGrid_EstCol6.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.DateTime;
+			this.TLis_DataGrid_EstCol6.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle)(this.TLis_DataGrid_EstCol6)).HeaderText = "Alta";
 			((System.Windows.Forms.DataGridColumnStyle)(this.TLis_DataGrid_EstCol6)).MappingName = "fechaAlta";
 			((System.Windows.Forms.DataGridColumnStyle)(this.TLis_DataGrid_EstCol6)).NullText = "";
@@ -560,7 +556,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			// 
 			this.TLis_DataGrid_EstCol7.Format = "";
 			this.TLis_DataGrid_EstCol7.FormatInfo = null;
-			this.TLis_DataGrid_EstCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.DateTime;
+			this.TLis_DataGrid_EstCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle)(this.TLis_DataGrid_EstCol7)).HeaderText = "Baja";
 			((System.Windows.Forms.DataGridColumnStyle)(this.TLis_DataGrid_EstCol7)).MappingName = "fechaBaja";
 			((System.Windows.Forms.DataGridColumnStyle)(this.TLis_DataGrid_EstCol7)).NullText = "";
@@ -669,7 +665,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			this.gridMantenimiento.Calculado_DependeDe = tArray3;
 			string[] tArray4 = {"SELECT *", "FROM Vehiculos_Mantenimiento", "WHERE (codigo_Vehiculo=\"<<Valor|This.codigo|0>>\")", "ORDER BY linea", ";"};
 			this.gridMantenimiento.Calculado_Formula = tArray4;
-			this.gridMantenimiento.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL_Auto_Auto;
+			this.gridMantenimiento.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
 			((System.Windows.Forms.DataGrid)(this.gridMantenimiento)).CaptionBackColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(154)), ((System.Byte)(217)));
 			((System.Windows.Forms.DataGrid)(this.gridMantenimiento)).CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			((System.Windows.Forms.DataGrid)(this.gridMantenimiento)).CaptionForeColor = System.Drawing.Color.White;
@@ -739,7 +735,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstcolNav)).NullText = "";
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstcolNav)).ReadOnly = true;
 			this.gridMantenimiento_EstcolNav.RecalculaDataGridDespuesNavegar = true;
-			this.gridMantenimiento_EstcolNav.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.Botón;
+			this.gridMantenimiento_EstcolNav.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.LAPIZ;
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstcolNav)).Width = 20;
 			// 
 			// gridMantenimiento_EstCol1
@@ -756,7 +752,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			// 
 			this.gridMantenimiento_EstCol2.Format = "";
 			this.gridMantenimiento_EstCol2.FormatInfo = null;
-			this.gridMantenimiento_EstCol2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.DateTime;
+			this.gridMantenimiento_EstCol2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol2)).HeaderText = "Prevista";
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol2)).MappingName = "fechaPrevista";
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol2)).NullText = "";
@@ -767,7 +763,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			// 
 			this.gridMantenimiento_EstCol3.Format = "";
 			this.gridMantenimiento_EstCol3.FormatInfo = null;
-			this.gridMantenimiento_EstCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.DateTime;
+			this.gridMantenimiento_EstCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol3)).HeaderText = "Realizada";
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol3)).MappingName = "fechaRealizada";
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol3)).NullText = "";
@@ -778,7 +774,7 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
 			// 
 			this.gridMantenimiento_EstCol4.Format = "";
 			this.gridMantenimiento_EstCol4.FormatInfo = null;
-			this.gridMantenimiento_EstCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.DateTime;
+			this.gridMantenimiento_EstCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol4)).HeaderText = "Próxima";
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol4)).MappingName = "fechaProxima";
 			((System.Windows.Forms.DataGridColumnStyle)(this.gridMantenimiento_EstCol4)).NullText = "";

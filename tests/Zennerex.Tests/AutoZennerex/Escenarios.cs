@@ -23,7 +23,7 @@ namespace Zennerex.Tests.AutoZennerex
     /// Las pruebas, tal como corren dentro del dominio del programa (ver Programa): el usuario entra, abre los
     /// formularios con los botones del menú principal y los usa; los mensajes se contestan "Sí" y se apuntan.
     /// </summary>
-    public static class Escenarios
+    public static partial class Escenarios
     {
         private const string ClaveAdministrador = "<ADMIN_DEFAULT_PASSWORD>"; // la de fábrica (CytaTia.Clases.Usuarios)
         private static readonly List<string> mensajes = new List<string>();
@@ -72,9 +72,9 @@ namespace Zennerex.Tests.AutoZennerex
             });
             usuario("jefe", "j", 60, false);
             Assert.Equal(new[] { "Avisos" }, botonesVisibles("recepcion", "r"));
-            Assert.Equal(new[] { "Avisos", "Conceptos de cobro", "Conceptos de deuda", "Examinadores", "Secciones", "Tipos de carnets" },
+            Assert.Equal(new[] { "Avisos", "Conceptos de cobro", "Conceptos de deuda", "Examinadores", "Profesores", "Secciones", "Tipos de carnets", "Vehículos" },
                 botonesVisibles("jefe", "j"));
-            Assert.Equal(8, botonesVisibles("Administrador", ClaveAdministrador).Length);
+            Assert.Equal(10, botonesVisibles("Administrador", ClaveAdministrador).Length);
         }
 
         public static void Secciones()

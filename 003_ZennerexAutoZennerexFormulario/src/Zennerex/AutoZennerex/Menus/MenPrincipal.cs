@@ -33,6 +33,8 @@ namespace Zennerex.AutoZennerex.Menus
 			boton(0, 3, "Usuarios", "Formulario.Usuarios", "FrUsuarios", "Usuarios", 99);
 			boton(1, 3, "Facturación", "Menus", "MenFacturacionBak", "", 99).TipoAccion =
 				ENUM_ZennerexCtrlBoton_MuestraForm_TipoAccion.Menu;
+			boton(0, 6, "Profesores", "Formulario.Profesores", "FrFicha", "Profesores", 60);
+			boton(1, 6, "Vehículos", "Formulario.Vehiculos", "FrFicha", "Vehiculos", 60);
 			this.Name = "MenPrincipal";
 			this.Text = "Zennerex Gestión. Menú principal.";
 			this.frZennerexBordeCen.ResumeLayout(false);

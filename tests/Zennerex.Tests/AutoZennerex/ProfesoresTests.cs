@@ -1,0 +1,151 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+using Zennerex.AutoZennerex;
+using Zennerex.AutoZennerex.Clases;
+using Zennerex.CytaTia.Clases.Enumeradores;
+using Zennerex.CytaTia.CtrlBasicos;
+using Zennerex.CytaTia.CtrlFromulario;
+using Zennerex.CytaTia.Interfaces;
+using Zennerex.ObveMex;
+
+namespace Zennerex.Tests.AutoZennerex
+{
+    /// <summary>Profesores y vehículos, por sus fichas y sus disparadores, sobre MariaDB (issue 10).</summary>
+    public class ProfesoresTests : IClassFixture<Programa>
+    {
+        private readonly Programa programa;
+        public ProfesoresTests(Programa programa) { this.programa = programa; }
+
+        [Fact]
+        public void Profesor_ConTelefonosNotasYSalarioPorConcepto_SeCreaYSeCambia()
+        {
+            programa.Ejecuta(nameof(Escenarios.ProfesorFicha));
+        }
+
+        [Fact]
+        public void Vehiculo_ConUnaLineaDeMantenimiento_TieneSuAvisoQueSigueASuFecha()
+        {
+            programa.Ejecuta(nameof(Escenarios.VehiculoMantenimiento));
+        }
+
+        [Fact]
+        public void TrabajosDelProfesor_AltaCambioYBaja_QuedanEnLaColaDeDrivingLocate()
+        {
+            programa.Ejecuta(nameof(Escenarios.DrivingLocateCola));
+        }
+    }
+
+    public static partial class Escenarios
+    {
+        private static string valor(string sql)
+        {
+            return Convert.ToString(Rutinas.EjecutaSqlSelectValorUnico(Comunes.DbConexion_Gestion, sql));
+        }
+
+        private static void lineaNueva(ZennerexFrMantenimiento fr, string grid, params object[] campoYValor)
+        {
+            ZennerexDataGrid rejilla = control<ZennerexDataGrid>(fr, grid);
+            DataRow fila = rejilla.FilaAñade();
+            for (int i = 0; i < campoYValor.Length; i += 2) fila[(string)campoYValor[i]] = campoYValor[i + 1];
+            rejilla.ValidaFilaAñadida();
+        }
+
+        public static void ProfesorFicha()
+        {
+            arranca();
+            Ficha cto = new Ficha(Comunes.DbConexiones.DameOpe("ConceptosDeuda"));
+            cto.RgVacia();
+            cto.ElValor["codigo"].Actual = "PRAC";
+            Assert.True(cto.RgCreate());
+            Assert.True(Inicio.Entra("Administrador", ClaveAdministrador));
+            enFormulario("Profesores", fr =>
+            {
+                codigo(fr, "cod_codigo", "P1");
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_ALTA, fr.MiEstado);
+                pon(fr, "cam_nombre", "Pedro Ruiz");
+                lineaNueva(fr, "listaTlfns", "tipo", "Movil", "numero", "600111222");
+                lineaNueva(fr, "gridNotas", "fecha", new DateTime(2026, 1, 5), "texto", "Entra en enero");
+                lineaNueva(fr, "gridSalarios", "codigo_ConceptosDeuda", "PRAC", "salarioUnidad", 12.5m);
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal("Pedro Ruiz", lee("Profesores", "P1", "nombre"));
+                Assert.Equal("1|600111222|Movil", lineas("SELECT linea, numero, tipo FROM Profesores_Tlfns WHERE codigo_Profesor='P1'"));
+                Assert.Equal("Entra en enero", lineas("SELECT texto FROM Profesores_Notas WHERE codigo_Profesor='P1'"));
+                Assert.Equal("12.50", lineas("SELECT salarioUnidad FROM Profesores_TarifaSalario WHERE codigo_Profesor='P1' AND codigo_ConceptosDeuda='PRAC'"));
+
+                codigo(fr, "cod_codigo", "P1");
+                Assert.Equal(1, control<ZennerexDataGrid>(fr, "listaTlfns").FilasCantidad);
+                control<ZennerexDataGrid>(fr, "gridSalarios").Fila_DameLa(0)["salarioUnidad"] = 15m;
+                lineaNueva(fr, "listaTlfns", "tipo", "Mail", "numero", "pedro@autoescuela");
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal("15.00", lineas("SELECT salarioUnidad FROM Profesores_TarifaSalario WHERE codigo_Profesor='P1'"));
+                Assert.Equal("1|Movil;2|Mail", lineas("SELECT linea, tipo FROM Profesores_Tlfns WHERE codigo_Profesor='P1' ORDER BY linea"));
+            });
+        }
+
+        public static void VehiculoMantenimiento()
+        {
+            arranca();
+            Assert.True(Inicio.Entra("Administrador", ClaveAdministrador));
+            enFormulario("Vehículos", fr =>
+            {
+                codigo(fr, "cod_codigo", "V1");
+                pon(fr, "cam_matricula", "1234ABC");
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal("1234ABC", lee("Vehiculos", "V1", "matricula"));
+            });
+            // La línea, en el formulario que abre el grid de la ficha del vehículo.
+            using (var fr = new Zennerex.AutoZennerex.Formulario.Vehiculos.FrMantenimiento())
+            {
+                fr.MisPermisos = Comunes.UsuarioPermisos;
+                fr.DbConexiones = Comunes.DbConexiones;
+                fr.Inicializacion_DespuesDeConectar();
+                fr.Show();
+                pon(fr, "cod_codigo_Vehiculo", "V1");
+                Assert.True(fr.MiEstado_ALTA(control<IZennerexControlNormal>(fr, "cod_linea")));
+                pon(fr, "cam_concepto", "ITV");
+                control<ZennerexTextBox>(fr, "cam_fechaPrevista").Valor_FechaHora = new DateTime(2027, 3, 1);
+                Assert.True(fr.GrabaRegistroYContinua());
+            }
+            string aviso = valor("SELECT codigo_Aviso FROM Vehiculos_Mantenimiento WHERE codigo_Vehiculo = 'V1' AND linea = 1;");
+            Assert.NotEqual("0", aviso);
+            Assert.Equal("2027-03-01", valor("SELECT DATE_FORMAT(fecha, '%Y-%m-%d') FROM Avisos WHERE codigo = " + aviso + ";"));
+            enFormulario("Vehículos", fr =>
+            {
+                codigo(fr, "cod_codigo", "V1");
+                Assert.Equal("ITV", control<ZennerexDataGrid>(fr, "gridMantenimiento").Fila_DameLa(0)["concepto"]);
+            });
+            // Cambiar la fecha prevista cambia el aviso; quitarla lo borra.
+            Ficha linea = new Ficha(Comunes.DbConexion_Gestion.DameOpe("Vehiculos_Mantenimiento"));
+            linea.ElValor["codigo_Vehiculo"].Actual = "V1";
+            linea.ElValor["linea"].Actual = 1;
+            Assert.True(linea.RgRead());
+            linea.ElValor["fechaPrevista"].Actual = new DateTime(2027, 4, 1);
+            Assert.True(linea.RgUpdate());
+            Assert.Equal("2027-04-01", valor("SELECT DATE_FORMAT(fecha, '%Y-%m-%d') FROM Avisos WHERE codigo = " + aviso + ";"));
+            Assert.True(linea.RgRead());
+            linea.ElValor["fechaPrevista"].Actual = DBNull.Value;
+            Assert.True(linea.RgUpdate());
+            Assert.Equal("0", valor("SELECT COUNT(*) FROM Avisos WHERE codigo = " + aviso + ";"));
+            Assert.Equal("0", valor("SELECT codigo_Aviso FROM Vehiculos_Mantenimiento WHERE codigo_Vehiculo = 'V1';"));
+        }
+
+        public static void DrivingLocateCola()
+        {
+            arranca();
+            Ficha trabajo = new Ficha(Comunes.DbConexion_Gestion.DameOpe("Profesores_Trabajos"));
+            trabajo.RgVacia();
+            trabajo.ElValor["codigo_Profesor"].Actual = "P2";
+            trabajo.ElValor["fechaHora_Inicio"].Actual = new DateTime(2026, 12, 14, 9, 0, 0);
+            trabajo.ElValor["observaciones"].Actual = "Revisar coche";
+            Assert.True(trabajo.RgCreate("linea"));
+            trabajo.ElValor["duracion"].Actual = 60;
+            Assert.True(trabajo.RgUpdate());
+            Assert.True(trabajo.RgDelete());
+            Assert.Equal("1-Alta,2-Modif,3-Baja", valor(
+                "SELECT GROUP_CONCAT(tipo ORDER BY contador) FROM DrvLocate_Movimientos WHERE tabla = 'Profesores_Trabajos' AND codProfesor = 'P2' " +
+                "AND profTrabajos_codProfesor = 'P2' AND profTrabajos_linea = 1 AND drvLocate_tratado = 0 AND alumDeuda_linea = 0 AND observaciones = 'Revisar coche';"));
+        }
+    }
+}
