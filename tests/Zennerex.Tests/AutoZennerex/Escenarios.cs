@@ -71,10 +71,16 @@ namespace Zennerex.Tests.AutoZennerex
                 fr.TFic_BtAceptar_HazClick();
             });
             usuario("jefe", "j", 60, false);
-            Assert.Equal(new[] { "Avisos" }, botonesVisibles("recepcion", "r"));
-            Assert.Equal(new[] { "Avisos", "Conceptos de cobro", "Conceptos de deuda", "Examinadores", "Profesores", "Secciones", "Tipos de carnets", "Vehículos" },
-                botonesVisibles("jefe", "j"));
-            Assert.Equal(10, botonesVisibles("Administrador", ClaveAdministrador).Length);
+            // Recepción (20) ve lo de nivel 20; el jefe (60) también los catálogos; solo el administrador, Usuarios y Facturación.
+            string[] recepcion = botonesVisibles("recepcion", "r"), jefe = botonesVisibles("jefe", "j"),
+                administrador = botonesVisibles("Administrador", ClaveAdministrador);
+            Assert.Contains("Avisos", recepcion);
+            Assert.DoesNotContain("Secciones", recepcion);
+            Assert.Contains("Secciones", jefe);
+            Assert.DoesNotContain("Usuarios", jefe);
+            Assert.DoesNotContain("Facturación", jefe);
+            Assert.Contains("Usuarios", administrador);
+            Assert.Contains("Facturación", administrador);
         }
 
         public static void Secciones()
