@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Xml;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -54,16 +55,23 @@ namespace Zennerex.Tests.AutoZennerex
             dentro = (EnElPrograma)dominio.CreateInstanceAndUnwrap(typeof(EnElPrograma).Assembly.FullName, typeof(EnElPrograma).FullName);
         }
 
-        /// <summary>Ejecuta dentro del programa la prueba de ese nombre (un método de Escenarios).</summary>
+        /// <summary>
+        /// Ejecuta dentro del programa la prueba de ese nombre (un método de Escenarios), en un hilo propio: si
+        /// una ventana se queda esperando, la prueba falla a los 3 minutos en vez de parar a las demás.
+        /// </summary>
         public void Ejecuta(string prueba)
         {
-            string fallo = dentro.Ejecuta(prueba);
+            string fallo = prueba + ": sin terminar a los 3 minutos";
+            Thread hilo = new Thread(() => fallo = dentro.Ejecuta(prueba)) { IsBackground = true };
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+            hilo.Join(TimeSpan.FromMinutes(3));
             Assert.True(fallo == "", fallo);
         }
 
+        /// <summary>El dominio no se descarga: en Mono, descargarlo con ventanas que han vivido en él puede colgar el proceso.</summary>
         public void Dispose()
         {
-            AppDomain.Unload(dominio);
         }
     }
 
