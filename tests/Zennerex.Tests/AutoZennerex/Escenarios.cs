@@ -40,7 +40,8 @@ namespace Zennerex.Tests.AutoZennerex
             Assert.Equal(Programa.Prefijo + "varios", cons.DameConexionDe("Usuarios").MisParametros_DataBase);
             foreach (string tabla in new[] { "Alumnos", "Alumnos_Deudas", "Profesores_Trabajos", "Vehiculos_Mantenimiento" })
                 Assert.NotNull(Comunes.DbConexion_Gestion.DisparadorFichaGraba_Dame(tabla));
-            // Sin llave HASP el programa sigue en solo lectura.
+            // Sin llave HASP el programa sigue en solo lectura, aunque flag.Programa.SinHasp diga que no se mire su fecha.
+            Assert.True(Parametros.Flag_Programa_SinHasp);
             Assert.True(Comunes.Flg_ModoSoloLectura);
         }
 

@@ -44,6 +44,8 @@ namespace Zennerex.Tests.AutoZennerex
                 if (clave == "dbZennerex.Connection.Red.Puerto") e.SetAttribute("value", servidor.Port.ToString());
                 if (clave == "dbZennerex.Connection.Red.User") e.SetAttribute("value", servidor.UserID);
                 if (clave == "dbZennerex.Connection.Red.Passwd") e.SetAttribute("value", servidor.Password);
+                // Sin llave HASP, saltarse su fecha de fin no quita el solo lectura (Escenarios.Arranque).
+                if (clave == "flag.Programa.SinHasp") e.SetAttribute("value", "1");
                 if (clave.StartsWith("dbZennerex.ConnectionString."))
                     e.SetAttribute("value", e.GetAttribute("value").Replace("Database=", "Database=" + Prefijo));
             }
