@@ -398,4 +398,41 @@ CREATE TABLE IF NOT EXISTS DrvLocate_Movimientos (
   alumDeuda_linea INT NULL,
   observaciones TEXT NULL,
   PRIMARY KEY (contador)
+-- issue 12 (Expedientes, DrivingLocate): expedientes de tráfico con los trámites de sus alumnos y el parte en km.
+CREATE TABLE IF NOT EXISTS Expedientes (
+  seccion INT NOT NULL,
+  numExpediente INT NOT NULL,
+  creada DATE NULL,
+  fechaExamen DATE NULL,
+  PRIMARY KEY (seccion, numExpediente)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Expedientes_AlumnosRequisitosTrafico (
+  seccion INT NOT NULL,
+  numExpediente INT NOT NULL,
+  linea INT NOT NULL,
+  seccionAlumno INT NULL,
+  numMatricula INT NULL,
+  codigo_TiposCarnets VARCHAR(10) NULL,
+  codigo_ConceptoPapeles VARCHAR(10) NULL,
+  codigo_ConceptosTasa VARCHAR(10) NULL,
+  tipoDgt VARCHAR(20) NULL,
+  hayExpediente TINYINT(1) NOT NULL DEFAULT 0,
+  codigo_Profesor VARCHAR(10) NULL,
+  codigo_Vehiculo VARCHAR(10) NULL,
+  lista_ConceptosARealizar VARCHAR(100) NULL,
+  esCirculacion TINYINT(1) NOT NULL DEFAULT 0,
+  esCircuitoCerrado TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (seccion, numExpediente, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS DrvLocate_Parte_Km (
+  profesor VARCHAR(10) NOT NULL,
+  fecha DATE NOT NULL,
+  HoraIni DATETIME NULL,
+  HoraFin DATETIME NULL,
+  KmIni INT NULL,
+  KmFin INT NULL,
+  Recorrido INT NULL,
+  PRIMARY KEY (profesor, fecha)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

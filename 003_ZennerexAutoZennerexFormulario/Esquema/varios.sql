@@ -35,3 +35,16 @@ CREATE TABLE IF NOT EXISTS Parametros (
   fecha DATETIME NULL,
   PRIMARY KEY (clave)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- issue 12 (Mensajes): mensajería interna entre usuarios.
+CREATE TABLE IF NOT EXISTS MensajeriaInterna (
+  codigo INT NOT NULL AUTO_INCREMENT,
+  de VARCHAR(30) NULL,
+  para VARCHAR(30) NULL,
+  asunto VARCHAR(100) NULL,
+  mensaje TEXT NULL,
+  envioFechaHora DATETIME NULL,
+  leidoSN TINYINT(1) NOT NULL DEFAULT 0,
+  leidoFechaHora DATETIME NULL,
+  PRIMARY KEY (codigo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

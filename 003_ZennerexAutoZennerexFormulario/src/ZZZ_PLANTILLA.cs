@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Zennerex.CytaTia.Clases;
-using Zennerex.AutoZennerex.Rutinas;
 using Zennerex.CytaTia;
 using Zennerex.CytaTia.CtrlDataGrid;
-using Zennerex.CytaTia.Informes;
-using Zennerex.AutoZennerex.Informes;
 using Zennerex.AutoZennerex.Plantillas;
 
 namespace Zennerex.AutoZennerex.Formulario

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.ObveMex;
-using Zennerex.CytaTia.Clases.Estructuras;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.AutoZennerex.Plantillas;
 

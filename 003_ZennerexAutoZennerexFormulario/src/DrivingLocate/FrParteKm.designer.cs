@@ -238,7 +238,7 @@ namespace Zennerex.AutoZennerex.Formulario.DrivingLocate
             this.TLis_DataGrid_EstiloCol3.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
             this.TLis_DataGrid_EstiloCol3.Format = "";
             this.TLis_DataGrid_EstiloCol3.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Hora;
+            this.TLis_DataGrid_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA;
             this.TLis_DataGrid_EstiloCol3.HeaderText = "Inicio(hrs).";
             this.TLis_DataGrid_EstiloCol3.MappingName = "HoraIni";
             this.TLis_DataGrid_EstiloCol3.NullText = "";
@@ -249,7 +249,7 @@ namespace Zennerex.AutoZennerex.Formulario.DrivingLocate
             this.TLis_DataGrid_EstiloCol4.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
             this.TLis_DataGrid_EstiloCol4.Format = "";
             this.TLis_DataGrid_EstiloCol4.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Hora;
+            this.TLis_DataGrid_EstiloCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA;
             this.TLis_DataGrid_EstiloCol4.HeaderText = "Fin(hrs).";
             this.TLis_DataGrid_EstiloCol4.MappingName = "HoraFin";
             this.TLis_DataGrid_EstiloCol4.NullText = "";
@@ -279,7 +279,7 @@ namespace Zennerex.AutoZennerex.Formulario.DrivingLocate
             // 
             this.cod_fecha.BackColor = System.Drawing.Color.LemonChiffon;
             this.cod_fecha.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cod_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha8;
+            this.cod_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cod_fecha.Location = new System.Drawing.Point(102, 42);
             this.cod_fecha.Name = "cod_fecha";
             this.cod_fecha.NombreCampo = "fecha";
@@ -333,7 +333,7 @@ namespace Zennerex.AutoZennerex.Formulario.DrivingLocate
         "FROM Profesores",
         "WHERE codigo= \"<<Valor|This.profesor|0>>\"",
         ";"};
-            this.cal_nombreProfesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoSQLSelect;
+            this.cal_nombreProfesor.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_nombreProfesor.EsEnabled = false;
             this.cal_nombreProfesor.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cal_nombreProfesor.Location = new System.Drawing.Point(288, 9);
@@ -407,7 +407,7 @@ namespace Zennerex.AutoZennerex.Formulario.DrivingLocate
             // cam_HoraFin
             // 
             this.cam_HoraFin.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_HoraFin.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Hora;
+            this.cam_HoraFin.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA;
             this.cam_HoraFin.Location = new System.Drawing.Point(303, 69);
             this.cam_HoraFin.Name = "cam_HoraFin";
             this.cam_HoraFin.NombreCampo = "HoraFin";
@@ -427,7 +427,7 @@ namespace Zennerex.AutoZennerex.Formulario.DrivingLocate
             // cam_HoraIni
             // 
             this.cam_HoraIni.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_HoraIni.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Hora;
+            this.cam_HoraIni.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.HORA;
             this.cam_HoraIni.Location = new System.Drawing.Point(303, 39);
             this.cam_HoraIni.Name = "cam_HoraIni";
             this.cam_HoraIni.NombreCampo = "HoraIni";

@@ -1,12 +1,10 @@
 using Zennerex.CytaTia;
 using Zennerex.ObveMex;
-using MisUtiles;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Zennerex.CytaTia.CtrlFromulario;
-using Zennerex.CytaTia.Enumeradores;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.AutoZennerex.Plantillas;
@@ -369,7 +367,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
             this.cam_telefono.BackColor = System.Drawing.Color.LemonChiffon;
             // The phone is typed as Integer, so it is stored and edited as a number rather than as
             // free text.
-            this.cam_telefono.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Integer;
+            this.cam_telefono.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cam_telefono.Location = new System.Drawing.Point(540, 10);
             this.cam_telefono.Name = "cam_telefono";
             this.cam_telefono.NombreCampo = "telefono";
@@ -496,7 +494,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
             this.cam_fecha.BackColor = System.Drawing.Color.LemonChiffon;
             // Typed as DateTime. The read-after handler fills this field from DateTime.Now when it
             // is blank.
-            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.DateTime;
+            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
             this.cam_fecha.Location = new System.Drawing.Point(366, 15);
             this.cam_fecha.Name = "cam_fecha";
             this.cam_fecha.NombreCampo = "fecha";
@@ -593,7 +591,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
         "FROM Ofertas_Descripcion",
         "WHERE codigoOferta= <<Valor|This.codigoOferta|0>>",
         ";"};
-            this.cal_codigoOferta.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_codigoOferta.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             // Enabled and EsEnabled are both false so the user cannot edit calculated values. They
             // are only filled from Ofertas_Descripcion.
             this.cal_codigoOferta.Enabled = false;
@@ -617,7 +615,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
         "FROM Ofertas_Descripcion",
         "WHERE codigoOferta= <<Valor|This.codigoOferta|0>>",
         ";"};
-            this.cal_rutaOferta.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_rutaOferta.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_rutaOferta.Enabled = false;
             this.cal_rutaOferta.EsEnabled = false;
             this.cal_rutaOferta.Location = new System.Drawing.Point(315, 75);

@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Zennerex.CytaTia.ClasesControles;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.Clases;
-using Zennerex.CytaTia.CtrlMenu;
 using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.CtrlAuxiliares;
 using Zennerex.ObveMex.Enumeradores;
-using Zennerex.SelreRix.Clases;
 using Zennerex.RenbeTro.Clases;
-using Zennerex.RenbeTro.Control;
 using Zennerex.CytaTia.CtrlDataGrid;
-using Zennerex.CytaTia.CtrlDiseño.TipoPieForm;
 using Zennerex.AutoZennerex.Plantillas;
-using Zennerex.AutoZennerex.Clases.Diseño.TipoPieForm;
-using Zennerex.AutoZennerex.Clases.Listas;
 
 namespace Zennerex.AutoZennerex.Formulario.Ofertas
 {
@@ -209,7 +202,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
       // cam_fechaAlta
       // 
       this.cam_fechaAlta.BackColor = System.Drawing.Color.LemonChiffon;
-      this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CampoFecha;
+      this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
       this.cam_fechaAlta.Location = new System.Drawing.Point(384, 20);
       this.cam_fechaAlta.Name = "cam_fechaAlta";
       this.cam_fechaAlta.NombreCampo = "fechaAlta";
@@ -229,7 +222,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
       // cam_fechaBaja
       // 
       this.cam_fechaBaja.BackColor = System.Drawing.Color.LemonChiffon;
-      this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CampoFecha;
+      this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
       this.cam_fechaBaja.Location = new System.Drawing.Point(609, 20);
       this.cam_fechaBaja.Name = "cam_fechaBaja";
       this.cam_fechaBaja.NombreCampo = "fechaBaja";
@@ -259,7 +252,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
       // 
       this.TLis_DataGrid_EstiloCol2.Format = "";
       this.TLis_DataGrid_EstiloCol2.FormatInfo = null;
-      this.TLis_DataGrid_EstiloCol2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CampoFecha;
+      this.TLis_DataGrid_EstiloCol2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
       this.TLis_DataGrid_EstiloCol2.HeaderText = "Alta";
       this.TLis_DataGrid_EstiloCol2.MappingName = "fechaAlta";
       this.TLis_DataGrid_EstiloCol2.NullText = "";
@@ -269,7 +262,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
       // 
       this.TLis_DataGrid_EstiloCol3.Format = "";
       this.TLis_DataGrid_EstiloCol3.FormatInfo = null;
-      this.TLis_DataGrid_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CampoFecha;
+      this.TLis_DataGrid_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
       this.TLis_DataGrid_EstiloCol3.HeaderText = "Baja";
       this.TLis_DataGrid_EstiloCol3.MappingName = "fechaBaja";
       this.TLis_DataGrid_EstiloCol3.NullText = "";
@@ -332,7 +325,7 @@ namespace Zennerex.AutoZennerex.Formulario.Ofertas
       this.cam_ruta.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
       this.cam_ruta.ArrastrarYSoltar_ClaveParaRutas = "ofertas.Ruta";
-      this.cam_ruta.ArrastrarYSoltar_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_ArrastrarYSoltar_Tipo.Habilitado;
+      this.cam_ruta.ArrastrarYSoltar_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_ArrastrarYSoltar_Tipo.PATH_FICHERO;
       this.cam_ruta.BackColor = System.Drawing.Color.LemonChiffon;
       this.cam_ruta.Location = new System.Drawing.Point(165, 264);
       this.cam_ruta.Name = "cam_ruta";

@@ -35,6 +35,16 @@ namespace Zennerex.AutoZennerex.Menus
 				ENUM_ZennerexCtrlBoton_MuestraForm_TipoAccion.Menu;
 			boton(0, 6, "Profesores", "Formulario.Profesores", "FrFicha", "Profesores", 60);
 			boton(1, 6, "Vehículos", "Formulario.Vehiculos", "FrFicha", "Vehiculos", 60);
+			// issue 12: mensajes (leer los propios no leídos, archivo, nuevo), ofertas entregadas y parte en km; el
+			// panel se desplaza para llegar a los botones de más abajo.
+			boton(0, 5, "Leer mensajes", "Formulario.Mensajes", "FrMsgArchivo", "MensajeriaInterna", 20).FlagsAPasarAlFormulario =
+				new string[] { "AutoZennerex.EsLeerMensaje->SI" };
+			boton(1, 5, "Archivo de mensajes", "Formulario.Mensajes", "FrMsgArchivo", "MensajeriaInterna", 20);
+			boton(1, 4, "Nuevo mensaje", "Formulario.Mensajes", "DiaMsgNuevo", "MensajeriaInterna", 20).TipoAccion =
+				ENUM_ZennerexCtrlBoton_MuestraForm_TipoAccion.Dialogo;
+			boton(0, 9, "Ofertas entregadas", "Formulario.Ofertas", "FrOfertasAlumno", "Ofertas_Entregadas", 20);
+			boton(1, 9, "Parte en km", "Formulario.DrivingLocate", "FrParteKm", "DrvLocate_Parte_Km", 40);
+			this.frZennerexBordeCen.AutoScroll = true;
 			this.Name = "MenPrincipal";
 			this.Text = "Zennerex Gestión. Menú principal.";
 			this.frZennerexBordeCen.ResumeLayout(false);
