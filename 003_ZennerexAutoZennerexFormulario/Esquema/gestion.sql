@@ -398,6 +398,8 @@ CREATE TABLE IF NOT EXISTS DrvLocate_Movimientos (
   alumDeuda_linea INT NULL,
   observaciones TEXT NULL,
   PRIMARY KEY (contador)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- issue 12 (Expedientes, DrivingLocate): expedientes de tráfico con los trámites de sus alumnos y el parte en km.
 CREATE TABLE IF NOT EXISTS Expedientes (
   seccion INT NOT NULL,

@@ -11,44 +11,28 @@ using Zennerex.AutoZennerex.Clases;
 using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.CtrlVarios;
 using Zennerex.CytaTia.Interfaces;
+using Zennerex.ObveMex;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
     /// <summary>Lo que comparten las pruebas de la issue 12: abrir desde el menú o desde un botón y usar la ficha.</summary>
     public static partial class Escenarios
     {
-        /// <summary>
-        /// Entra con ese usuario, pulsa el botón del menú principal y, con el formulario que abre ya en
-        /// pantalla, hace lo pedido y lo cierra.
-        /// </summary>
-        private static void desdeElMenu<T>(string usuario, string clave, string boton, Action<T> haz) where T : Form
-        {
-            Assert.True(Inicio.Entra(usuario, clave));
-            using (FrInicio inicio = new FrInicio())
-            using (ZennerexFrMenu menu = Zennerex.CytaTia.Clases.Utiles.InstanciaUnMenuZennerex("Zennerex.AutoZennerex.Menus.MenPrincipal", inicio))
-            {
-                menu.DbConexiones = Comunes.DbConexiones;
-                menu.MisPermisos = Comunes.UsuarioPermisos;
-                menu.Show();
-                ZennerexCtrlBoton_MuestraForm bt = todos(menu).OfType<ZennerexCtrlBoton_MuestraForm>().Single(b => b.Text == boton);
-                abre(() => bt.PerformClick(), haz);
-                menu.Close();
-            }
-        }
-
         /// <summary>Hace lo que abre el formulario T (que no vuelve hasta que se cierra) y, abierto, lo usa y lo cierra.</summary>
         private static void abre<T>(Action pulsa, Action<T> haz) where T : Form
         {
             ExceptionDispatchInfo fallo = null;
             bool hecho = false;
+            int esperas = 0;
             using (Timer reloj = new Timer { Interval = 300 })
             {
                 reloj.Tick += (s, e) =>
                 {
-                    System.IO.File.AppendAllText("/tmp/exp_trace.txt", "tick " + typeof(T).Name + ": " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "V" : "") + (f.Enabled ? "E" : ""))) + "\n");
-                    T fr = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Enabled);
-                    if (fr == null || hecho) return;
+                    T fr = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (fr == null || hecho || (!fr.Enabled && ++esperas < 20)) return;
                     hecho = true;
+                    fr.Enabled = true;
                     reloj.Stop();
                     try { haz(fr); }
                     catch (Exception ex) { fallo = ExceptionDispatchInfo.Capture(ex); }
@@ -62,32 +46,29 @@ namespace Zennerex.Tests.AutoZennerex
             Assert.True(hecho, typeof(T).Name + " no se ha abierto");
         }
 
-        private static IZennerexControlNormal campo(Control en, string nombre)
-        {
-            return (IZennerexControlNormal)control(en, nombre);
-        }
-
         private static void pulsa(Control en, string nombre)
         {
-            ((Button)control(en, nombre)).PerformClick();
+            control<Button>(en, nombre).PerformClick();
         }
 
-        /// <summary>La ficha de esos códigos: la lee si existe y si no la da de alta, como al salir del último código.</summary>
-        private static void ficha(ZennerexFrMantenimiento fr, params string[] codigosYValores)
+        private static string valor(Control en, string nombre)
         {
-            for (int i = 0; i < codigosYValores.Length; i += 2) campo(fr, codigosYValores[i]).Valor = codigosYValores[i + 1];
-            if (!fr.MiEstado_MODIFICA()) Assert.True(fr.MiEstado_ALTA(null));
+            return control<IZennerexDatos>(en, nombre).Valor;
+        }
+
+        private static string[] filas(Conexion con, string sql)
+        {
+            return con.DameUnDataSet(sql).Tables[0].Rows.Cast<System.Data.DataRow>().Select(f => string.Join("|", f.ItemArray)).ToArray();
         }
     }
 
     /// <summary>
-    /// Atiende lo que el programa abre en este hilo mientras dura: apunta y acepta los mensajes (con Sí), acepta
+    /// Atiende lo que el programa abre en este hilo mientras dura (los mensajes los contesta enFormulario): acepta
     /// la configuración de página y la impresora, y de la vista previa apunta el documento y sus páginas y la cierra.
     /// </summary>
     internal sealed class Pantalla : IDisposable
     {
         private readonly Timer reloj = new Timer { Interval = 200 };
-        internal readonly List<string> Mensajes = new List<string>();
         internal readonly List<string> Dialogos = new List<string>();
         internal readonly List<PrintDocument> Vistas = new List<PrintDocument>();
         internal readonly List<int> Paginas = new List<int>();
@@ -112,11 +93,6 @@ namespace Zennerex.Tests.AutoZennerex
                     Vistas.Add(((PrintPreviewDialog)f).Document);
                     Paginas.Add(pags.Length);
                     f.Close();
-                }
-                else if (tipo == "MessageBoxForm")
-                {
-                    Mensajes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = DialogResult.Yes;
                 }
                 else if (tipo == "DialogForm")
                 {

@@ -1,11 +1,15 @@
-using System.Data;
-using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using Zennerex.AutoZennerex.Clases;
 using Zennerex.AutoZennerex.Formulario.Mensajes;
 using Zennerex.AutoZennerex.Formulario.Ofertas;
 using Zennerex.AutoZennerex.Formulario.DrivingLocate;
 using Zennerex.ObveMex;
+using Zennerex.AutoZennerex;
+using Zennerex.CytaTia.Clases;
+using Zennerex.CytaTia.Clases.Enumeradores;
+using Zennerex.CytaTia.CtrlNavega;
+using Zennerex.CytaTia.CtrlBasicos;
 
 namespace Zennerex.Tests.AutoZennerex
 {
@@ -36,11 +40,6 @@ namespace Zennerex.Tests.AutoZennerex
 
     public static partial class Escenarios
     {
-        private static string[] filas(Conexion con, string sql)
-        {
-            return con.DameUnDataSet(sql).Tables[0].Rows.Cast<DataRow>().Select(f => string.Join("|", f.ItemArray)).ToArray();
-        }
-
         public static void Mensajes()
         {
             arranca();
@@ -48,35 +47,40 @@ namespace Zennerex.Tests.AutoZennerex
             usuario("luis", "l", 20, false);
             usuario("Programador", "p", 99, false);
             Conexion varios = Comunes.DbConexiones.DameConexionDe("MensajeriaInterna");
-            using (Pantalla pantalla = new Pantalla())
+            mensajes.Clear();
+            Assert.True(Inicio.Entra("ana", "a"));
+            enFormulario("Nuevo mensaje", dia =>
             {
-                desdeElMenu<DiaMsgNuevo>("ana", "a", "Nuevo mensaje", dia =>
-                {
-                    Assert.Equal("ana", campo(dia, "dia_de").Valor);
-                    campo(dia, "dia_para").Valor = "luis";
-                    campo(dia, "dia_asunto").Valor = "Clase";
-                    campo(dia, "dia_mensaje").Valor = "Mañana a las 9";
-                    pulsa(dia, "TFic_BtAceptar");
-                });
-                desdeElMenu<DiaMsgNuevo>("ana", "a", "Nuevo mensaje", dia =>
-                {
-                    ((System.Windows.Forms.CheckBox)control(dia, "dia_ParaTodos")).Checked = true;
-                    campo(dia, "dia_asunto").Valor = "Cierre";
-                    pulsa(dia, "TFic_BtAceptar");
-                });
-                Assert.Empty(pantalla.Mensajes);
-                // Al que se elige; a todos menos al programador, con copia al administrador.
-                Assert.Equal(new[] { "luis|ana|Clase|0", "Administrador|ana|Cierre|0", "ana|ana|Cierre|0", "luis|ana|Cierre|0" },
-                    filas(varios, "SELECT para, de, asunto, leidoSN + 0 FROM MensajeriaInterna ORDER BY asunto DESC, para;"));
+                Assert.IsType<DiaMsgNuevo>(dia);
+                Assert.Equal("ana", valor(dia, "dia_de"));
+                pon(dia, "dia_para", "luis");
+                pon(dia, "dia_asunto", "Clase");
+                pon(dia, "dia_mensaje", "Mañana a las 9");
+                pulsa(dia, "TFic_BtAceptar");
+            });
+            enFormulario("Nuevo mensaje", dia =>
+            {
+                control<CheckBox>(dia, "dia_ParaTodos").Checked = true;
+                pon(dia, "dia_asunto", "Cierre");
+                pulsa(dia, "TFic_BtAceptar");
+            });
+            Assert.Empty(mensajes);
+            // Al que se elige; a todos menos al programador, con copia al administrador.
+            Assert.Equal(new[] { "luis|ana|Clase|0", "Administrador|ana|Cierre|0", "ana|ana|Cierre|0", "luis|ana|Cierre|0" },
+                filas(varios, "SELECT para, de, asunto, leidoSN + 0 FROM MensajeriaInterna ORDER BY asunto DESC, para;"));
 
-                // Luis lee los suyos: el primero sin leer se abre y queda leído.
-                desdeElMenu<FrMsgArchivo>("luis", "l", "Leer mensajes", fr =>
-                {
-                    Assert.Equal("luis", campo(fr, "cam_para").Valor);
-                });
-                Assert.Equal(1L, System.Convert.ToInt64(Rutinas.EjecutaSqlSelectValorUnico(varios,
-                    "SELECT COUNT(*) FROM MensajeriaInterna WHERE para = 'luis' AND leidoSN = 1 AND leidoFechaHora IS NOT NULL;")));
-            }
+            // Luis lee los suyos sin leer: el que se le abre queda leído.
+            Assert.True(Inicio.Entra("luis", "l"));
+            enFormulario("Leer mensajes", fr =>
+            {
+                Assert.IsType<FrMsgArchivo>(fr);
+                // La búsqueda ya está hecha: sus mensajes sin leer; abre el primero.
+                Assert.Equal(2, control<ZennerexDataGrid>(fr, "TLis_DataGrid").FilasCantidad);
+                fr.TLis_BtIrA_HazClick();
+                Assert.Equal("luis", valor(fr, "cam_para"));
+            });
+            Assert.Equal(new[] { "1" }, filas(varios,
+                "SELECT COUNT(*) FROM MensajeriaInterna WHERE para = 'luis' AND leidoSN = 1 AND leidoFechaHora IS NOT NULL;"));
         }
 
         public static void Ofertas()
@@ -84,30 +88,33 @@ namespace Zennerex.Tests.AutoZennerex
             arranca();
             usuario("rosa", "r", 20, false);
             Conexion ofertas = Comunes.DbConexiones.DameConexionDe("Ofertas_Entregadas");
+            mensajes.Clear();
+            Assert.True(Inicio.Entra("rosa", "r"));
             using (Pantalla pantalla = new Pantalla())
             {
-                desdeElMenu<FrOfertasAlumno>("rosa", "r", "Ofertas entregadas", fr =>
+                enFormulario("Ofertas entregadas", fr =>
                 {
-                    // La oferta se define desde su campo, con el documento que está en ofertas.Ruta.
-                    campo(fr, "cod_codigoOferta").Valor = "7";
-                    abre<FrOfertasDef>(() => pulsa(fr, "zennerexNavegaButton1"), def =>
+                    Assert.IsType<FrOfertasAlumno>(fr);
+                    // La oferta se define desde su campo, con el documento que está en ofertas.Ruta, y se ve.
+                    codigo(fr, "cod_contador", "1");
+                    pon(fr, "cod_codigoOferta", "7");
+                    abre<FrOfertasDef>(() => ZennerexSubrut.NavegaAFormulario_Click(control<ZennerexNavegaButton>(fr, "zennerexNavegaButton1"), true), def =>
                     {
-                        ficha(def, "cod_codigoOferta", "7");
-                        campo(def, "cam_descripcion").Valor = "Curso intensivo";
-                        campo(def, "cam_ruta").Valor = "Oferta.rtf";
-                        Assert.True(def.GrabaRegistroYContinua());
+                        codigo(def, "cod_codigoOferta", "7");
+                        pon(def, "cam_descripcion", "Curso intensivo");
+                        pon(def, "cam_ruta", "Oferta.rtf");
+                        def.TFic_BtAceptar_HazClick();
+                        codigo(def, "cod_codigoOferta", "7");
                         pulsa(def, "btVer");
                     });
-                    ficha(fr, "cod_contador", "1");
-                    campo(fr, "cod_codigoOferta").Valor = "7";
-                    campo(fr, "cam_nombre").Valor = "Marta Gil";
-                    campo(fr, "cam_telefono").Valor = "600111222";
-                    Assert.True(fr.GrabaRegistroYContinua());
-                    ficha(fr, "cod_contador", "1");
-                    Assert.Equal("Curso intensivo", campo(fr, "cal_codigoOferta").Valor);
+                    pon(fr, "cam_nombre", "Marta Gil");
+                    pon(fr, "cam_telefono", "600111222");
+                    fr.TFic_BtAceptar_HazClick();
+                    codigo(fr, "cod_contador", "1");
+                    Assert.Equal("Curso intensivo", valor(fr, "cal_codigoOferta"));
                     pulsa(fr, "btImpOferta");
                 });
-                Assert.Empty(pantalla.Mensajes);
+                Assert.Empty(mensajes);
                 Assert.Equal(new[] { "Print" }, pantalla.Dialogos);
             }
             Assert.Equal(new[] { "7|Curso intensivo|Oferta.rtf" }, filas(ofertas, "SELECT codigoOferta, descripcion, ruta FROM Ofertas_Descripcion;"));
@@ -120,22 +127,23 @@ namespace Zennerex.Tests.AutoZennerex
             arranca();
             usuario("pepe", "p", 40, false);
             Rutinas.EjecutaSqlNonQuery(Comunes.DbConexion_Gestion, "INSERT INTO Profesores (codigo, nombre) VALUES ('P1', 'Pedro Ruiz');");
-            using (Pantalla pantalla = new Pantalla())
+            mensajes.Clear();
+            Assert.True(Inicio.Entra("pepe", "p"));
+            enFormulario("Parte en km", fr =>
             {
-                desdeElMenu<FrParteKm>("pepe", "p", "Parte en km", fr =>
-                {
-                    ficha(fr, "cod_profesor", "P1", "cod_fecha", "14/12/2026");
-                    Assert.Equal("Pedro Ruiz", campo(fr, "cal_nombreProfesor").Valor);
-                    campo(fr, "cam_HoraIni").Valor = "09:00";
-                    campo(fr, "cam_HoraFin").Valor = "13:30";
-                    campo(fr, "cam_KmIni").Valor = "12500";
-                    campo(fr, "cam_KmFin").Valor = "12620";
-                    campo(fr, "cam_Recorrido").Valor = "120";
-                    Assert.True(fr.GrabaRegistroYContinua());
-                });
-                Assert.Empty(pantalla.Mensajes);
-            }
-            Assert.Equal(new[] { "P1|2026-12-14|09:00|13:30|12500|12620|120" }, filas(Comunes.DbConexion_Gestion,
+                Assert.IsType<FrParteKm>(fr);
+                pon(fr, "cod_profesor", "P1");
+                codigo(fr, "cod_fecha", System.DateTime.Today.ToShortDateString());
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_ALTA, fr.MiEstado);
+                Assert.Equal("Pedro Ruiz", valor(fr, "cal_nombreProfesor"));
+                pon(fr, "cam_HoraIni", "09:00");
+                pon(fr, "cam_HoraFin", "13:30");
+                pon(fr, "cam_KmIni", "12500");
+                pon(fr, "cam_KmFin", "12620");
+                pon(fr, "cam_Recorrido", "120");
+                fr.TFic_BtAceptar_HazClick();
+            });
+            Assert.Equal(new[] { "P1|" + System.DateTime.Today.ToString("yyyy-MM-dd") + "|09:00|13:30|12500|12620|120" }, filas(Comunes.DbConexion_Gestion,
                 "SELECT profesor, DATE_FORMAT(fecha, '%Y-%m-%d'), DATE_FORMAT(HoraIni, '%H:%i'), DATE_FORMAT(HoraFin, '%H:%i'), KmIni, KmFin, Recorrido FROM DrvLocate_Parte_Km;"));
         }
     }

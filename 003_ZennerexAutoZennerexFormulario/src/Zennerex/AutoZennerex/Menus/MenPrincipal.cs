@@ -37,8 +37,9 @@ namespace Zennerex.AutoZennerex.Menus
 			boton(1, 6, "Vehículos", "Formulario.Vehiculos", "FrFicha", "Vehiculos", 60);
 			// issue 12: mensajes (leer los propios no leídos, archivo, nuevo), ofertas entregadas y parte en km; el
 			// panel se desplaza para llegar a los botones de más abajo.
-			boton(0, 5, "Leer mensajes", "Formulario.Mensajes", "FrMsgArchivo", "MensajeriaInterna", 20).FlagsAPasarAlFormulario =
-				new string[] { "AutoZennerex.EsLeerMensaje->SI" };
+			ZennerexCtrlBoton_MuestraForm leer = boton(0, 5, "Leer mensajes", "Formulario.Mensajes", "FrMsgArchivo", "MensajeriaInterna", 20);
+			leer.FlagsAPasarAlFormulario = new string[] { "AutoZennerex.EsLeerMensaje->SI" };
+			leer.Flg_ModoBusqueda = true;
 			boton(1, 5, "Archivo de mensajes", "Formulario.Mensajes", "FrMsgArchivo", "MensajeriaInterna", 20);
 			boton(1, 4, "Nuevo mensaje", "Formulario.Mensajes", "DiaMsgNuevo", "MensajeriaInterna", 20).TipoAccion =
 				ENUM_ZennerexCtrlBoton_MuestraForm_TipoAccion.Dialogo;
