@@ -5,15 +5,13 @@ using Zennerex.AutoZennerex.Formulario.Genericos;
 using Zennerex.AutoZennerex.Formulario.Alumno;
 using Zennerex.AutoZennerex.Clases.General;
 
-using ALang = Zennerex.CytaTia.Idioma.Idiomas;
 using AParametros = Zennerex.AutoZennerex.Clases.General.Parametros;
 using Zennerex.AutoZennerex.Formulario.Profesores;
 
 using Zennerex.SelreRix;
 
 using Zennerex.ObveMex;
-using Zennerex.AutoZennerex.Clases.Comunes;
-using Zennerex.CytaTia.Idioma;
+using static Zennerex.AutoZennerex.Clases.Comunes;
 using System.Drawing.Printing;
 using Zennerex.RalveVo.Xml;
 using Zennerex.CytaTia;
