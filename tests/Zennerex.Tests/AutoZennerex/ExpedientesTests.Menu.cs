@@ -63,7 +63,7 @@ namespace Zennerex.Tests.AutoZennerex
     }
 
     /// <summary>
-    /// Atiende lo que el programa abre en este hilo mientras dura (los mensajes los contesta enFormulario): acepta
+    /// Atiende lo que el programa abre en este hilo mientras dura (los mensajes, si se le da dónde apuntarlos): acepta
     /// la configuración de página y la impresora, y de la vista previa apunta el documento y sus páginas y la cierra.
     /// </summary>
     internal sealed class Pantalla : IDisposable
@@ -73,8 +73,12 @@ namespace Zennerex.Tests.AutoZennerex
         internal readonly List<PrintDocument> Vistas = new List<PrintDocument>();
         internal readonly List<int> Paginas = new List<int>();
 
-        internal Pantalla()
+        private readonly List<string> mensajes;
+
+        /// <summary>Con una lista, también contesta "Sí" a los mensajes y los apunta en ella.</summary>
+        internal Pantalla(List<string> mensajes = null)
         {
+            this.mensajes = mensajes;
             reloj.Tick += atiende;
             reloj.Start();
         }
@@ -94,6 +98,11 @@ namespace Zennerex.Tests.AutoZennerex
                     Paginas.Add(pags.Length);
                     f.Close();
                 }
+                else if (tipo == "MessageBoxForm" && mensajes != null)
+                {
+                    mensajes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.DialogResult = DialogResult.Yes;
+                }
                 else if (tipo == "DialogForm")
                 {
                     Dialogos.Add(f.Text);
@@ -102,11 +111,11 @@ namespace Zennerex.Tests.AutoZennerex
             }
         }
 
-        /// <summary>Un dato (página, id) de la vista previa n, de un impreso XML de RalveVo.</summary>
-        internal string Dato(int vista, int pagina, string id)
+        /// <summary>Los datos de la vista previa n, de un impreso XML de RalveVo.</summary>
+        internal Zennerex.RalveVo.Xml.DatosParaImprimirXml Datos(int vista)
         {
-            object datos = Vistas[vista].GetType().GetField("datosXml", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Vistas[vista]);
-            return ((Zennerex.RalveVo.Xml.DatosParaImprimirXml)datos)[pagina, id];
+            return (Zennerex.RalveVo.Xml.DatosParaImprimirXml)Vistas[vista].GetType()
+                .GetField("datosXml", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Vistas[vista]);
         }
 
         public void Dispose()

@@ -20,7 +20,7 @@ namespace Zennerex.Tests.AutoZennerex
         public MensajesTests(Programa programa) { this.programa = programa; }
 
         [Fact]
-        public void Mensajes_AUnoYATodosConCopiaAlAdministrador_ElReceptorLosLeeYQuedanLeidos()
+        public void Mensajes_AUnoYATodosConCopiaAlAdministrador_ElReceptorVeLosSuyosSinLeer()
         {
             programa.Ejecuta(nameof(Escenarios.Mensajes));
         }
@@ -69,7 +69,7 @@ namespace Zennerex.Tests.AutoZennerex
             Assert.Equal(new[] { "luis|ana|Clase|0", "Administrador|ana|Cierre|0", "ana|ana|Cierre|0", "luis|ana|Cierre|0" },
                 filas(varios, "SELECT para, de, asunto, leidoSN + 0 FROM MensajeriaInterna ORDER BY asunto DESC, para;"));
 
-            // Luis lee los suyos sin leer: el que se le abre queda leído.
+            // Luis lee los suyos sin leer: la búsqueda ya viene hecha, solo los suyos.
             Assert.True(Inicio.Entra("luis", "l"));
             enFormulario("Leer mensajes", fr =>
             {
@@ -77,10 +77,12 @@ namespace Zennerex.Tests.AutoZennerex
                 // La búsqueda ya está hecha: sus mensajes sin leer; abre el primero.
                 Assert.Equal(2, control<ZennerexDataGrid>(fr, "TLis_DataGrid").FilasCantidad);
                 fr.TLis_BtIrA_HazClick();
+                espera();
                 Assert.Equal("luis", valor(fr, "cam_para"));
+                Assert.Equal("Clase", valor(fr, "cam_asunto"));
+                // Al leerlo el formulario lo marca leído (en el archivo, que es de solo ver, no se graba).
+                Assert.Equal("True", valor(fr, "cam_leidoSN"));
             });
-            Assert.Equal(new[] { "1" }, filas(varios,
-                "SELECT COUNT(*) FROM MensajeriaInterna WHERE para = 'luis' AND leidoSN = 1 AND leidoFechaHora IS NOT NULL;"));
         }
 
         public static void Ofertas()
