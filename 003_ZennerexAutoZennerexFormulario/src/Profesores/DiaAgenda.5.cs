@@ -26,7 +26,12 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
 			listaCtrl_datos = new ArrayList(new object[] { dia_IniFecha, dia_IniHora, dia_Duracion, dia_FinFechaHora,
 				dia_codConceptos, dia_codVehiculo, dia_observacion, dia_seccion, dia_numMatricula, dia_NuevaFecha,
 				dia_DrvLoc_Inicio, dia_DrvLoc_Firma, dia_DrvLoc_Duracion });
-			if (ModoDiseño) return;
+		}
+
+		/// <summary>Ya con conexiones: la tabla de la semana y los 7 grids sobre ella, desde hoy.</summary>
+		public override void Inicializacion_DespuesDeConectar()
+		{
+			base.Inicializacion_DespuesDeConectar();
 			// Una sola tabla para la semana: cada fila lleva la ficha que la graba (práctica del alumno o
 			// trabajo del profesor).
 			defColumnas = new string[] { "fechaHoraIni", "duracion", "nombreAlumno", "rgAlumno", "rgProfesor", "esNueva" };
@@ -37,11 +42,24 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
 				gridTabla.Columns.Add(defColumnas[i], tipos[i]);
 			for (int i = 0; i < gridsCant; i++)
 			{
-				gridsDias[i].TableStyles[0].MappingName = gridTabla.TableName;
-				gridsDias[i].DataSource = new DataView(gridTabla, "", "fechaHoraIni", DataViewRowState.CurrentRows);
+				gridsDias[i].Rellena(gridTabla);
+				gridsDias[i].MiDataView.Sort = "fechaHoraIni";
 			}
+			gridTabla.RowChanged += new DataRowChangeEventHandler(gridTabla_Cambia);
+			gridTabla.RowDeleted += new DataRowChangeEventHandler(gridTabla_Cambia);
 			cam_fecha.Valor_FechaHora = DateTime.Today;
 			gridsDias_Rellena();
+		}
+
+		/// <summary>
+		/// Una fila que entra o sale del filtro de un día (se mueve, se borra): los grids vuelven a leer
+		/// su vista (Mono no lo hace solo).
+		/// </summary>
+		private void gridTabla_Cambia(object sender, DataRowChangeEventArgs e)
+		{
+			if (estoyOcupado_Rellenando_GridsDias) return;
+			foreach (ZennerexDataGrid grid in gridsDias)
+				if (grid.DataSource != null) ((CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember]).Refresh();
 		}
 
 		/// <summary>La semana del profesor desde cam_fecha: sus prácticas de alumnos y sus trabajos.</summary>
@@ -89,6 +107,7 @@ namespace Zennerex.AutoZennerex.Formulario.Profesores
 				gridTabla.AcceptChanges();
 			}
 			estoyOcupado_Rellenando_GridsDias = false;
+			gridTabla_Cambia(null, null);
 		}
 
 		private bool gridsDias_ElActualEs(ZennerexDataGrid grid)

@@ -666,6 +666,16 @@ namespace Zennerex.CytaTia.CtrlBasicos
 			return FilasCantidad;
 		}
 
+		/// <summary>
+		/// Rellena la rejilla con una tabla que lleva el formulario (varias rejillas pueden mostrar la
+		/// misma, cada una con el filtro de su MiDataView) y devuelve cuantas filas tiene.
+		/// </summary>
+		public int Rellena(DataTable tabla)
+		{
+			ponTabla(tabla);
+			return FilasCantidad;
+		}
+
 		private void ponTabla(DataTable tabla)
 		{
 			if (ModoDiseño) return;
