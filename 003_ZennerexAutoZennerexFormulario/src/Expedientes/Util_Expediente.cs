@@ -354,7 +354,7 @@ namespace Zennerex.AutoZennerex.Formulario.Expedientes
          // Alumnos columns in the ORDER BY would not resolve.
          curSql_Joins_1 += "LEFT JOIN Alumnos";
          curSql_Joins_1 += "   ON  (Expedientes_AlumnosRequisitosTrafico.numMatricula = Alumnos.numMatricula)";
-         curSql_Joins_1 += "   AND (Expedientes_AlumnosRequisitosTrafico.seccion = Alumnos.seccion)";
+         curSql_Joins_1 += "   AND (Expedientes_AlumnosRequisitosTrafico.seccionAlumno = Alumnos.seccion)";
          //
 
          string curSql_Order_1 = "";
