@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using System.Linq;
 using Xunit;
 using Zennerex.AutoZennerex;
@@ -9,6 +11,7 @@ using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.ObveMex;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
@@ -22,6 +25,12 @@ namespace Zennerex.Tests.AutoZennerex
         public void Profesor_ConTelefonosNotasYSalarioPorConcepto_SeCreaYSeCambia()
         {
             programa.Ejecuta(nameof(Escenarios.ProfesorFicha));
+        }
+
+        [Fact]
+        public void Profesor_SusTresInformesMuestranSusPracticasSusTrabajosYSuPaga()
+        {
+            programa.Ejecuta(nameof(Escenarios.ProfesorInformes));
         }
 
         [Fact]
@@ -81,6 +90,51 @@ namespace Zennerex.Tests.AutoZennerex
                 fr.TFic_BtAceptar_HazClick();
                 Assert.Equal("15.00", lineas("SELECT salarioUnidad FROM Profesores_TarifaSalario WHERE codigo_Profesor='P1'"));
                 Assert.Equal("1|Movil;2|Mail", lineas("SELECT linea, tipo FROM Profesores_Tlfns WHERE codigo_Profesor='P1' ORDER BY linea"));
+            });
+        }
+
+        /// <summary>Las filas de las vistas previas de los informes que se abren (Reportman) mientras corre la acción.</summary>
+        private static List<string> vistasPrevias(Action accion)
+        {
+            var vistas = new List<string>();
+            var reloj = new Timer { Interval = 300 };
+            reloj.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is ZennerexFrMantenimiento) && f.DialogResult == DialogResult.None).ToList())
+                {
+                    vistas.AddRange(todos(f).OfType<DataGridView>().Select(r => string.Join(" ", ((DataTable)r.DataSource).Rows.Cast<DataRow>()
+                        .Select(fila => string.Join("|", fila.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm") : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))))));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            reloj.Start();
+            accion();
+            reloj.Stop();
+            return vistas;
+        }
+
+        public static void ProfesorInformes()
+        {
+            arranca();
+            ficha("Profesores", "codigo", "P3", "nombre", "Luis", "salario_fijo", 100m);
+            ficha("ConceptosDeuda", "codigo", "PR3", "descripcion", "Práctica", "esPractica", true);
+            ficha("ConceptosDeuda", "codigo", "TA3", "descripcion", "Taller");
+            ficha("Alumnos", "seccion", 1, "numMatricula", 9, "nombre", "Eva", "apellido1", "Sanz");
+            ficha("Alumnos_Deudas", "seccion", 1, "numMatricula", 9, "linea", 1, "codigo_ConceptosDeuda", "PR3", "codigo_Profesor", "P3",
+                "fechaHora_Inicio", new DateTime(2026, 12, 14, 10, 0, 0), "duracion", 45, "salarioProfesor_Total", 12.5m);
+            ficha("Profesores_Trabajos", "codigo_Profesor", "P3", "linea", 1, "codigo_ConceptosDeuda", "TA3",
+                "fechaHora_Inicio", new DateTime(2026, 12, 15, 9, 0, 0), "duracion", 60, "salarioProfesor_Total", 20m);
+            Assert.True(Inicio.Entra("Administrador", ClaveAdministrador));
+            enFormulario("Profesores", fr =>
+            {
+                codigo(fr, "cod_codigo", "P3");
+                string practicas = string.Join(";", vistasPrevias(() => evento(fr, "menuItem2_Click")));
+                Assert.Contains("2026-12-14 10:00|45|", practicas);
+                Assert.Contains("Eva", practicas);
+                Assert.Contains("2026-12-15 09:00", string.Join(";", vistasPrevias(() => evento(fr, "menuItem3_Click"))));
+                string pagos = string.Join(";", vistasPrevias(() => evento(fr, "menuItem4_Click")));
+                Assert.Contains("12.5", pagos);
+                Assert.Contains("20", pagos);
             });
         }
 
