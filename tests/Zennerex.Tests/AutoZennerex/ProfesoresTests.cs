@@ -91,6 +91,16 @@ namespace Zennerex.Tests.AutoZennerex
                 Assert.Equal("15.00", lineas("SELECT salarioUnidad FROM Profesores_TarifaSalario WHERE codigo_Profesor='P1'"));
                 Assert.Equal("1|Movil;2|Mail", lineas("SELECT linea, tipo FROM Profesores_Tlfns WHERE codigo_Profesor='P1' ORDER BY linea"));
             });
+            // Un teléfono, también desde su propio formulario.
+            enFormulario("Teléfonos de profesores", fr =>
+            {
+                pon(fr, "cod_codigo_Profesor", "P1");
+                codigo(fr, "cod_linea", "2");
+                Assert.Equal("pedro@autoescuela", control<IZennerexDatos>(fr, "cam_numero").Valor);
+                pon(fr, "cam_contacto", "Pedro");
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal("Pedro", lineas("SELECT contacto FROM Profesores_Tlfns WHERE codigo_Profesor='P1' AND linea=2"));
+            });
         }
 
         /// <summary>Las filas de las vistas previas de los informes que se abren (Reportman) mientras corre la acción.</summary>
