@@ -331,10 +331,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // cam_ImporteCobrado1
             // 
             this.cam_ImporteCobrado1.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_ImporteCobrado1.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Todos;
+            this.cam_ImporteCobrado1.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
             this.cam_ImporteCobrado1.EsEnabled = false;
             this.cam_ImporteCobrado1.FormatoCampo_Decimales = ((short)(2));
-            this.cam_ImporteCobrado1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Numerico_Dinero;
+            this.cam_ImporteCobrado1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cam_ImporteCobrado1.Location = new System.Drawing.Point(129, 21);
             this.cam_ImporteCobrado1.Name = "cam_ImporteCobrado1";
             this.cam_ImporteCobrado1.Size = new System.Drawing.Size(120, 22);
@@ -377,7 +377,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             this.cod_numMatricula.BackColor = System.Drawing.Color.LemonChiffon;
             this.cod_numMatricula.EsEnabled = false;
-            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Entero;
+            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cod_numMatricula.Location = new System.Drawing.Point(156, 36);
             this.cod_numMatricula.Name = "cod_numMatricula";
             this.cod_numMatricula.Size = new System.Drawing.Size(80, 26);
@@ -395,7 +395,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "FROM Secciones",
         "WHERE codigo= <<Valor|Control.cod_seccion|0>>",
         ";"};
-            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FormulaSQL;
+            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_seccionNombre.EsBuscable = false;
             this.cal_seccionNombre.EsEnabled = false;
             this.cal_seccionNombre.Location = new System.Drawing.Point(237, 6);
@@ -417,7 +417,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             this.cam_fechaHora.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_fechaHora.EsEnabled = false;
-            this.cam_fechaHora.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHora;
+            this.cam_fechaHora.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
             this.cam_fechaHora.Location = new System.Drawing.Point(105, 7);
             this.cam_fechaHora.Name = "cam_fechaHora";
             this.cam_fechaHora.Size = new System.Drawing.Size(132, 22);
@@ -435,7 +435,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "FROM ConceptosCobros",
         "WHERE codigo= \"<<Valor|Control.cam_ConceptosCobros1|0>>\"",
         ";"};
-            this.cal_ConceptosCobros1_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FormulaSQL;
+            this.cal_ConceptosCobros1_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_ConceptosCobros1_Nombre.EsBuscable = false;
             this.cal_ConceptosCobros1_Nombre.EsEnabled = false;
             this.cal_ConceptosCobros1_Nombre.Location = new System.Drawing.Point(348, 45);
@@ -520,7 +520,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             this.cam_Pagado.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_Pagado.FormatoCampo_Decimales = ((short)(2));
-            this.cam_Pagado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Numerico_Dinero;
+            this.cam_Pagado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cam_Pagado.Location = new System.Drawing.Point(144, 33);
             this.cam_Pagado.Name = "cam_Pagado";
             this.cam_Pagado.Size = new System.Drawing.Size(120, 22);
@@ -543,7 +543,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             this.cam_PorcentajeIva1.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_PorcentajeIva1.EsEnabled = false;
             this.cam_PorcentajeIva1.FormatoCampo_Decimales = ((short)(0));
-            this.cam_PorcentajeIva1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Entero_Porcentaje;
+            this.cam_PorcentajeIva1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cam_PorcentajeIva1.Location = new System.Drawing.Point(84, 21);
             this.cam_PorcentajeIva1.Name = "cam_PorcentajeIva1";
             this.cam_PorcentajeIva1.Size = new System.Drawing.Size(40, 22);
@@ -554,7 +554,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             this.cam_Entregado.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_Entregado.FormatoCampo_Decimales = ((short)(2));
-            this.cam_Entregado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Numerico_Dinero;
+            this.cam_Entregado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cam_Entregado.Location = new System.Drawing.Point(144, 57);
             this.cam_Entregado.Name = "cam_Entregado";
             this.cam_Entregado.Size = new System.Drawing.Size(120, 22);
@@ -576,7 +576,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             this.cal_Devolver.BackColor = System.Drawing.Color.LemonChiffon;
             this.cal_Devolver.EsEnabled = false;
             this.cal_Devolver.FormatoCampo_Decimales = ((short)(2));
-            this.cal_Devolver.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Numerico_Dinero;
+            this.cal_Devolver.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_Devolver.Location = new System.Drawing.Point(144, 81);
             this.cal_Devolver.Name = "cal_Devolver";
             this.cal_Devolver.Size = new System.Drawing.Size(120, 22);
@@ -633,7 +633,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             this.cam_PorcentajeIva2.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_PorcentajeIva2.EsEnabled = false;
             this.cam_PorcentajeIva2.FormatoCampo_Decimales = ((short)(0));
-            this.cam_PorcentajeIva2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Entero_Porcentaje;
+            this.cam_PorcentajeIva2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cam_PorcentajeIva2.Location = new System.Drawing.Point(84, 78);
             this.cam_PorcentajeIva2.Name = "cam_PorcentajeIva2";
             this.cam_PorcentajeIva2.Size = new System.Drawing.Size(40, 22);
@@ -643,10 +643,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // cam_ImporteCobrado2
             // 
             this.cam_ImporteCobrado2.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_ImporteCobrado2.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Todos;
+            this.cam_ImporteCobrado2.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
             this.cam_ImporteCobrado2.EsEnabled = false;
             this.cam_ImporteCobrado2.FormatoCampo_Decimales = ((short)(2));
-            this.cam_ImporteCobrado2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Numerico_Dinero;
+            this.cam_ImporteCobrado2.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cam_ImporteCobrado2.Location = new System.Drawing.Point(129, 78);
             this.cam_ImporteCobrado2.Name = "cam_ImporteCobrado2";
             this.cam_ImporteCobrado2.Size = new System.Drawing.Size(120, 22);
@@ -665,7 +665,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "FROM ConceptosCobros",
         "WHERE codigo= \"<<Valor|Control.cam_ConceptosCobros2|0>>\"",
         ";"};
-            this.cal_ConceptosCobros2_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FormulaSQL;
+            this.cal_ConceptosCobros2_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_ConceptosCobros2_Nombre.EsBuscable = false;
             this.cal_ConceptosCobros2_Nombre.EsEnabled = false;
             this.cal_ConceptosCobros2_Nombre.Location = new System.Drawing.Point(348, 102);
@@ -727,7 +727,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             this.cod_seccion.BackColor = System.Drawing.Color.LemonChiffon;
             this.cod_seccion.EsEnabled = false;
-            this.cod_seccion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto_Entero;
+            this.cod_seccion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cod_seccion.Location = new System.Drawing.Point(156, 6);
             this.cod_seccion.Name = "cod_seccion";
             this.cod_seccion.Size = new System.Drawing.Size(80, 26);
@@ -749,7 +749,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "WHERE seccion           = <<Valor|Control.cod_seccion|0>>",
         "  AND    numMatricula  = <<Valor|Control.cod_numMatricula|0>>",
         ";"};
-            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FormulaSQL;
+            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_AlumnoNombre.Enabled = false;
             this.cal_AlumnoNombre.EsEnabled = false;
             this.cal_AlumnoNombre.Location = new System.Drawing.Point(237, 36);
@@ -773,7 +773,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "WHERE seccion           = <<Valor|Control.cod_seccion|0>>",
         "  AND    numMatricula  = <<Valor|Control.cod_numMatricula|0>>",
         ";"};
-            this.cal_obsCobro.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FormulaSQL;
+            this.cal_obsCobro.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_obsCobro.Enabled = false;
             this.cal_obsCobro.EsEnabled = false;
             this.cal_obsCobro.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1033,7 +1033,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 
             // Each entry is a SortedList holding "iva" as int and "imp" as decimal. The casts
             // below depend on those exact types.
-            System.Collections.ArrayList arrImportes = Zennerex.AutoZennerex.Clases.Util_Alumno.Lista_ImportesDeuda_ACubrir(numSec, numMat, importePagado);
+            System.Collections.ArrayList arrImportes = Zennerex.AutoZennerex.Formulario.Alumno.Util_Alumno.Lista_ImportesDeuda_ACubrir(numSec, numMat, importePagado);
             int c = arrImportes.Count;
             decimal sumDeuda = 0;
             for (int i = 0; i < c; i++)

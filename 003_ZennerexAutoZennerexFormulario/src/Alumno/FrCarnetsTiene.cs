@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Zennerex.ObveMex;
 using Zennerex.SelreRix;
-using Zennerex.ObveMex.Clases;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlHeredado;
 using Zennerex.CytaTia.CtrlNavega;
@@ -304,7 +303,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // cam_fechaCaduca
             // 
             this.cam_fechaCaduca.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaCaduca.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.aeDate;
+            this.cam_fechaCaduca.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaCaduca.Location = new System.Drawing.Point(265, 80);
             this.cam_fechaCaduca.Name = "cam_fechaCaduca";
             this.cam_fechaCaduca.NombreCampo = "fechaCaduca";
@@ -391,7 +390,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "FROM TiposCarnets",
         "WHERE codigo= \"<<Valor|This.codigo_TiposCarnets|0>>\"",
         ";"};
-            this.cal_codigo_TiposCarnets.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.tcCalculado_SqlSelect;
+            this.cal_codigo_TiposCarnets.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_codigo_TiposCarnets.EsEnabled = false;
             this.cal_codigo_TiposCarnets.Location = new System.Drawing.Point(300, 25);
             this.cal_codigo_TiposCarnets.Name = "cal_codigo_TiposCarnets";
@@ -460,7 +459,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // cod_numMatricula
             // 
             this.cod_numMatricula.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.aeNumero;
+            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO;
             this.cod_numMatricula.Location = new System.Drawing.Point(120, 35);
             this.cod_numMatricula.Name = "cod_numMatricula";
             this.cod_numMatricula.NavegaFormula = new string[] {
@@ -557,7 +556,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "FROM Secciones",
         "WHERE codigo= <<Valor|This.seccion|0>>",
         ";"};
-            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.tcCalculado_SqlSelect;
+            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_seccionNombre.Enabled = false;
             this.cal_seccionNombre.EsEnabled = false;
             this.cal_seccionNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -582,7 +581,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "WHERE seccion           = <<Valor|This.seccion|0>>",
         "  AND    numMatricula  = <<Valor|This.numMatricula|0>>",
         ";"};
-            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.tcCalculado_SqlSelect;
+            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_AlumnoNombre.Enabled = false;
             this.cal_AlumnoNombre.EsEnabled = false;
             this.cal_AlumnoNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using Zennerex;
 using Zennerex.CytaTia;
 using Zennerex.ObveMex;
-using Zennerex.ObveMex.Clases;
 using Zennerex.RenbeTro;
-using Zennerex.RenbeTro.Word;
-using Zennerex.ObveMex.Interfaces;
 using Zennerex.SelroZo;
 using Zennerex.RalveVo;
-using Zennerex.SelreRix.Archivos;
 
 namespace Zennerex.AutoZennerex.Formulario.Alumno
 {
@@ -58,7 +54,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 																											 "ORDER BY linea",
 																											 ";"
 																											};
-			this.gridCobros.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL;
+			this.gridCobros.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.gridCobros.CaptionBackColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(154)), ((System.Byte)(217)));
 			this.gridCobros.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.gridCobros.CaptionForeColor = System.Drawing.Color.White;
@@ -110,7 +106,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridCobros_EstiloNav0.MappingName = "seccion";
 			this.gridCobros_EstiloNav0.NullText = "";
 			this.gridCobros_EstiloNav0.ReadOnly = true;
-			this.gridCobros_EstiloNav0.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.Buscador;
+			this.gridCobros_EstiloNav0.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.INFO;
 			this.gridCobros_EstiloNav0.Width = 22;
 			// 
 			// gridCobros_EstiloCol0
@@ -118,7 +114,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridCobros_EstiloCol0.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
 			this.gridCobros_EstiloCol0.Format = "";
 			this.gridCobros_EstiloCol0.FormatInfo = null;
-			this.gridCobros_EstiloCol0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+			this.gridCobros_EstiloCol0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.gridCobros_EstiloCol0.HeaderText = "Código.";
 			this.gridCobros_EstiloCol0.MappingName = "linea";
 			this.gridCobros_EstiloCol0.NavegaFormula = new string[] {
@@ -133,7 +129,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// 
 			this.gridCobros_EstiloCol1.Format = "";
 			this.gridCobros_EstiloCol1.FormatInfo = null;
-			this.gridCobros_EstiloCol1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha_Hora;
+			this.gridCobros_EstiloCol1.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
 			this.gridCobros_EstiloCol1.HeaderText = "Fecha";
 			this.gridCobros_EstiloCol1.MappingName = "fechaHora";
 			this.gridCobros_EstiloCol1.NullText = "";
@@ -228,7 +224,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 																											  "   linea",
 																											  ";"
 																											 };
-			this.gridDeudas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL;
+			this.gridDeudas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
 			this.gridDeudas.CaptionBackColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(154)), ((System.Byte)(217)));
 			this.gridDeudas.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.gridDeudas.CaptionForeColor = System.Drawing.Color.White;
@@ -300,7 +296,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridDeudas_EstiloCol03.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
 			this.gridDeudas_EstiloCol03.Format = "";
 			this.gridDeudas_EstiloCol03.FormatInfo = null;
-			this.gridDeudas_EstiloCol03.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+			this.gridDeudas_EstiloCol03.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.gridDeudas_EstiloCol03.HeaderText = "Código";
 			this.gridDeudas_EstiloCol03.MappingName = "linea";
 			this.gridDeudas_EstiloCol03.NavegaFormula = new string[] {
@@ -322,14 +318,14 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridDeudas_EstiloNav0.MappingName = "wrkNavega";
 			this.gridDeudas_EstiloNav0.NullText = "";
 			this.gridDeudas_EstiloNav0.ReadOnly = true;
-			this.gridDeudas_EstiloNav0.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.Buscador;
+			this.gridDeudas_EstiloNav0.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.INFO;
 			this.gridDeudas_EstiloNav0.Width = 22;
 			// 
 			// gridDeudas_EstiloCol3
 			// 
 			this.gridDeudas_EstiloCol3.Format = "";
 			this.gridDeudas_EstiloCol3.FormatInfo = null;
-			this.gridDeudas_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha_Hora;
+			this.gridDeudas_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
 			this.gridDeudas_EstiloCol3.HeaderText = "Fecha";
 			this.gridDeudas_EstiloCol3.MappingName = "fechaHora_Inicio";
 			this.gridDeudas_EstiloCol3.NullText = "";
@@ -340,7 +336,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridDeudas_EstiloCol9.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
 			this.gridDeudas_EstiloCol9.Format = "";
 			this.gridDeudas_EstiloCol9.FormatInfo = null;
-			this.gridDeudas_EstiloCol9.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero_Positivo;
+			this.gridDeudas_EstiloCol9.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.gridDeudas_EstiloCol9.HeaderText = "Cant.";
 			this.gridDeudas_EstiloCol9.MappingName = "cantidad";
 			this.gridDeudas_EstiloCol9.NullText = "";
@@ -365,7 +361,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 																																 "FROM ConceptosDeuda",
 																																 "WHERE codigo=\"<<Valor|Control.gridDeudas_EstiloCol4|0>>\"",
 																																 ";"};
-			this.gridDeudas_EstiloCol5.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL_Valor;
+			this.gridDeudas_EstiloCol5.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.gridDeudas_EstiloCol5.Format = "";
 			this.gridDeudas_EstiloCol5.FormatInfo = null;
 			this.gridDeudas_EstiloCol5.HeaderText = "Descripción";
@@ -424,7 +420,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_FiltroDeudas_Fecha
 			// 
 			this.dia_FiltroDeudas_Fecha.BackColor = System.Drawing.SystemColors.Window;
-			this.dia_FiltroDeudas_Fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.dia_FiltroDeudas_Fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_FiltroDeudas_Fecha.Checked = true;
 			this.dia_FiltroDeudas_Fecha.CheckState = System.Windows.Forms.CheckState.Indeterminate;
 			this.dia_FiltroDeudas_Fecha.EsBuscable = false;
@@ -451,11 +447,11 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// cal_FiltroImp
 			// 
 			this.cal_FiltroImp.BackColor = System.Drawing.Color.LemonChiffon;
-			this.cal_FiltroImp.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.cal_FiltroImp.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.cal_FiltroImp.EsBuscable = false;
 			this.cal_FiltroImp.EsEnabled = false;
 			this.cal_FiltroImp.FormatoCampo_Decimales = 2;
-			this.cal_FiltroImp.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Decimales;
+			this.cal_FiltroImp.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
 			this.cal_FiltroImp.Location = new System.Drawing.Point(336, 3);
 			this.cal_FiltroImp.Name = "cal_FiltroImp";
 			this.cal_FiltroImp.Size = new System.Drawing.Size(72, 20);
@@ -475,10 +471,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// cal_FiltroCant
 			// 
 			this.cal_FiltroCant.BackColor = System.Drawing.Color.LemonChiffon;
-			this.cal_FiltroCant.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.cal_FiltroCant.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.cal_FiltroCant.EsBuscable = false;
 			this.cal_FiltroCant.EsEnabled = false;
-			this.cal_FiltroCant.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Numerico;
+			this.cal_FiltroCant.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO;
 			this.cal_FiltroCant.Location = new System.Drawing.Point(243, 3);
 			this.cal_FiltroCant.Name = "cal_FiltroCant";
 			this.cal_FiltroCant.Size = new System.Drawing.Size(39, 20);
@@ -487,7 +483,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_FiltroDeudas_Cod
 			// 
 			this.dia_FiltroDeudas_Cod.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_FiltroDeudas_Cod.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.dia_FiltroDeudas_Cod.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_FiltroDeudas_Cod.DropDownWidth = 200;
 			this.dia_FiltroDeudas_Cod.EsBuscable = false;
 			this.dia_FiltroDeudas_Cod.FormulaAutoRellena = null;
@@ -570,7 +566,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_DeudaConcepto
 			// 
 			this.dia_DeudaConcepto.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_DeudaConcepto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.dia_DeudaConcepto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_DeudaConcepto.DropDownWidth = 200;
 			this.dia_DeudaConcepto.EsBuscable = false;
 			this.dia_DeudaConcepto.FormulaAutoRellena = new string[] {
@@ -613,7 +609,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_DeudaCant
 			// 
 			this.dia_DeudaCant.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_DeudaCant.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.dia_DeudaCant.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_DeudaCant.EsBuscable = false;
 			this.dia_DeudaCant.Location = new System.Drawing.Point(75, 45);
 			this.dia_DeudaCant.Name = "dia_DeudaCant";
@@ -678,7 +674,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_PracticaConcepto
 			// 
 			this.dia_PracticaConcepto.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_PracticaConcepto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.dia_PracticaConcepto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_PracticaConcepto.DropDownWidth = 200;
 			this.dia_PracticaConcepto.EsBuscable = false;
 			this.dia_PracticaConcepto.FormulaAutoRellena = null;
@@ -705,7 +701,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_PracticaCant
 			// 
 			this.dia_PracticaCant.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_PracticaCant.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Funcion;
+			this.dia_PracticaCant.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_PracticaCant.EsBuscable = false;
 			this.dia_PracticaCant.Location = new System.Drawing.Point(78, 45);
 			this.dia_PracticaCant.Name = "dia_PracticaCant";

@@ -4,18 +4,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Zennerex.RalveVoInforme;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlDataGrid;
 using Zennerex.CytaTia.CtrlHeredado;
-using Zennerex.CytaTia.Utiles;
 
 using Zennerex.ObveMex.Enumeradores;
 
 using Zennerex.AutoZennerex.Formulario.Genericos;
-using Zennerex.AutoZennerex.Formulario.Generico;
 using Zennerex.AutoZennerex.Plantillas;
-using Zennerex.AutoZennerex.Utiles;
 
 using Zennerex.RalveVo;
 #endregion
@@ -84,14 +80,14 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol25).Width = 85;
 			((System.Windows.Forms.DataGridTextBoxColumn) gridRequisitos_EstCol30).Format = "";
 			((System.Windows.Forms.DataGridTextBoxColumn) gridRequisitos_EstCol30).FormatInfo = null;
-			this.gridRequisitos_EstCol30.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA_ISOA;
+			this.gridRequisitos_EstCol30.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol30).HeaderText = "Solicitado";
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol30).MappingName = "fechaSolicitado";
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol30).NullText = "";
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol30).Width = 80;
 			((System.Windows.Forms.DataGridTextBoxColumn) gridRequisitos_EstCol31).Format = "";
 			((System.Windows.Forms.DataGridTextBoxColumn) gridRequisitos_EstCol31).FormatInfo = null;
-			this.gridRequisitos_EstCol31.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA_ISOA;
+			this.gridRequisitos_EstCol31.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol31).HeaderText = "Realizado";
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol31).MappingName = "fechaRealizado";
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol31).NullText = "";
@@ -116,7 +112,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol35).Width = 60;
 			((System.Windows.Forms.DataGridTextBoxColumn) gridRequisitos_EstCol33).Format = "";
 			((System.Windows.Forms.DataGridTextBoxColumn) gridRequisitos_EstCol33).FormatInfo = null;
-			this.gridRequisitos_EstCol33.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA_ISOA;
+			this.gridRequisitos_EstCol33.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol33).HeaderText = "Caduca";
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol33).MappingName = "fechaCaduca";
 			((System.Windows.Forms.DataGridColumnStyle) gridRequisitos_EstCol33).NullText = "";
@@ -197,7 +193,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "FROM Examinadores",
         "WHERE codigo= \"<<Valor|Control.dia_ReqTraf_CodExaminador>>\"",
         ";"};
-			this.dia_ReqTraf_NomExaminador.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.TIEMPO_REAL;
+			this.dia_ReqTraf_NomExaminador.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.dia_ReqTraf_NomExaminador.Enabled = false;
 			this.dia_ReqTraf_NomExaminador.EsEnabled = false;
 			this.dia_ReqTraf_NomExaminador.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
@@ -209,7 +205,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_ReqTraf_CodExaminador
 			// 
 			this.dia_ReqTraf_CodExaminador.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_CodExaminador.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_CodExaminador.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_CodExaminador.DropDownWidth = 250;
 			this.dia_ReqTraf_CodExaminador.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
 			this.dia_ReqTraf_CodExaminador.FormulaAutoRellena = new string[] {
@@ -240,11 +236,11 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_ReqTraf_seccionExpediente
 			// 
 			this.dia_ReqTraf_seccionExpediente.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_seccionExpediente.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_seccionExpediente.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_seccionExpediente.EsBuscable = false;
 			this.dia_ReqTraf_seccionExpediente.EsEnabled = false;
 			this.dia_ReqTraf_seccionExpediente.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.dia_ReqTraf_seccionExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.ENTERO;
+			this.dia_ReqTraf_seccionExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.dia_ReqTraf_seccionExpediente.Location = new System.Drawing.Point(72, 18);
 			this.dia_ReqTraf_seccionExpediente.Name = "dia_ReqTraf_seccionExpediente";
 			this.dia_ReqTraf_seccionExpediente.Size = new System.Drawing.Size(51, 20);
@@ -263,7 +259,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_ReqTraf_linea
 			// 
 			this.dia_ReqTraf_linea.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_linea.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_linea.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_linea.Enabled = false;
 			this.dia_ReqTraf_linea.EsBuscable = false;
 			this.dia_ReqTraf_linea.EsEnabled = false;
@@ -286,7 +282,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_ReqTraf_PruebaDescrip
 			// 
 			this.dia_ReqTraf_PruebaDescrip.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_PruebaDescrip.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_PruebaDescrip.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_PruebaDescrip.Enabled = false;
 			this.dia_ReqTraf_PruebaDescrip.EsBuscable = false;
 			this.dia_ReqTraf_PruebaDescrip.EsEnabled = false;
@@ -299,7 +295,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_ReqTraf_Prueba
 			// 
 			this.dia_ReqTraf_Prueba.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_Prueba.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_Prueba.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_Prueba.Enabled = false;
 			this.dia_ReqTraf_Prueba.EsBuscable = false;
 			this.dia_ReqTraf_Prueba.EsEnabled = false;
@@ -312,11 +308,11 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_ReqTraf_numExpediente
 			// 
 			this.dia_ReqTraf_numExpediente.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_numExpediente.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_numExpediente.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_numExpediente.EsBuscable = false;
 			this.dia_ReqTraf_numExpediente.EsEnabled = false;
 			this.dia_ReqTraf_numExpediente.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.dia_ReqTraf_numExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.ENTERO;
+			this.dia_ReqTraf_numExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.dia_ReqTraf_numExpediente.Location = new System.Drawing.Point(210, 18);
 			this.dia_ReqTraf_numExpediente.Name = "dia_ReqTraf_numExpediente";
 			this.dia_ReqTraf_numExpediente.Size = new System.Drawing.Size(51, 20);
@@ -346,11 +342,11 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// dia_ReqTraf_fechaRealizado
 			// 
 			this.dia_ReqTraf_fechaRealizado.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_fechaRealizado.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_fechaRealizado.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_fechaRealizado.EsBuscable = false;
 			this.dia_ReqTraf_fechaRealizado.EsEnabled = false;
 			this.dia_ReqTraf_fechaRealizado.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.dia_ReqTraf_fechaRealizado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_ISOA;
+			this.dia_ReqTraf_fechaRealizado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			this.dia_ReqTraf_fechaRealizado.Location = new System.Drawing.Point(354, 18);
 			this.dia_ReqTraf_fechaRealizado.Name = "dia_ReqTraf_fechaRealizado";
 			this.dia_ReqTraf_fechaRealizado.Size = new System.Drawing.Size(75, 20);
@@ -370,7 +366,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// 
 			this.dia_ReqTraf_apto.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.dia_ReqTraf_apto.BackColor = System.Drawing.Color.LemonChiffon;
-			this.dia_ReqTraf_apto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.COMBOBOX_REGISTRO;
+			this.dia_ReqTraf_apto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
 			this.dia_ReqTraf_apto.DropDownWidth = 250;
 			this.dia_ReqTraf_apto.EsBuscable = false;
 			this.dia_ReqTraf_apto.EsEnabled = false;
@@ -442,7 +438,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// 
 			this.cam_carnet_FechaObtencion.BackColor = System.Drawing.Color.LemonChiffon;
 			this.cam_carnet_FechaObtencion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.cam_carnet_FechaObtencion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_ISOA;
+			this.cam_carnet_FechaObtencion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			this.cam_carnet_FechaObtencion.Location = new System.Drawing.Point(84, 15);
 			this.cam_carnet_FechaObtencion.Name = "cam_carnet_FechaObtencion";
 			this.cam_carnet_FechaObtencion.NombreCampo = "carnet_FechaObtencion";
@@ -473,7 +469,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			// 
 			this.cam_carnet_FechaCaducidad.BackColor = System.Drawing.Color.LemonChiffon;
 			this.cam_carnet_FechaCaducidad.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.cam_carnet_FechaCaducidad.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_ISOA;
+			this.cam_carnet_FechaCaducidad.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			this.cam_carnet_FechaCaducidad.Location = new System.Drawing.Point(84, 36);
 			this.cam_carnet_FechaCaducidad.Name = "cam_carnet_FechaCaducidad";
 			this.cam_carnet_FechaCaducidad.NombreCampo = "carnet_FechaCaducidad";
@@ -523,7 +519,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "     Alumnos_RequisitosTrafico.linea DESC",
         "  {{mysql.solo1}}",
         ";"};
-			this.cal_UltTrafico_Tipo.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.TIEMPO_REAL;
+			this.cal_UltTrafico_Tipo.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_UltTrafico_Tipo.EsBuscableDosPasos = true;
 			this.cal_UltTrafico_Tipo.EsEnabled = false;
 			this.cal_UltTrafico_Tipo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
@@ -564,11 +560,11 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "     Alumnos_RequisitosTrafico.linea DESC",
         "  {{mysql.solo1}}",
         ";"};
-			this.cal_UltTrafico_NumPresenta.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.TIEMPO_REAL;
+			this.cal_UltTrafico_NumPresenta.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_UltTrafico_NumPresenta.EsBuscableDosPasos = true;
 			this.cal_UltTrafico_NumPresenta.EsEnabled = false;
 			this.cal_UltTrafico_NumPresenta.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.cal_UltTrafico_NumPresenta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.ENTERO_CORTO;
+			this.cal_UltTrafico_NumPresenta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.cal_UltTrafico_NumPresenta.Location = new System.Drawing.Point(678, 16);
 			this.cal_UltTrafico_NumPresenta.Name = "cal_UltTrafico_NumPresenta";
 			this.cal_UltTrafico_NumPresenta.Size = new System.Drawing.Size(42, 20);
@@ -606,7 +602,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "     Alumnos_RequisitosTrafico.linea DESC",
         "  {{mysql.solo1}}",
         ";"};
-			this.cal_UltTrafico_Evaluacion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.TIEMPO_REAL;
+			this.cal_UltTrafico_Evaluacion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_UltTrafico_Evaluacion.EsBuscableDosPasos = true;
 			this.cal_UltTrafico_Evaluacion.EsEnabled = false;
 			this.cal_UltTrafico_Evaluacion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
@@ -647,7 +643,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "     Alumnos_RequisitosTrafico.linea DESC",
         "  {{mysql.solo1}}",
         ";"};
-			this.cal_UltTrafico_Codigo.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.TIEMPO_REAL;
+			this.cal_UltTrafico_Codigo.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_UltTrafico_Codigo.EsBuscableDosPasos = true;
 			this.cal_UltTrafico_Codigo.EsEnabled = false;
 			this.cal_UltTrafico_Codigo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
@@ -688,11 +684,11 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         "     Alumnos_RequisitosTrafico.linea DESC",
         "  {{mysql.solo1}}",
         ";"};
-			this.cal_UltTrafico_Fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.TIEMPO_REAL;
+			this.cal_UltTrafico_Fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_UltTrafico_Fecha.EsBuscableDosPasos = true;
 			this.cal_UltTrafico_Fecha.EsEnabled = false;
 			this.cal_UltTrafico_Fecha.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.cal_UltTrafico_Fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_ISOA;
+			this.cal_UltTrafico_Fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
 			this.cal_UltTrafico_Fecha.Location = new System.Drawing.Point(501, 16);
 			this.cal_UltTrafico_Fecha.Name = "cal_UltTrafico_Fecha";
 			this.cal_UltTrafico_Fecha.Size = new System.Drawing.Size(81, 20);
@@ -730,7 +726,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
         " AND numMatricula = <<Valor|This.numMatricula|0>>",
         "ORDER BY codigo_TiposCarnets, linea",
         ";"};
-			this.gridExento.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.DESDE_BD;
+			this.gridExento.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
 			this.gridExento.CaptionBackColor = System.Drawing.Color.FromArgb(((int) (((byte) (70)))), ((int) (((byte) (154)))), ((int) (((byte) (217)))));
 			this.gridExento.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
 			this.gridExento.CaptionForeColor = System.Drawing.Color.White;

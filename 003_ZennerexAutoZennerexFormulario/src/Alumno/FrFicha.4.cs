@@ -7,13 +7,10 @@ using Zennerex.CytaTia;
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.CytaTia.CtrlBase;
 using Zennerex.CytaTia.CtrlBasicos;
-using Zennerex.CytaTia.CtrlBarraH;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.Clases.Enumeradores;
-using Zennerex.CytaTia.Atributos;
 
 using Zennerex.ObveMex;
-using Zennerex.ObveMex.Clases;
 using Zennerex.ObveMex.Enumeradores;
 
 namespace Zennerex.AutoZennerex.Formulario.Alumno
@@ -88,7 +85,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             gridExento_EstiloCol6.Calculado_DependeDe = new string[] { "Control.gridExento_EstiloCol5" };
             gridExento_EstiloCol6.Calculado_Formula = new string[] { "SELECT descripcion", "FROM ConceptosDeuda", "WHERE codigo=\"<<Valor|Control.gridExento_EstiloCol5|0>>\"", ";" };
-            gridExento_EstiloCol6.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.VALORESUNICOS;
+            gridExento_EstiloCol6.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
             gridExento_EstiloCol6.Format = "";
             gridExento_EstiloCol6.FormatInfo = null;
             gridExento_EstiloCol6.HeaderText = "Descripción";
@@ -171,7 +168,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             gridTarifas.Calculado_CodigoAuto_NombreCampo = "linea";
             gridTarifas.Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
             gridTarifas.Calculado_Formula = new string[] { "SELECT *,", "  (", "    SELECT ConceptosDeuda.descripcion", "    FROM   ConceptosDeuda", "    WHERE ConceptosDeuda.codigo =  Alumnos_TarifaContrato.codigo_ConceptosDeuda", "  ) AS CAL_DESCRIPCION", "FROM Alumnos_TarifaContrato", "WHERE ", "          seccion = <<Valor|This.seccion|0>>", " AND numMatricula = <<Valor|This.numMatricula|0>>", "ORDER BY codigo_ConceptosDeuda, linea", ";" };
-            gridTarifas.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.VALORESTABLA_DEPENDE;
+            gridTarifas.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             gridTarifas.CaptionBackColor = System.Drawing.Color.FromArgb(70, 154, 217);
             gridTarifas.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             gridTarifas.CaptionForeColor = System.Drawing.Color.White;
@@ -262,7 +259,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             gridTarifas_EstCol2.Calculado_DependeDe = new string[] { "Control.gridTarifas_EstCol1" };
             gridTarifas_EstCol2.Calculado_Formula = new string[] { "SELECT descripcion", "FROM ConceptosDeuda", "WHERE codigo=\"<<Valor|Control.gridTarifas_EstCol1|0>>\"", ";" };
-            gridTarifas_EstCol2.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.VALORESUNICOS;
+            gridTarifas_EstCol2.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
             gridTarifas_EstCol2.Format = "";
             gridTarifas_EstCol2.FormatInfo = null;
             gridTarifas_EstCol2.HeaderText = "Descripción";
@@ -328,7 +325,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             gridCarnetTiene.Calculado_CodigoAuto_NombreCampo = "linea";
             gridCarnetTiene.Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
             gridCarnetTiene.Calculado_Formula = new string[] { "SELECT *,", "  (", "    SELECT TiposCarnets.descripcion", "    FROM   TiposCarnets", "    WHERE TiposCarnets.codigo =  Alumnos_CarnetsTiene.codigo_TiposCarnets", "  ) AS CAL_DESCRIPCION", "FROM Alumnos_CarnetsTiene", "WHERE ", "          seccion = <<Valor|This.seccion|0>>", " AND numMatricula = <<Valor|This.numMatricula|0>>", "ORDER BY codigo_TiposCarnets, linea", ";" };
-            gridCarnetTiene.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.VALORESTABLA_DEPENDE;
+            gridCarnetTiene.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             gridCarnetTiene.CaptionBackColor = System.Drawing.Color.FromArgb(70, 154, 217);
             gridCarnetTiene.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             gridCarnetTiene.CaptionForeColor = System.Drawing.Color.White;
@@ -420,7 +417,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             // 
             gridCarnetTiene_EstCol2.Calculado_DependeDe = new string[] { "Control.gridCarnetTiene_EstCol1" };
             gridCarnetTiene_EstCol2.Calculado_Formula = new string[] { "SELECT descripcion", "FROM TiposCarnets", "WHERE codigo=\"<<Valor|Control.gridCarnetTiene_EstCol1|0>>\"", ";" };
-            gridCarnetTiene_EstCol2.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.VALORESUNICOS;
+            gridCarnetTiene_EstCol2.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
             gridCarnetTiene_EstCol2.Format = "";
             gridCarnetTiene_EstCol2.FormatInfo = null;
             gridCarnetTiene_EstCol2.HeaderText = "Descripción";

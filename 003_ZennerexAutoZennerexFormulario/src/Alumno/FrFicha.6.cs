@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 using Zennerex.AutoZennerex.Clases;
 using Zennerex.AutoZennerex.Clases.General;
-using Zennerex.AutoZennerex.Controles;
-using Zennerex.AutoZennerex.Clases.SesionApli;
 
-using Integra;
 
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlHeredado;
@@ -74,7 +71,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 					// whatever the concept quantity.
 					if (tasa_BRUTO!=0) {
 						decimal importeIvaLinea=0;
-						decimal importeNetoLinea=Moneda.Calc_ImporteNeto(tasa_BRUTO,tasa_IVA,out importeIvaLinea);
+						decimal importeNetoLinea=Moneda.Calc_ImporteNeto(tasa_BRUTO,tasa_IVA,ref importeIvaLinea);
 						DataRow filaNueva=gridDeudas.FilaAñade();
 						filaNueva["seccion"]=concessio;
 						filaNueva["numMatricula"]=matricul;
@@ -143,7 +140,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 							filaNueva["codigo_Vehiculo"]=codVehi;
 							filaNueva["salarioProfesor_Unidad"]=profesor_coste;
 							decimal importeIvaLinea=0;
-							decimal importeNetoLinea=Moneda.Calc_ImporteNeto(importeConcepto_BRUTO,importeConcepto_IVA,out importeIvaLinea);
+							decimal importeNetoLinea=Moneda.Calc_ImporteNeto(importeConcepto_BRUTO,importeConcepto_IVA,ref importeIvaLinea);
 							filaNueva["porcentajeIva"]=importeConcepto_IVA;
 							filaNueva["retenerCobro"]=false;
 							// Lines flagged not to charge keep the quantity sign so unit counts

@@ -7,7 +7,6 @@ using System.Security.Principal;
 
 using Zennerex.AutoZennerex.Plantillas;
 
-using Zennerex.CytaTia.Controles;
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.CtrlAuxiliares;
@@ -17,39 +16,21 @@ using Zennerex.CytaTia.CtrlHeredado;
 using Zennerex.CytaTia.CtrlMuestra;
 using Zennerex.CytaTia.CtrlNavega;
 using Zennerex.CytaTia.CtrlVarios;
-using Zennerex.CytaTia.Utiles;
 
 using Zennerex.SelreRix;
 
 using Zennerex.ObveMex;
-using DB=Zennerex.ObveMex.ManejoBD;
 using Zennerex.ObveMex.Enumeradores;
-using Zennerex.ObveMex.Clases;
-using Zennerex.ObveMex.Utiles;
-using Zennerex.ObveMex.Parametros;
 
 using Zennerex.RalveVo;
 
-using Zennerex.CytaTia.Informes;
 
-using Zennerex.ZennerexOptions.Clases;
-using Zennerex.ZennerexOptions.Interfaces;
 
-using Zennerex.ZennerexVisualZennerex.Formulario;
 
-using Zennerex.AutoZennerex.Controles;
 
-using Dicccionario;
-using Dicccionario.Controles;
 
 using Zennerex.SelroZo;
-using Zennerex.SelroZo.Clases.InterfaceFoxPro.CarpetaExpedientes;
-using Zennerex.SelroZo.Clases.InterfaceFoxPro.Contratos;
 
-using Zennerex.Encriptador;
-using Zennerex.ZennerexOptions.Utiles;
-using Zennerex.AutoZennerex.Utiles;
-using Zennerex.AutoZennerex.Clases.Preferencias;
 
 
 namespace Zennerex.AutoZennerex.Formulario.Alumno {
@@ -57,164 +38,6 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno {
 
         #region Inicialización Componentes
 
-        /// <summary>
-        /// Owns the ImageLists and the ToolTip built with it, so disposing it releases them too.
-        /// InitializeComponent creates it first because those constructors take it.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		/// <summary>
-		/// Bound to the seccion column. Together with cod_numMatricula it forms the pair the list
-		/// query matches against Alumnos_Tlfns to find each student's phone. Its choices come from
-		/// Secciones ordered by codigo.
-		/// </summary>
-		private Zennerex.CytaTia.CtrlBasicos.ZennerexComboBox cod_seccion;
-		/// <summary>
-		/// Formatted as Double, so the enrolment number is handled as a number, not free text.
-		/// </summary>
-		private Zennerex.CytaTia.CtrlBasicos.ZennerexTextBox cod_numMatricula;
-		private Zennerex.CytaTia.CtrlBasicos.ZennerexTextBox cam_nombre;
-		private System.Windows.Forms.Label label3;
-		/// <summary>
-		/// Read-only style for the student list. The list query sorts by fechaBaja before the
-		/// surnames and name, so students group by leaving date first and alphabetically within
-		/// each group.
-		/// </summary>
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTableStyle TLis_DataGrid_Estilo;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol1;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol2;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol3;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol4;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol5;
-		/// <summary>
-		/// Linked to cod_seccion through ControlAsociado. TabStop is off, so Tab moves from section
-		/// straight to matrícula.
-		/// </summary>
-		private Zennerex.CytaTia.CtrlNavega.ZennerexNavegaButton nav_Seccion;
-		/// <summary>
-		/// Bound to CAL_TELF, which is not a column of Alumnos: the list query builds it as the
-		/// student's first phone, taking Alumnos_Tlfns rows ordered by linea. Renaming that alias
-		/// in the query leaves this column empty.
-		/// </summary>
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn TLis_DataGrid_EstiloCol8;
-		private System.Windows.Forms.Label label55;
-		private System.Windows.Forms.Label label40;
-		private System.Windows.Forms.Label label45;
-		private System.Windows.Forms.Label label27;
-		private System.Windows.Forms.Label label23;
-		private System.Windows.Forms.Label label42;
-		/// <summary>
-		/// Put through ISupportInitialize.BeginInit with the grids while the layout is built.
-		/// </summary>
-		private Zennerex.CytaTia.CtrlMuestra.ZennerexPictureBox pic_foto;
-		private System.Windows.Forms.Label label25;
-		private System.Windows.Forms.Label label33;
-		private System.Windows.Forms.Label label21;
-		private System.Windows.Forms.Label label19;
-		private System.Windows.Forms.Label label15;
-		private System.Windows.Forms.Label label13;
-		private System.Windows.Forms.Label label10;
-		private System.Windows.Forms.Label label11;
-		private System.Windows.Forms.Label label24;
-		private System.Windows.Forms.Label label37;
-		private System.Windows.Forms.Label label20;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTlfn_EstCol4;
-		/// <summary>
-		/// A combo column, unlike the text columns around it in the phone grid.
-		/// </summary>
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridComboBoxColumn gridTlfn_EstCol3;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTlfn_EstCol2;
-		private System.Windows.Forms.Label label18;
-		private System.Windows.Forms.Label label17;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTlfn_EstCol5;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridCobros_EstiloCol2;
-		private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridCobros_EstiloCol5;
-		private System.Windows.Forms.Label label29;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega gridTlfn_EstNav_Ficha;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega gridDeudas_EstiloNav0;
-        /// <summary>
-        /// Declared as MenuItem but built as ZennerexMenuItem. Of these items, menuItem1 is the one
-        /// added to MenuZennerexFr.
-        /// </summary>
-        private MenuItem menuItem1;
-        private MenuItem menuItem2;
-        private MenuItem menuItem3;
-        private System.Windows.Forms.Label label44;
-        private System.Windows.Forms.Label label51;
-        private System.Windows.Forms.Label label57;
-        private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.Label label54;
-        private System.Windows.Forms.Label label56;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridRequisitos_EstCol11;
-        private System.Windows.Forms.Label label46;
-        private System.Windows.Forms.Label label52;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega gridDeudas_EstiloCol07;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label58;
-        private System.Windows.Forms.Label label53;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega gridRequisitos_EstNav_Ficha;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega gridRequisitos_EstNav10;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega gridRequisitos_EstNav15;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridPracticas_EstiloCol3;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridBoolColumn gridPracticas_EstiloCol11;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridPracticas_EstiloCol7;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridPracticas_EstiloCol8;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridPracticas_EstiloCol4;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridPracticas_EstiloCol5;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridPracticas_EstiloCol02;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridPracticas_EstiloCol01;
-        private System.Windows.Forms.Label label47;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridRequisitos_EstCol10;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridRequisitos_EstCol15;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridRequisitos_EstCol25;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridRequisitos_EstCol34;
-        /// <summary>
-        /// A plain WinForms GroupBox, while the neighbouring boxes are miGroupBox.
-        /// </summary>
-        private System.Windows.Forms.GroupBox grAñadeDeuda;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexNavegaButton nav_DeudaConcepto;
-        private ImageList btNewDeudaList;
-        private System.Windows.Forms.Label label7;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTarifas_EstCol1;
-        private Zennerex.CytaTia.CtrlNavega.ZennerexDataGridBotonNavega gridTarifas_EstNav;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTarifas_EstCol2;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTarifas_EstCol3;
-        private ToolTip toolTip1;
-        private ZennerexMenuItem menuItem4;
-        private ImageList btCalcConceptosList;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label label16;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridExento_EstiloCol5;
-        private ZennerexPanelShow panShow;
-        private ZennerexMenuItem menuItem5;
-        private ImageList btNewPracticaList;
-        private ImageList btNewCobroList;
-        private ImageList btImpCarpetaList;
-        private ImageList btImpContratoList;
-        private ImageList btImpExpedienteList;
-        /// <summary>
-        /// These family grid columns use the standard WinForms column types, not the Zennerex ones,
-        /// because their grid is a plain DataGrid.
-        /// </summary>
-        private System.Windows.Forms.DataGridTextBoxColumn visualZennerex_gridFamilias_EstiloCol1;
-        private System.Windows.Forms.DataGridTextBoxColumn visualZennerex_gridFamilias_EstiloCol2;
-        private System.Windows.Forms.DataGridBoolColumn visualZennerex_gridFamilias_EstiloCol3;
-        /// <summary>
-        /// Supplies the tab images for tabDatos through its ImageList property.
-        /// </summary>
-        private System.Windows.Forms.ImageList lisImgTabs;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridRequisitos_EstCol32;
-        private System.Windows.Forms.Label label41;
-        private Zennerex.CytaTia.CtrlBasicos.ZennerexTextBox cam_codigo_Aviso;
-        private System.Windows.Forms.Label label6;
-        private Zennerex.CytaTia.CtrlBasicos.ZennerexTextBox cal_seccionNombre;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label label30;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTarifas_EstCol00;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTarifas_EstCol01;
-        private Zennerex.CytaTia.CtrlDataGrid.ZennerexDataGridTextBoxColumn gridTarifas_EstCol02;
 
 
 
@@ -766,7 +589,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno {
         "   Alumnos.fechaBaja,",
         "   Alumnos.apellido1,  Alumnos.apellido2,  Alumnos.nombre",
         ";"};
-            this.TLis_DataGrid.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.AutoRellena;
+            this.TLis_DataGrid.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.TLis_DataGrid.Size = new System.Drawing.Size(718, 408);
             this.TLis_DataGrid.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.TLis_DataGrid_Estilo});
@@ -845,7 +668,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno {
             // cod_numMatricula
             // 
             this.cod_numMatricula.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Double;
+            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_REAL;
             this.cod_numMatricula.Location = new System.Drawing.Point(117, 32);
             this.cod_numMatricula.Name = "cod_numMatricula";
             this.cod_numMatricula.NombreCampo = "numMatricula";
@@ -902,7 +725,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno {
             this.TLis_DataGrid_EstiloCol1.FormatInfo = null;
             this.TLis_DataGrid_EstiloCol1.HeaderText = "Sección";
             this.TLis_DataGrid_EstiloCol1.MappingName = "seccion";
-            this.TLis_DataGrid_EstiloCol1.NavegaVaAFormulario = "FrSecciones";
+            this.TLis_DataGrid_EstiloCol1.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Genericos.FrSecciones";
             this.TLis_DataGrid_EstiloCol1.NullText = "";
             this.TLis_DataGrid_EstiloCol1.Width = 60;
             // 
@@ -946,7 +769,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno {
             // 
             this.TLis_DataGrid_EstiloCol6.Format = "";
             this.TLis_DataGrid_EstiloCol6.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol6.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.TLis_DataGrid_EstiloCol6.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstiloCol6.HeaderText = "Alta";
             this.TLis_DataGrid_EstiloCol6.MappingName = "fechaAlta";
             this.TLis_DataGrid_EstiloCol6.NullText = "";
@@ -956,7 +779,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno {
             // 
             this.TLis_DataGrid_EstiloCol7.Format = "";
             this.TLis_DataGrid_EstiloCol7.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.TLis_DataGrid_EstiloCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstiloCol7.HeaderText = "Baja";
             this.TLis_DataGrid_EstiloCol7.MappingName = "fechaBaja";
             this.TLis_DataGrid_EstiloCol7.NullText = "";

@@ -13,16 +13,12 @@ using Zennerex.CytaTia;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlHeredado;
 using Zennerex.CytaTia.CtrlDataGrid;
-using Zennerex.CytaTia.CtrlRobJun;
 
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.Clases.Enumeradores;
 
-using Zennerex.ObveMex.Utilidades;
 
-using Zennerex.SelreRix.ControlCampo;
 
-using Zennerex.AutoZennerex.Codigo;
 using Zennerex.AutoZennerex.Plantillas;
 
 using System.Data.SqlClient;
@@ -41,12 +37,12 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrFicha));
 			(this.cal_DeudaActual).Calculado_Formula = new string[] { "SELECT", "  (", "    ( {{Func.IF}}(", "          ISNULL( ( SELECT SUM(importeBruto_Linea)", "                    FROM Alumnos_Deudas", "                    WHERE Alumnos.numMatricula = Alumnos_Deudas.numMatricula AND Alumnos.seccion = Alumnos_Deudas.seccion )", "                )", "         ,0,", "                  ( SELECT SUM(importeBruto_Linea)", "                    FROM Alumnos_Deudas", "                    WHERE Alumnos.numMatricula = Alumnos_Deudas.numMatricula AND Alumnos.seccion = Alumnos_Deudas.seccion", "                  )", "        )", "    )", "    -", "    ( {{Func.IF}}(", "          ISNULL( ( SELECT SUM(importeBruto)", "                    FROM Alumnos_Cobros", "                    WHERE Alumnos.numMatricula = Alumnos_Cobros.numMatricula AND Alumnos.seccion = Alumnos_Cobros.seccion )", "                )", "         ,0,", "                  ( SELECT SUM(importeBruto)", "                    FROM Alumnos_Cobros", "                    WHERE Alumnos.numMatricula = Alumnos_Cobros.numMatricula AND Alumnos.seccion = Alumnos_Cobros.seccion", "                  )", "        )", "    )", "  ) as TOTAL_DEUDA", "FROM Alumnos", "WHERE ", "   (Alumnos.seccion      = <<Valor|This.seccion|0>>)", " AND", "   (Alumnos.numMatricula = <<Valor|This.numMatricula|0>>)", ";" };
-			(this.cal_DeudaActual).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_DeudaActual).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_DeudaActual.EsBuscableDosPasos = true;
 			this.cal_DeudaActual.EsEnabled = false;
 			this.cal_DeudaActual.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cal_DeudaActual.FormatoCampo_Decimales = 2;
-			this.cal_DeudaActual.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlMoney;
+			this.cal_DeudaActual.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
 			this.cal_DeudaActual.Location = new System.Drawing.Point(635, 51);
 			this.cal_DeudaActual.Name = "cal_DeudaActual";
 			this.cal_DeudaActual.Size = new System.Drawing.Size(100, 22);
@@ -59,12 +55,12 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_SumaCobro.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_SumaCobro).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_SumaCobro).Calculado_Formula = new string[] { "SELECT Sum(importeBruto)", "FROM Alumnos_Cobros", "WHERE ", "   (seccion =      <<Valor|This.seccion|0>>)", " AND", "   (numMatricula = <<Valor|This.numMatricula|0>>)", ";" };
-			(this.cal_SumaCobro).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_SumaCobro).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_SumaCobro.EsBuscableDosPasos = true;
 			this.cal_SumaCobro.EsEnabled = false;
 			this.cal_SumaCobro.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cal_SumaCobro.FormatoCampo_Decimales = 2;
-			this.cal_SumaCobro.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlMoney;
+			this.cal_SumaCobro.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
 			this.cal_SumaCobro.Location = new System.Drawing.Point(635, 28);
 			this.cal_SumaCobro.Name = "cal_SumaCobro";
 			this.cal_SumaCobro.Size = new System.Drawing.Size(100, 22);
@@ -77,12 +73,12 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_SumaDeuda.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_SumaDeuda).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_SumaDeuda).Calculado_Formula = new string[] { "SELECT Sum(importeBruto_Linea)", "FROM Alumnos_Deudas", "WHERE ", "   (seccion =      <<Valor|This.seccion|0>>)", " AND", "   (numMatricula = <<Valor|This.numMatricula|0>>)", ";" };
-			(this.cal_SumaDeuda).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_SumaDeuda).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_SumaDeuda.EsBuscableDosPasos = true;
 			this.cal_SumaDeuda.EsEnabled = false;
 			this.cal_SumaDeuda.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cal_SumaDeuda.FormatoCampo_Decimales = 2;
-			this.cal_SumaDeuda.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlMoney;
+			this.cal_SumaDeuda.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
 			this.cal_SumaDeuda.Location = new System.Drawing.Point(635, 4);
 			this.cal_SumaDeuda.Name = "cal_SumaDeuda";
 			this.cal_SumaDeuda.Size = new System.Drawing.Size(100, 22);
@@ -113,7 +109,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridPracticas.BackgroundColor = System.Drawing.Color.WhiteSmoke;
 			(this.gridPracticas).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.gridPracticas).Calculado_Formula = new string[] { "SELECT", "  Alumnos_Deudas.*,", "  ConceptosDeuda.descripcion AS CAL_DESCRIPCION", "FROM", "     Alumnos_Deudas LEFT JOIN ConceptosDeuda", "                                                 ON ConceptosDeuda.codigo = Alumnos_Deudas.codigo_ConceptosDeuda", "WHERE", "            Alumnos_Deudas.seccion             = <<Valor|This.seccion|0>>", "   AND Alumnos_Deudas.numMatricula = <<Valor|This.numMatricula|0>>", "   AND ConceptosDeuda.esPractica {{=bool}} true", "ORDER BY", "   fechaHora_Inicio, linea", ";" };
-			(this.gridPracticas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.gridPracticas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.gridPracticas.CaptionBackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(224)), ((System.Byte)(192)));
 			this.gridPracticas.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
 			this.gridPracticas.CaptionForeColor = System.Drawing.Color.DimGray;
@@ -132,7 +128,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridPracticas.HeaderForeColor = System.Drawing.Color.DimGray;
 			this.gridPracticas.LinkColor = System.Drawing.Color.DimGray;
 			this.gridPracticas.Location = new System.Drawing.Point(0, 45);
-			this.gridPracticas.MisColores = Zennerex.CytaTia.Clases.Enumeradores.ENUM_DataGrid_Colores.Essentials_Professional;
+			this.gridPracticas.MisColores = Zennerex.CytaTia.Clases.Enumeradores.ENUM_DataGrid_Colores.Personalizado;
 			this.gridPracticas.Name = "gridPracticas";
 			this.gridPracticas.ParentRowsBackColor = System.Drawing.Color.Gainsboro;
 			this.gridPracticas.ParentRowsForeColor = System.Drawing.Color.DimGray;
@@ -176,7 +172,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.gridPracticas_EstiloCol03.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
 			this.gridPracticas_EstiloCol03.Format = "";
 			this.gridPracticas_EstiloCol03.FormatInfo = null;
-			this.gridPracticas_EstiloCol03.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlInt;
+			this.gridPracticas_EstiloCol03.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.gridPracticas_EstiloCol03.HeaderText = "Código";
 			this.gridPracticas_EstiloCol03.MappingName = "linea";
 			(this.gridPracticas_EstiloCol03).NavegaFormula = new string[] { "ThisAsociado>Navega.linea", "This.seccion>Navega.seccion", "This.numMatricula>Navega.numMatricula" };
@@ -200,7 +196,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			//
 			(this.gridPracticas_EstiloCol5).Calculado_DependeDe = new string[] { "Control.gridPracticas_EstiloCol4" };
 			(this.gridPracticas_EstiloCol5).Calculado_Formula = new string[] { "SELECT descripcion", "FROM ConceptosDeuda", "WHERE codigo=\"<<Valor|Control.gridPracticas_EstiloCol4|0>>\"", ";" };
-			(this.gridPracticas_EstiloCol5).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.gridPracticas_EstiloCol5).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.gridPracticas_EstiloCol5.Format = "";
 			this.gridPracticas_EstiloCol5.FormatInfo = null;
 			this.gridPracticas_EstiloCol5.HeaderText = "Descripción";
@@ -213,7 +209,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			//
 			this.gridPracticas_EstiloCol3.Format = "";
 			this.gridPracticas_EstiloCol3.FormatInfo = null;
-			this.gridPracticas_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlDateTime;
+			this.gridPracticas_EstiloCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
 			this.gridPracticas_EstiloCol3.HeaderText = "Fecha";
 			this.gridPracticas_EstiloCol3.MappingName = "fechaHora_Inicio";
 			this.gridPracticas_EstiloCol3.NullText = "";
@@ -274,11 +270,11 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_Practicas_Total.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_Practicas_Total).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_Practicas_Total).Calculado_Formula = new string[] { "SELECT", "   SUM({{Func.IF}}( ", "                       ConceptosDeuda.esPractica {{=bool}} True", "   ,1,0))", "FROM", "      Alumnos LEFT JOIN (", "                          Alumnos_Deudas LEFT JOIN ConceptosDeuda", "                                                  ON  Alumnos_Deudas.codigo_ConceptosDeuda = ConceptosDeuda.codigo", "      ) ON          Alumnos_Deudas.seccion=Alumnos.seccion", "               AND Alumnos_Deudas.numMatricula=Alumnos.numMatricula", "WHERE", "                  Alumnos_Deudas.seccion             = <<Valor|This.seccion|0>>", "        AND  Alumnos_Deudas.numMatricula  = <<Valor|This.numMatricula|0>>", "GROUP BY", "   Alumnos.seccion, Alumnos.numMatricula", ";" };
-			(this.cal_Practicas_Total).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_Practicas_Total).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_Practicas_Total.EsBuscableDosPasos = true;
 			this.cal_Practicas_Total.EsEnabled = false;
 			this.cal_Practicas_Total.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.cal_Practicas_Total.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlSmallInt;
+			this.cal_Practicas_Total.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.cal_Practicas_Total.Location = new System.Drawing.Point(690, 51);
 			this.cal_Practicas_Total.Name = "cal_Practicas_Total";
 			this.cal_Practicas_Total.Size = new System.Drawing.Size(39, 20);
@@ -300,10 +296,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_Practicas_SiPlanificadas.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_Practicas_SiPlanificadas).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_Practicas_SiPlanificadas).Calculado_Formula = new string[] { "SELECT", "   SUM({{Func.IF}}( ", "                          ConceptosDeuda.esPractica {{=bool}} True", "                 AND  Alumnos_Deudas.noPresentado   {{<>bool}} True", "                 AND  Alumnos_Deudas.fechaHora_Inicio > {{Enmarcado.fecha}}1900/1/1{{Enmarcado.fecha}}", "   ,1,0))", "FROM", "      Alumnos LEFT JOIN (", "                          Alumnos_Deudas LEFT JOIN ConceptosDeuda", "                                                  ON  Alumnos_Deudas.codigo_ConceptosDeuda = ConceptosDeuda.codigo", "      ) ON          Alumnos_Deudas.seccion=Alumnos.seccion", "               AND Alumnos_Deudas.numMatricula=Alumnos.numMatricula", "WHERE", "                  Alumnos_Deudas.seccion             = <<Valor|This.seccion|0>>", "        AND  Alumnos_Deudas.numMatricula  = <<Valor|This.numMatricula|0>>", "GROUP BY", "   Alumnos.seccion, Alumnos.numMatricula", ";" };
-			(this.cal_Practicas_SiPlanificadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_Practicas_SiPlanificadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_Practicas_SiPlanificadas.EsBuscableDosPasos = true;
 			this.cal_Practicas_SiPlanificadas.EsEnabled = false;
-			this.cal_Practicas_SiPlanificadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlSmallInt;
+			this.cal_Practicas_SiPlanificadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.cal_Practicas_SiPlanificadas.Location = new System.Drawing.Point(222, 51);
 			this.cal_Practicas_SiPlanificadas.Name = "cal_Practicas_SiPlanificadas";
 			this.cal_Practicas_SiPlanificadas.Size = new System.Drawing.Size(39, 20);
@@ -325,10 +321,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_Practicas_NoPlanificadas.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_Practicas_NoPlanificadas).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_Practicas_NoPlanificadas).Calculado_Formula = new string[] { "SELECT", "   SUM({{Func.IF}}( ", "                            ConceptosDeuda.esPractica {{=bool}} True", "                 AND  Alumnos_Deudas.noPresentado   {{<>bool}} True", "                 AND  Alumnos_Deudas.fechaHora_Inicio  is null", "   ,1,0))", "FROM", "      Alumnos LEFT JOIN (", "                          Alumnos_Deudas LEFT JOIN ConceptosDeuda", "                                                  ON  Alumnos_Deudas.codigo_ConceptosDeuda = ConceptosDeuda.codigo", "      ) ON          Alumnos_Deudas.seccion=Alumnos.seccion", "               AND Alumnos_Deudas.numMatricula=Alumnos.numMatricula", "WHERE", "                  Alumnos_Deudas.seccion             = <<Valor|This.seccion|0>>", "        AND  Alumnos_Deudas.numMatricula  = <<Valor|This.numMatricula|0>>", "GROUP BY", "   Alumnos.seccion, Alumnos.numMatricula", ";" };
-			(this.cal_Practicas_NoPlanificadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_Practicas_NoPlanificadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_Practicas_NoPlanificadas.EsBuscableDosPasos = true;
 			this.cal_Practicas_NoPlanificadas.EsEnabled = false;
-			this.cal_Practicas_NoPlanificadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlSmallInt;
+			this.cal_Practicas_NoPlanificadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.cal_Practicas_NoPlanificadas.Location = new System.Drawing.Point(414, 51);
 			this.cal_Practicas_NoPlanificadas.Name = "cal_Practicas_NoPlanificadas";
 			this.cal_Practicas_NoPlanificadas.Size = new System.Drawing.Size(39, 20);
@@ -340,10 +336,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_Practicas_NoPresentado.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_Practicas_NoPresentado).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_Practicas_NoPresentado).Calculado_Formula = new string[] { "SELECT", "   SUM({{Func.IF}}( ", "                               ConceptosDeuda.esPractica {{=bool}} True", "                     AND  Alumnos_Deudas.noPresentado   {{=bool}} True", "   ,1,0))", "FROM", "      Alumnos LEFT JOIN (", "                          Alumnos_Deudas LEFT JOIN ConceptosDeuda", "                                                  ON  Alumnos_Deudas.codigo_ConceptosDeuda = ConceptosDeuda.codigo", "      ) ON          Alumnos_Deudas.seccion=Alumnos.seccion", "               AND Alumnos_Deudas.numMatricula=Alumnos.numMatricula", "WHERE", "                  Alumnos_Deudas.seccion             = <<Valor|This.seccion|0>>", "        AND  Alumnos_Deudas.numMatricula  = <<Valor|This.numMatricula|0>>", "GROUP BY", "   Alumnos.seccion, Alumnos.numMatricula", ";" };
-			(this.cal_Practicas_NoPresentado).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_Practicas_NoPresentado).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_Practicas_NoPresentado.EsBuscableDosPasos = true;
 			this.cal_Practicas_NoPresentado.EsEnabled = false;
-			this.cal_Practicas_NoPresentado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlSmallInt;
+			this.cal_Practicas_NoPresentado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.cal_Practicas_NoPresentado.Location = new System.Drawing.Point(414, 3);
 			this.cal_Practicas_NoPresentado.Name = "cal_Practicas_NoPresentado";
 			this.cal_Practicas_NoPresentado.Size = new System.Drawing.Size(39, 20);
@@ -355,10 +351,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_Practicas_NoRealizadas.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_Practicas_NoRealizadas).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_Practicas_NoRealizadas).Calculado_Formula = new string[] { "SELECT", "   SUM({{Func.IF}}( ", "                          ConceptosDeuda.esPractica {{=bool}} True", "                 AND  Alumnos_Deudas.noPresentado   {{<>bool}} True", "                 AND  Alumnos_Deudas.fechaHora_Inicio > {{Enmarcado.fecha}}{{Valor.fecha_ahora}}{{Enmarcado.fecha}}", "   ,1,0))", "FROM", "      Alumnos LEFT JOIN (", "                          Alumnos_Deudas LEFT JOIN ConceptosDeuda", "                                                  ON  Alumnos_Deudas.codigo_ConceptosDeuda = ConceptosDeuda.codigo", "      ) ON          Alumnos_Deudas.seccion=Alumnos.seccion", "               AND Alumnos_Deudas.numMatricula=Alumnos.numMatricula", "WHERE", "                  Alumnos_Deudas.seccion             = <<Valor|This.seccion|0>>", "        AND  Alumnos_Deudas.numMatricula  = <<Valor|This.numMatricula|0>>", "GROUP BY", "   Alumnos.seccion, Alumnos.numMatricula", ";" };
-			(this.cal_Practicas_NoRealizadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_Practicas_NoRealizadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_Practicas_NoRealizadas.EsBuscableDosPasos = true;
 			this.cal_Practicas_NoRealizadas.EsEnabled = false;
-			this.cal_Practicas_NoRealizadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlSmallInt;
+			this.cal_Practicas_NoRealizadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.cal_Practicas_NoRealizadas.Location = new System.Drawing.Point(222, 27);
 			this.cal_Practicas_NoRealizadas.Name = "cal_Practicas_NoRealizadas";
 			this.cal_Practicas_NoRealizadas.Size = new System.Drawing.Size(39, 20);
@@ -370,10 +366,10 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			this.cal_Practicas_SiRealizadas.BackColor = System.Drawing.Color.LemonChiffon;
 			(this.cal_Practicas_SiRealizadas).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.cal_Practicas_SiRealizadas).Calculado_Formula = new string[] { "SELECT", "   SUM({{Func.IF}}( ", "                       ConceptosDeuda.esPractica {{=bool}} True", "               AND  Alumnos_Deudas.noPresentado   {{<>bool}} True", "               AND  Alumnos_Deudas.fechaHora_Inicio <= {{Enmarcado.fecha}}{{Valor.fecha_ahora}}{{Enmarcado.fecha}}", "   ,1,0))", "FROM", "      Alumnos LEFT JOIN (", "                          Alumnos_Deudas LEFT JOIN ConceptosDeuda", "                                                  ON  Alumnos_Deudas.codigo_ConceptosDeuda = ConceptosDeuda.codigo", "      ) ON          Alumnos_Deudas.seccion=Alumnos.seccion", "               AND Alumnos_Deudas.numMatricula=Alumnos.numMatricula", "WHERE", "                  Alumnos_Deudas.seccion             = <<Valor|This.seccion|0>>", "        AND  Alumnos_Deudas.numMatricula  = <<Valor|This.numMatricula|0>>", "GROUP BY", "   Alumnos.seccion, Alumnos.numMatricula", ";" };
-			(this.cal_Practicas_SiRealizadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConSentenciaSQL;
+			(this.cal_Practicas_SiRealizadas).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
 			this.cal_Practicas_SiRealizadas.EsBuscableDosPasos = true;
 			this.cal_Practicas_SiRealizadas.EsEnabled = false;
-			this.cal_Practicas_SiRealizadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.SqlSmallInt;
+			this.cal_Practicas_SiRealizadas.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
 			this.cal_Practicas_SiRealizadas.Location = new System.Drawing.Point(222, 3);
 			this.cal_Practicas_SiRealizadas.Name = "cal_Practicas_SiRealizadas";
 			this.cal_Practicas_SiRealizadas.Size = new System.Drawing.Size(39, 20);
@@ -483,7 +479,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			(this.gridRequisitos).Calculado_CodigoAuto_NombreCampo = "linea";
 			(this.gridRequisitos).Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
 			(this.gridRequisitos).Calculado_Formula = new string[] { "SELECT *,", "  ( SELECT ConceptosDeuda.descripcion", "    FROM   ConceptosDeuda", "    WHERE ConceptosDeuda.codigo =  Alumnos_RequisitosTrafico.codigo_ConceptosDeuda", "  ) AS CAL_DESCRIPCION,", "  ( SELECT Examinadores.nombre", "    FROM   Examinadores", "    WHERE Examinadores.codigo =  Alumnos_RequisitosTrafico.codigo_Examinador", "  ) AS NOMBRE_EXAMINADOR", "FROM Alumnos_RequisitosTrafico", "WHERE ", "          seccion = <<Valor|This.seccion|0>>", " AND numMatricula = <<Valor|This.numMatricula|0>>", "ORDER BY codigo_TiposCarnets, orden, linea", ";" };
-			(this.gridRequisitos).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.ConFormula;
+			(this.gridRequisitos).Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
 			this.gridRequisitos.CaptionBackColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(154)), ((System.Byte)(217)));
 			this.gridRequisitos.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
 			this.gridRequisitos.CaptionForeColor = System.Drawing.Color.White;

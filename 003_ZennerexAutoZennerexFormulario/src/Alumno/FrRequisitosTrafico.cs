@@ -7,9 +7,7 @@ using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.Clases;
 using Zennerex.AutoZennerex.Plantillas;
 using Zennerex.AutoZennerex.Formulario.Alumno;
-using Zennerex.CytaTia.Utiles;
 using Zennerex.ObveMex;
-using Zennerex.ObveMex.Utiles;
 
 namespace Zennerex.AutoZennerex.Formulario.Alumno
 {
@@ -462,7 +460,7 @@ private System.Windows.Forms.Label label6;
             // 
             this.TLis_DataGrid_EstiloCol4.Format = "";
             this.TLis_DataGrid_EstiloCol4.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.TLis_DataGrid_EstiloCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstiloCol4.HeaderText = "Solicitado";
             this.TLis_DataGrid_EstiloCol4.MappingName = "fechaSolicitado";
             this.TLis_DataGrid_EstiloCol4.NullText = "";
@@ -471,7 +469,7 @@ private System.Windows.Forms.Label label6;
             // 
             this.TLis_DataGrid_EstiloCol5.Format = "";
             this.TLis_DataGrid_EstiloCol5.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol5.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.TLis_DataGrid_EstiloCol5.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstiloCol5.HeaderText = "Realizado";
             this.TLis_DataGrid_EstiloCol5.MappingName = "fechaRealizado";
             this.TLis_DataGrid_EstiloCol5.NullText = "";
@@ -496,7 +494,7 @@ private System.Windows.Forms.Label label6;
         "FROM ConceptosDeuda", 
         "WHERE codigo= \"<<Valor|This.codigo_ConceptosDeuda|0>>\"", 
         ";"};
-            this.cal_ConceptosDeuda_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_ConceptosDeuda_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_ConceptosDeuda_Nombre.Enabled = false;
             this.cal_ConceptosDeuda_Nombre.EsEnabled = false;
             this.cal_ConceptosDeuda_Nombre.Location = new System.Drawing.Point(237, 31);
@@ -563,7 +561,7 @@ private System.Windows.Forms.Label label6;
             // cam_fechaSolicitado
             // 
             this.cam_fechaSolicitado.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaSolicitado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fechaSolicitado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaSolicitado.Location = new System.Drawing.Point(184, 67);
             this.cam_fechaSolicitado.Name = "cam_fechaSolicitado";
             this.cam_fechaSolicitado.NombreCampo = "fechaSolicitado";
@@ -582,7 +580,7 @@ private System.Windows.Forms.Label label6;
             // cam_fechaRealizado
             // 
             this.cam_fechaRealizado.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaRealizado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fechaRealizado.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaRealizado.Location = new System.Drawing.Point(184, 91);
             this.cam_fechaRealizado.Name = "cam_fechaRealizado";
             this.cam_fechaRealizado.NombreCampo = "fechaRealizado";
@@ -602,7 +600,7 @@ private System.Windows.Forms.Label label6;
             // cam_fechaCaduca
             // 
             this.cam_fechaCaduca.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaCaduca.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fechaCaduca.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaCaduca.Location = new System.Drawing.Point(184, 115);
             this.cam_fechaCaduca.Name = "cam_fechaCaduca";
             this.cam_fechaCaduca.NombreCampo = "fechaCaduca";
@@ -646,7 +644,7 @@ private System.Windows.Forms.Label label6;
             // cam_fechaRealizacionMenor
             // 
             this.cam_fechaRealizacionMenor.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaRealizacionMenor.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fechaRealizacionMenor.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaRealizacionMenor.Location = new System.Drawing.Point(184, 18);
             this.cam_fechaRealizacionMenor.Name = "cam_fechaRealizacionMenor";
             this.cam_fechaRealizacionMenor.NombreCampo = "fechaRealizacionMenor";
@@ -665,7 +663,7 @@ private System.Windows.Forms.Label label6;
             // cam_numeroPresentacion
             // 
             this.cam_numeroPresentacion.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_numeroPresentacion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Numero;
+            this.cam_numeroPresentacion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO;
             this.cam_numeroPresentacion.Location = new System.Drawing.Point(129, 66);
             this.cam_numeroPresentacion.Name = "cam_numeroPresentacion";
             this.cam_numeroPresentacion.NombreCampo = "numeroPresentacion";
@@ -693,7 +691,7 @@ private System.Windows.Forms.Label label6;
         "FROM TiposCarnets", 
         "WHERE codigo= \"<<Valor|This.codigo_TiposCarnets|0>>\"", 
         ";"};
-            this.cal_TiposCarnets_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_TiposCarnets_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_TiposCarnets_Nombre.Enabled = false;
             this.cal_TiposCarnets_Nombre.EsEnabled = false;
             this.cal_TiposCarnets_Nombre.Location = new System.Drawing.Point(333, 5);
@@ -751,7 +749,7 @@ private System.Windows.Forms.Label label6;
             // cam_fechaRealizacionMaxima
             // 
             this.cam_fechaRealizacionMaxima.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaRealizacionMaxima.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fechaRealizacionMaxima.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaRealizacionMaxima.Location = new System.Drawing.Point(184, 43);
             this.cam_fechaRealizacionMaxima.Name = "cam_fechaRealizacionMaxima";
             this.cam_fechaRealizacionMaxima.NombreCampo = "fechaRealizacionMaxima";
@@ -770,7 +768,7 @@ private System.Windows.Forms.Label label6;
             // cam_orden
             // 
             this.cam_orden.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_orden.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Numero;
+            this.cam_orden.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO;
             this.cam_orden.Location = new System.Drawing.Point(260, 66);
             this.cam_orden.Name = "cam_orden";
             this.cam_orden.NombreCampo = "orden";
@@ -798,7 +796,7 @@ private System.Windows.Forms.Label label6;
         "FROM ConceptosDeuda", 
         "WHERE codigo= \"<<Valor|This.codigo_ConceptosTasa|0>>\"", 
         ";"};
-            this.cal_codigo_ConceptosTasa_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_codigo_ConceptosTasa_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_codigo_ConceptosTasa_Nombre.Enabled = false;
             this.cal_codigo_ConceptosTasa_Nombre.EsEnabled = false;
             this.cal_codigo_ConceptosTasa_Nombre.Location = new System.Drawing.Point(237, 56);
@@ -889,10 +887,10 @@ private System.Windows.Forms.Label label6;
         "WHERE ( seccion = <<Valor|This.seccion|0>>)", 
         "     AND ( numExpediente = <<Valor|This.numExpediente|0>>)", 
         ";"};
-            this.cal_numExpediente_fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_numExpediente_fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_numExpediente_fecha.Enabled = false;
             this.cal_numExpediente_fecha.EsEnabled = false;
-            this.cal_numExpediente_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cal_numExpediente_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cal_numExpediente_fecha.Location = new System.Drawing.Point(480, 81);
             this.cal_numExpediente_fecha.Name = "cal_numExpediente_fecha";
             this.cal_numExpediente_fecha.Size = new System.Drawing.Size(123, 22);
@@ -917,7 +915,7 @@ private System.Windows.Forms.Label label6;
             // cam_numExpediente
             //
             this.cam_numExpediente.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_numExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto;
+            this.cam_numExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
             this.cam_numExpediente.Location = new System.Drawing.Point(369, 81);
             this.cam_numExpediente.Name = "cam_numExpediente";
             this.cam_numExpediente.NavegaFormula = new string[] {
@@ -961,7 +959,7 @@ private System.Windows.Forms.Label label6;
             // cod_numMatricula
             //
             this.cod_numMatricula.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto;
+            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
             this.cod_numMatricula.Location = new System.Drawing.Point(132, 32);
             this.cod_numMatricula.Name = "cod_numMatricula";
             this.cod_numMatricula.NavegaFormula = new string[] {
@@ -1058,7 +1056,7 @@ private System.Windows.Forms.Label label6;
         "FROM Secciones", 
         "WHERE codigo= <<Valor|This.seccion|0>>", 
         ";"};
-            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_seccionNombre.Enabled = false;
             this.cal_seccionNombre.EsEnabled = false;
             this.cal_seccionNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1082,7 +1080,7 @@ private System.Windows.Forms.Label label6;
         "WHERE seccion           = <<Valor|This.seccion|0>>", 
         "  AND    numMatricula  = <<Valor|This.numMatricula|0>>", 
         ";"};
-            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_AlumnoNombre.Enabled = false;
             this.cal_AlumnoNombre.EsEnabled = false;
             this.cal_AlumnoNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1103,7 +1101,7 @@ private System.Windows.Forms.Label label6;
         "FROM Examinadores", 
         "WHERE codigo= \"<<Valor|This.codigo_Examinador>>\"", 
         ";"};
-            this.cal_codigo_Examinador.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_codigo_Examinador.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_codigo_Examinador.Enabled = false;
             this.cal_codigo_Examinador.EsEnabled = false;
             this.cal_codigo_Examinador.Location = new System.Drawing.Point(224, 42);
@@ -1221,7 +1219,7 @@ private System.Windows.Forms.Label label6;
             // cam_seccionExpediente
             //
             this.cam_seccionExpediente.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_seccionExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Texto;
+            this.cam_seccionExpediente.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.TEXTO;
             this.cam_seccionExpediente.Location = new System.Drawing.Point(210, 82);
             this.cam_seccionExpediente.Name = "cam_seccionExpediente";
             this.cam_seccionExpediente.NombreCampo = "seccionExpediente";
@@ -1248,7 +1246,7 @@ private System.Windows.Forms.Label label6;
         "FROM TiposCarnets", 
         "WHERE codigo= \"<<Valor|This.codigo_TiposCarnets|0>>\"", 
         ";"};
-            this.cal_dgtClasePermiso.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.FechaDelSistema;
+            this.cal_dgtClasePermiso.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_dgtClasePermiso.Enabled = false;
             this.cal_dgtClasePermiso.EsEnabled = false;
             this.cal_dgtClasePermiso.Location = new System.Drawing.Point(270, 6);

@@ -224,7 +224,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             this.cal_ConceptosDeuda_Nombre.BackColor = Color.LemonChiffon;
             this.cal_ConceptosDeuda_Nombre.Calculado_DependeDe = new string[] { "This.codigo_ConceptosDeuda" };
             this.cal_ConceptosDeuda_Nombre.Calculado_Formula = new string[] { "SELECT descripcion", "FROM ConceptosDeuda", "WHERE codigo= \"<<Valor|This.codigo_ConceptosDeuda|0>>\"", ";" };
-            this.cal_ConceptosDeuda_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_ConceptosDeuda_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_ConceptosDeuda_Nombre.Enabled = false;
             this.cal_ConceptosDeuda_Nombre.EsEnabled = false;
             this.cal_ConceptosDeuda_Nombre.Location = new Point(270, 30);
@@ -294,7 +294,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             this.label1.Text = "Código:";
             this.label1.TextAlign = ContentAlignment.MiddleRight;
             this.cod_numMatricula.BackColor = Color.LemonChiffon;
-            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Numerico;
+            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO;
             this.cod_numMatricula.Location = new Point(0x7e, 0x24);
             this.cod_numMatricula.Name = "cod_numMatricula";
             this.cod_numMatricula.NavegaFormula = new string[] { "This.seccion>Navega.seccion", "ThisAsociado>Navega.numMatricula" };
@@ -360,7 +360,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             this.cal_seccionNombre.BackColor = Color.LemonChiffon;
             this.cal_seccionNombre.Calculado_DependeDe = new string[] { "This.seccion" };
             this.cal_seccionNombre.Calculado_Formula = new string[] { "SELECT nombre", "FROM Secciones", "WHERE codigo= <<Valor|This.seccion|0>>", ";" };
-            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_seccionNombre.Enabled = false;
             this.cal_seccionNombre.EsEnabled = false;
             this.cal_seccionNombre.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -372,7 +372,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             this.cal_AlumnoNombre.BackColor = Color.LemonChiffon;
             this.cal_AlumnoNombre.Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
             this.cal_AlumnoNombre.Calculado_Formula = new string[] { "SELECT {{Func.CONCAT.Ini}}Alumnos.apellido1 {{Func.CONCAT.Sep}} \" \" {{Func.CONCAT.Sep}} Alumnos.apellido2 {{Func.CONCAT.Sep}} \", \" {{Func.CONCAT.Sep}} Alumnos.nombre {{Func.CONCAT.Fin}}", "FROM Alumnos", "WHERE seccion           = <<Valor|This.seccion|0>>", "  AND    numMatricula  = <<Valor|This.numMatricula|0>>", ";" };
-            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Formula;
+            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_AlumnoNombre.Enabled = false;
             this.cal_AlumnoNombre.EsEnabled = false;
             this.cal_AlumnoNombre.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);

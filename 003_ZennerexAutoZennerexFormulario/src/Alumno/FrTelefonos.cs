@@ -12,9 +12,7 @@ using Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.AutoZennerex.Plantillas;
 
 using Zennerex.SelreRix;
-using Zennerex.SelreRix.Enumeradores;
 
-using Zennerex.ObveMex.Gestion;
 
 namespace Zennerex.AutoZennerex.Formulario.Alumno 
 {
@@ -435,7 +433,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
                                                                     "FROM Secciones",
                                                                     "WHERE codigo= <<Valor|This.seccion|0>>",
                                                                     ";"};
-         this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.sqlUltimoRegistro;
+         this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
          this.cal_seccionNombre.EsEnabled = false;
          this.cal_seccionNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
          this.cal_seccionNombre.Location = new System.Drawing.Point(276, 6);
@@ -502,7 +500,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
          // cod_numMatricula
          // 
          this.cod_numMatricula.BackColor = System.Drawing.Color.LemonChiffon;
-         this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.adInteger;
+         this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
          this.cod_numMatricula.Location = new System.Drawing.Point(129, 36);
          this.cod_numMatricula.Name = "cod_numMatricula";
          this.cod_numMatricula.NavegaFormula = new string[] {
@@ -528,7 +526,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
                                                                    "WHERE seccion           = <<Valor|This.seccion|0>>",
                                                                    "  AND    numMatricula  = <<Valor|This.numMatricula|0>>",
                                                                    ";"};
-         this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.sqlUltimoRegistro;
+         this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
          this.cal_AlumnoNombre.EsEnabled = false;
          this.cal_AlumnoNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
          this.cal_AlumnoNombre.Location = new System.Drawing.Point(276, 39);

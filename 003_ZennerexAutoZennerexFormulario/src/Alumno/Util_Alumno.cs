@@ -9,11 +9,10 @@ using Zennerex.CytaTia;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.RalveVo.Xml;
 using Zennerex.ObveMex;
-using Zennerex.SelroZo.Ficha;
 using Zennerex.RenbeTro.Clases;
 
 using Zennerex.AutoZennerex.Clases;
-using Zennerex.AutoZennerex.Clases.Comunes;
+using static Zennerex.AutoZennerex.Clases.Comunes;
 
 using Zennerex.AutoZennerex.Formulario.Genericos;
 using Zennerex.AutoZennerex.Formulario.Profesores;

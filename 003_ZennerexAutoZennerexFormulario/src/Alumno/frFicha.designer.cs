@@ -1,10 +1,8 @@
 using Zennerex.ObveMex;
 using Zennerex.ObveMex.Enumeradores;
-using Zennerex.CytaTia.Base;
 using Zennerex.CytaTia.Clases.Enumeradores;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlHeredado;
-using Zennerex.CytaTia.Formularios;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -61,7 +59,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 			"ORDER BY linea",
 			";"
 		};
-		this.gridTlfn.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.Calculado;
+		this.gridTlfn.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.EXISTENCIA;
 		this.gridTlfn.CaptionBackColor = Color.FromArgb(70, 154, 217);
 		this.gridTlfn.CaptionFont = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
 		this.gridTlfn.CaptionForeColor = Color.White;
@@ -128,7 +126,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 		this.gridTlfn_EstNav_Ficha.MappingName = "wrkNavega";
 		this.gridTlfn_EstNav_Ficha.NullText = "";
 		this.gridTlfn_EstNav_Ficha.ReadOnly = true;
-		this.gridTlfn_EstNav_Ficha.TipoImagen = ENUM_NavegaTipoImagen.Atras;
+		this.gridTlfn_EstNav_Ficha.TipoImagen = ENUM_NavegaTipoImagen.LAPIZ;
 		this.gridTlfn_EstNav_Ficha.Width = 23;
 		this.gridTlfn_EstCol01.ControlAlQueEsIgual = this.cod_seccion;
 		this.gridTlfn_EstCol01.Format = "";
@@ -204,7 +202,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 		this.cam_esHombre_No.Location = new Point(20, 34);
 		this.cam_esHombre_No.Name = "cam_esHombre_No";
 		this.cam_esHombre_No.NombreCampo = "esHombre";
-		this.cam_esHombre_No.RB_Tipo = ENUM_RB_Tipos.TF;
+		this.cam_esHombre_No.RB_Tipo = ENUM_RB_Tipos.boleano;
 		this.cam_esHombre_No.RB_ValorInterno = "false";
 		this.cam_esHombre_No.Size = new Size(68, 18);
 		this.cam_esHombre_No.TabIndex = 1;
@@ -215,7 +213,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 		this.cam_esHombre_Si.Location = new Point(20, 14);
 		this.cam_esHombre_Si.Name = "cam_esHombre_Si";
 		this.cam_esHombre_Si.NombreCampo = "esHombre";
-		this.cam_esHombre_Si.RB_Tipo = ENUM_RB_Tipos.TF;
+		this.cam_esHombre_Si.RB_Tipo = ENUM_RB_Tipos.boleano;
 		this.cam_esHombre_Si.RB_ValorInterno = "true";
 		this.cam_esHombre_Si.Size = new Size(68, 18);
 		this.cam_esHombre_Si.TabIndex = 0;
@@ -311,7 +309,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 		this.cam_codigo_Profesor.TabIndexPrincipal = true;
 		this.cam_codigo_Profesor.Validated += new EventHandler(this.cam_codigo_Profesor_Validated);
 		this.cam_fechaAlta.BackColor = Color.LemonChiffon;
-		this.cam_fechaAlta.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.ADO_DBTimeStamp;
+		this.cam_fechaAlta.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 		this.cam_fechaAlta.Location = new Point(66, 14);
 		this.cam_fechaAlta.Name = "cam_fechaAlta";
 		this.cam_fechaAlta.NombreCampo = "fechaAlta";
@@ -343,14 +341,14 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 		this.cam_codigo_Vehiculo.TabIndex = 4;
 		this.cam_codigo_Vehiculo.TabIndexPrincipal = true;
 		this.cam_fechaBaja.BackColor = Color.LemonChiffon;
-		this.cam_fechaBaja.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.ADO_DBTimeStamp;
+		this.cam_fechaBaja.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 		this.cam_fechaBaja.Location = new Point(407, 14);
 		this.cam_fechaBaja.Name = "cam_fechaBaja";
 		this.cam_fechaBaja.NombreCampo = "fechaBaja";
 		this.cam_fechaBaja.Size = new Size(75, 20);
 		this.cam_fechaBaja.TabIndex = 2;
 		this.cam_fechaCaducaContrato.BackColor = Color.LemonChiffon;
-		this.cam_fechaCaducaContrato.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.ADO_DBTimeStamp;
+		this.cam_fechaCaducaContrato.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 		this.cam_fechaCaducaContrato.Location = new Point(272, 14);
 		this.cam_fechaCaducaContrato.Name = "cam_fechaCaducaContrato";
 		this.cam_fechaCaducaContrato.NombreCampo = "fechaCaducaContrato";
@@ -387,7 +385,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 			"WHERE codigo= \"<<Valor|This.codigo_Vehiculo|0>>\"",
 			";"
 		};
-		this.cal_maticula_Vehiculo.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CalculadoYmodificaTodaVida;
+		this.cal_maticula_Vehiculo.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
 		this.cal_maticula_Vehiculo.Enabled = false;
 		this.cal_maticula_Vehiculo.EsEnabled = false;
 		this.cal_maticula_Vehiculo.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -431,7 +429,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 			"WHERE codigo= \"<<Valor|This.codigo_Profesor|0>>\"",
 			";"
 		};
-		this.cal_NombreProfesor.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CalculadoYmodificaTodaVida;
+		this.cal_NombreProfesor.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
 		this.cal_NombreProfesor.Enabled = false;
 		this.cal_NombreProfesor.EsEnabled = false;
 		this.cal_NombreProfesor.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -481,7 +479,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 		this.groupBox1.TabStop = false;
 		this.groupBox1.Text = "Datos para la DGT";
 		this.cam_dniCaduca.BackColor = Color.LemonChiffon;
-		this.cam_dniCaduca.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.ADO_DBTimeStamp;
+		this.cam_dniCaduca.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 		this.cam_dniCaduca.Location = new Point(250, 16);
 		this.cam_dniCaduca.Name = "cam_dniCaduca";
 		this.cam_dniCaduca.NombreCampo = "dniCaduca";
@@ -604,7 +602,7 @@ public partial class FrFicha : Zennerex.AutoZennerex.Plantillas.Mantenimiento
 		this.cam_cp.Size = new Size(70, 20);
 		this.cam_cp.TabIndex = 12;
 		this.cam_fechaNacimiento.BackColor = Color.LemonChiffon;
-		this.cam_fechaNacimiento.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.ADO_DBTimeStamp;
+		this.cam_fechaNacimiento.FormatoCampo_Tipo = ENUM_CampoTipo_Zennerex.FECHA;
 		this.cam_fechaNacimiento.Location = new Point(120, 36);
 		this.cam_fechaNacimiento.Name = "cam_fechaNacimiento";
 		this.cam_fechaNacimiento.NombreCampo = "fechaNacimiento";

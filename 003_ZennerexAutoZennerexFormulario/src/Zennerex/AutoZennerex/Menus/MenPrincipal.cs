@@ -47,6 +47,7 @@ namespace Zennerex.AutoZennerex.Menus
 			boton(0, 9, "Ofertas entregadas", "Formulario.Ofertas", "FrOfertasAlumno", "Ofertas_Entregadas", 20);
 			boton(1, 9, "Parte en km", "Formulario.DrivingLocate", "FrParteKm", "DrvLocate_Parte_Km", 40);
 			this.frZennerexBordeCen.AutoScroll = true;
+			boton(0, 4, "Alumnos", "Formulario.Alumno", "FrFicha", "Alumnos", 20);
 			this.Name = "MenPrincipal";
 			this.Text = "Zennerex Gestión. Menú principal.";
 			this.frZennerexBordeCen.ResumeLayout(false);
