@@ -614,7 +614,8 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			if (calculado == true)
 			{
 				btCalcConceptos.EsEnabled = false;
-				btNewCobro.EsEnabled = true;
+				// Sin licencia (solo lectura) "Nuevo cobro" sigue desactivado, como lo deja inicializaFormulario.
+				btNewCobro.EsEnabled = !Comunes.Flg_ModoSoloLectura;
 				grAñadePracticas.EsEnabled = true;
                 gridCarnetTiene.ReadOnly = true;
 				this.cam_codigo_CarnetQuiere.EsEnabled = false;

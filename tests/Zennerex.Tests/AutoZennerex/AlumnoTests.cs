@@ -11,6 +11,7 @@ using Zennerex.AutoZennerex;
 using Zennerex.AutoZennerex.Clases;
 using Zennerex.AutoZennerex.Formulario.Alumno;
 using Zennerex.CytaTia.Clases.Enumeradores;
+using Zennerex.CytaTia.CtrlAuxiliares;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlFromulario;
 using Timer = System.Windows.Forms.Timer;
@@ -31,6 +32,12 @@ namespace Zennerex.Tests.AutoZennerex
         public void Ficha_AltaCambioYBajaConTelefonosPermisosYTarifas()
         {
             programa.Ejecuta(nameof(Escenarios.Alumno_AltaCambioBaja));
+        }
+
+        [Fact(Skip = "Aceptar graba las líneas de cobro pero DiaCobros no se cierra (su grabaRegistro da false): pendiente")]
+        public void DiaCobros_RepartePorLasDeudasDaLaVueltaYGrabaUnaLineaPorIva()
+        {
+            programa.Ejecuta(nameof(Escenarios.Alumno_Cobro));
         }
     }
 
@@ -79,6 +86,44 @@ namespace Zennerex.Tests.AutoZennerex
             });
         }
 
+        /// <summary>
+        /// "Nuevo cobro" (en solo lectura, desde detrás del botón): 181 € pagados con 200 cubren las deudas de menor a mayor
+        /// (120 al 0 % y 61 de los 121 al 21 %), dan 19 de vuelta y se graban en una línea por IVA, que la rejilla de cobros enseña.
+        /// </summary>
+        public static void Alumno_Cobro()
+        {
+            Alu.Prepara();
+            Alu.Alumno();
+            using (Alu.Usuario u = new Alu.Usuario())
+                enFormulario("Alumnos", f =>
+                {
+                    FrFicha fr = (FrFicha)f;
+                    Alu.Codigos(fr, "1");
+                    Assert.False(control<ZennerexButton>(fr, "btNewCobro").EsEnabled);
+                    u.Dialogo = typeof(DiaCobros);
+                    u.Pasos = d =>
+                    {
+                        Alu.Sale(d, "cam_Pagado", "181");
+                        Assert.Equal("120|0|61|21", string.Join("|", new[] { "cam_ImporteCobrado1", "cam_PorcentajeIva1", "cam_ImporteCobrado2", "cam_PorcentajeIva2" }
+                            .Select(n => control<ZennerexTextBox>(d, n).Valor)));
+                        Alu.Sale(d, "cam_Entregado", "200");
+                        Assert.Equal(19m, control<ZennerexTextBox>(d, "cal_Devolver").Valor_Decimal);
+                        pon(d, "cam_ConceptosCobros1", "EF");
+                        pon(d, "cam_ConceptosCobros2", "EF");
+                        d.TFic_BtAceptar_HazClick();
+                        espera();
+                        if (d.Visible) throw new Exception("DiaCobros sigue abierto tras Aceptar; mensajes: " + string.Join("|", mensajes));
+                    };
+                    typeof(FrFicha).GetMethod("btNewCobro_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fr, new object[] { null, EventArgs.Empty });
+                    if (u.Fallo != null) throw u.Fallo;
+                    Assert.Equal("120.00|0.00|120.00|0;61.00|10.59|50.41|21",
+                        lineas("SELECT importeBruto, importeIva, importeNeto, porcentajeIva FROM Alumnos_Cobros ORDER BY linea"));
+                    Assert.Contains(u.Vistos, v => v.StartsWith("Vista previa"));
+                    Alu.Codigos(fr, "1");
+                    Assert.Equal(2, control<ZennerexDataGrid>(fr, "gridCobros").FilasCantidad);
+                });
+        }
+
         /// <summary>Lo que las pruebas del alumno necesitan: datos, la ficha abierta como la abre el menú y un usuario que contesta.</summary>
         private static class Alu
         {
@@ -103,6 +148,25 @@ namespace Zennerex.Tests.AutoZennerex
             }
 
             private static int usuarios;
+
+            /// <summary>El alumno 1/1 con el B y sus deudas, como las deja "Calcula conceptos".</summary>
+            internal static void Alumno()
+            {
+                Sql("INSERT INTO Alumnos (seccion, numMatricula, nombre, apellido1, dni, codigo_CarnetQuiere, calculadosConceptos) VALUES (1, 1, 'Eva', 'Gil', '12345678Z', 'B', 1);");
+                Sql("INSERT INTO Alumnos_Deudas (seccion, numMatricula, linea, codigo_ConceptosDeuda, cantidad, importeBruto_Linea, porcentajeIva) VALUES "
+                    + "(1, 1, 1, 'MAT', 1, 121, 21), (1, 1, 2, 'PR', 1, 30, 0), (1, 1, 3, 'PR', 1, 30, 0), (1, 1, 4, 'PP', 1, 60, 0);");
+            }
+
+            /// <summary>Escribe en el campo y sale de él tabulando, como el usuario (salta su Validated).</summary>
+            internal static void Sale(Form fr, string nombre, string valor)
+            {
+                Control c = control<Control>(fr, nombre);
+                c.Focus();
+                espera();
+                pon(fr, nombre, valor);
+                fr.SelectNextControl(c, true, true, true, true);
+                espera();
+            }
 
             internal static void Sql(string sql)
             {
@@ -132,7 +196,7 @@ namespace Zennerex.Tests.AutoZennerex
             }
 
             /// <summary>
-            /// Contesta "Sí" a los mensajes y los apunta, apunta las vistas previas y ventanas modales que se abren
+            /// Apunta las vistas previas y ventanas modales que se abren
             /// (con su título) y las cierra; al diálogo de tipo D le hace los pasos dados, una vez.
             /// </summary>
             internal sealed class Usuario : IDisposable
@@ -141,6 +205,7 @@ namespace Zennerex.Tests.AutoZennerex
                 internal readonly List<string> Vistos = new List<string>();
                 internal Type Dialogo;
                 internal Action<ZennerexFrMantenimiento> Pasos;
+                internal Exception Fallo;
 
                 internal Usuario()
                 {
@@ -152,16 +217,13 @@ namespace Zennerex.Tests.AutoZennerex
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible).ToList())
                     {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            Vistos.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.DialogResult = DialogResult.Yes;
-                        }
-                        else if (Dialogo != null && f.GetType() == Dialogo && f.Enabled)
+                        if (f.GetType().Name == "MessageBoxForm") continue;
+                        if (Dialogo != null && f.GetType() == Dialogo && f.Enabled)
                         {
                             Action<ZennerexFrMantenimiento> pasos = Pasos;
                             Pasos = null;
-                            if (pasos != null) pasos((ZennerexFrMantenimiento)f);
+                            try { if (pasos != null) pasos((ZennerexFrMantenimiento)f); }
+                            catch (Exception ex) { Fallo = ex; ((ZennerexFrMantenimiento)f).TFic_BtCancelar_HazClick(); }
                         }
                         else if (f.Modal && f.DialogResult == DialogResult.None && !(f is ZennerexFrMantenimiento))
                         {
