@@ -16,7 +16,7 @@ namespace Zennerex.Tests.AutoZennerex
         private readonly Programa programa;
         public ExpedientesTests(Programa programa) { this.programa = programa; }
 
-        [Fact(Skip = "FrExpedientes y Util_Expediente entran en el build con Alumno, Util_Caja y Util_Profesor (se llaman entre sí)")]
+        [Fact]
         public void Expediente_ConDosAlumnos_CadaImpresoSaleEnLaVistaPreviaConSusDatos()
         {
             programa.Ejecuta(nameof(Escenarios.Expediente));

@@ -20,7 +20,7 @@ namespace Zennerex.Tests.AutoZennerex
         private readonly Programa programa;
         public ProfesoresAgendaTests(Programa programa) { this.programa = programa; }
 
-        [Fact(Skip = "DiaAgenda entra en la compilación con Alumno (issue 9): ver AutoZennerex.csproj")]
+        [Fact]
         public void Agenda_CopiaUnDiaConLaPracticaPendienteMueveNoPresentadoTrabajoConSuPagaYParte()
         {
             programa.Ejecuta(nameof(Escenarios.Agenda));
