@@ -34,6 +34,12 @@ namespace Zennerex.Tests.AutoZennerex
             programa.Ejecuta(nameof(Escenarios.Alumno_AltaCambioBaja));
         }
 
+        [Fact]
+        public void Ficha_CorrigeElNifYMantieneElAvisoDeCaducidadDelCarnet()
+        {
+            programa.Ejecuta(nameof(Escenarios.Alumno_NifYAviso));
+        }
+
         [Fact(Skip = "Aceptar graba las líneas de cobro pero DiaCobros no se cierra (su grabaRegistro da false): pendiente")]
         public void DiaCobros_RepartePorLasDeudasDaLaVueltaYGrabaUnaLineaPorIva()
         {
@@ -122,6 +128,40 @@ namespace Zennerex.Tests.AutoZennerex
                     Alu.Codigos(fr, "1");
                     Assert.Equal(2, control<ZennerexDataGrid>(fr, "gridCobros").FilasCantidad);
                 });
+        }
+
+        /// <summary>
+        /// Un NIF con la letra mal se corrige al salir del campo (el usuario dice que sí); la fecha de caducidad del
+        /// carnet crea su aviso al grabar (disparador de Alumnos), lo cambia con ella y lo borra al quitarla.
+        /// </summary>
+        public static void Alumno_NifYAviso()
+        {
+            Alu.Prepara();
+            Alu.Alumno();
+            enFormulario("Alumnos", f =>
+            {
+                FrFicha fr = (FrFicha)f;
+                Alu.Codigos(fr, "1");
+                Alu.Sale(fr, "cam_dni", "12345678A");
+                Assert.Equal("12345678Z", control<ZennerexTextBox>(fr, "cam_dni").Valor);
+                control<ZennerexTextBox>(fr, "cam_carnet_FechaCaducidad").Valor_FechaHora = new DateTime(2030, 6, 1);
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal("12345678Z", lineas("SELECT dni FROM Alumnos"));
+                Assert.Equal(1, Alu.Cuenta("Avisos"));
+                Assert.Equal(lineas("SELECT codigo FROM Avisos"), lineas("SELECT codigo_Aviso FROM Alumnos"));
+                string fecha = lineas("SELECT fecha FROM Avisos");
+
+                Alu.Codigos(fr, "1");
+                control<ZennerexTextBox>(fr, "cam_carnet_FechaCaducidad").Valor_FechaHora = new DateTime(2031, 6, 1);
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal(1, Alu.Cuenta("Avisos"));
+                Assert.NotEqual(fecha, lineas("SELECT fecha FROM Avisos"));
+
+                Alu.Codigos(fr, "1");
+                pon(fr, "cam_carnet_FechaCaducidad", "");
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal(0, Alu.Cuenta("Avisos"));
+            });
         }
 
         /// <summary>Lo que las pruebas del alumno necesitan: datos, la ficha abierta como la abre el menú y un usuario que contesta.</summary>
