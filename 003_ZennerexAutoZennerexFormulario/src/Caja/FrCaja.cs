@@ -10,14 +10,10 @@ using Zennerex.CytaTia.CtrlDataGrid;
 
 using Zennerex.ObveMex;
 using Zennerex.ObveMex.Enumeradores;
-using Zennerex.SelreRix.Extensiones.String;
 using Zennerex.RalveVo;
 
 using Zennerex.AutoZennerex.Plantillas;
-using Zennerex.AutoZennerex.Clases.Constantes;
-using Zennerex.AutoZennerex.Clases.Comunes;
-using Zennerex.AutoZennerex.Clases.Validaciones;
-using Zennerex.AutoZennerex.Formulario.Tarifas;
+using static Zennerex.AutoZennerex.Clases.Comunes;
 
 
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Zennerex.SelreRix;
 using Zennerex.ObveMex.Enumeradores;
 using Zennerex.ObveMex;
-using Zennerex.ObveMex.Delegados;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.CtrlFromulario;
 using Zennerex.CytaTia.CtrlHeredado;
@@ -777,7 +776,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // 
             this.TLis_DataGrid_EstCol3.Format = "";
             this.TLis_DataGrid_EstCol3.FormatInfo = null;
-            this.TLis_DataGrid_EstCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.TLis_DataGrid_EstCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstCol3.HeaderText = "Fecha";
             this.TLis_DataGrid_EstCol3.MappingName = "fecha";
             this.TLis_DataGrid_EstCol3.NullText = "";
@@ -789,7 +788,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             this.TLis_DataGrid_EstCol4Cal.Format = "";
             this.TLis_DataGrid_EstCol4Cal.FormatInfo = null;
             this.TLis_DataGrid_EstCol4Cal.FormatoCampo_Decimales = 2;
-            this.TLis_DataGrid_EstCol4Cal.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Decimal;
+            this.TLis_DataGrid_EstCol4Cal.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.TLis_DataGrid_EstCol4Cal.HeaderText = "Saldo.";
             this.TLis_DataGrid_EstCol4Cal.MappingName = "CAL_SALDO";
             this.TLis_DataGrid_EstCol4Cal.NullText = "";
@@ -807,7 +806,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // cod_contador
             // 
             this.cod_contador.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cod_contador.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+            this.cod_contador.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cod_contador.Location = new System.Drawing.Point(96, 42);
             this.cod_contador.Name = "cod_contador";
             this.cod_contador.NombreCampo = "contador";
@@ -868,7 +867,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
         "FROM Caja",
         "WHERE codigo= \"<<Valor|This.caja_Codigo>>\"",
         ";"};
-            this.cal_cajaNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL;
+            this.cal_cajaNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_cajaNombre.Enabled = false;
             this.cal_cajaNombre.EsEnabled = false;
             this.cal_cajaNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -881,7 +880,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // 
             this.cam_fecha.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_fecha.EsEnabled = false;
-            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fecha.Location = new System.Drawing.Point(294, 30);
             this.cam_fecha.Name = "cam_fecha";
             this.cam_fecha.NombreCampo = "fecha";
@@ -1057,12 +1056,12 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // 
             this.cal_saldo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.cal_saldo.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cal_saldo.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.NETO;
+            this.cal_saldo.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.MANUAL;
             this.cal_saldo.EsBuscable = false;
             this.cal_saldo.EsEnabled = false;
             this.cal_saldo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.cal_saldo.FormatoCampo_Decimales = 2;
-            this.cal_saldo.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Decimal;
+            this.cal_saldo.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_saldo.Location = new System.Drawing.Point(282, 85);
             this.cal_saldo.Name = "cal_saldo";
             this.cal_saldo.Size = new System.Drawing.Size(120, 21);
@@ -1094,12 +1093,12 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
         "      CajaCierre_Linea.caja_Codigo    =  \"<<Valor|This.caja_Codigo>>\"",
         "  AND CajaCierre_Linea.contador       =  <<Valor|This.contador|0>>",
         ";"};
-            this.cal_totMovimiento.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL;
+            this.cal_totMovimiento.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_totMovimiento.EsBuscable = false;
             this.cal_totMovimiento.EsEnabled = false;
             this.cal_totMovimiento.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.cal_totMovimiento.FormatoCampo_Decimales = 2;
-            this.cal_totMovimiento.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Decimal;
+            this.cal_totMovimiento.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_totMovimiento.Location = new System.Drawing.Point(572, 24);
             this.cal_totMovimiento.Name = "cal_totMovimiento";
             this.cal_totMovimiento.Size = new System.Drawing.Size(120, 21);
@@ -1148,12 +1147,12 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
         "  AND CajaCierre_Linea.contador       =  <<Valor|This.contador|0>>",
         "  AND CajaCierre_Linea.gastos_Importe <> 0",
         ";"};
-            this.cal_totGastos.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL;
+            this.cal_totGastos.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_totGastos.EsBuscable = false;
             this.cal_totGastos.EsEnabled = false;
             this.cal_totGastos.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.cal_totGastos.FormatoCampo_Decimales = 2;
-            this.cal_totGastos.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Decimal;
+            this.cal_totGastos.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_totGastos.Location = new System.Drawing.Point(284, 22);
             this.cal_totGastos.Name = "cal_totGastos";
             this.cal_totGastos.Size = new System.Drawing.Size(120, 21);
@@ -1186,12 +1185,12 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
         "  AND CajaCierre_Linea.contador       =  <<Valor|This.contador|0>>",
         "  AND CajaCierre_Linea.cobros_Importe <> 0",
         ";"};
-            this.cal_totIngresos.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQL;
+            this.cal_totIngresos.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_totIngresos.EsBuscable = false;
             this.cal_totIngresos.EsEnabled = false;
             this.cal_totIngresos.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.cal_totIngresos.FormatoCampo_Decimales = 2;
-            this.cal_totIngresos.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Decimal;
+            this.cal_totIngresos.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_totIngresos.Location = new System.Drawing.Point(284, 0);
             this.cal_totIngresos.Name = "cal_totIngresos";
             this.cal_totIngresos.Size = new System.Drawing.Size(120, 21);
@@ -1246,7 +1245,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
         "ORDER BY",
         "    linea",
         ";"};
-            this.gridLineas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.SQLLista;
+            this.gridLineas.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             this.gridLineas.CaptionBackColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(154)), ((System.Byte)(217)));
             this.gridLineas.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.gridLineas.CaptionForeColor = System.Drawing.Color.White;
@@ -1352,7 +1351,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // 
             this.gridLineasEstCol8.Format = "";
             this.gridLineasEstCol8.FormatInfo = null;
-            this.gridLineasEstCol8.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FechaHora;
+            this.gridLineasEstCol8.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA_HORA;
             this.gridLineasEstCol8.HeaderText = "Fecha";
             this.gridLineasEstCol8.MappingName = "fecha";
             this.gridLineasEstCol8.NullText = "";

@@ -4,17 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Zennerex.SelreRix;
-using Zennerex.SelreRix.Data;
 
 using Zennerex.CytaTia.Clases;
-using Zennerex.CytaTia.Clases.TablaDatos;
 using Zennerex.CytaTia.CtrlBasicos;
 using Zennerex.CytaTia.CtrlDataGrid;
-using Zennerex.CytaTia.CtrlEdiTablas;
 using Zennerex.CytaTia.CtrlHeredado;
 
 using Zennerex.ObveMex;
-using Zennerex.ObveMex.ZennerexComun;
 using Zennerex.ObveMex.Enumeradores;
 using Zennerex.CytaTia.Clases.Enumeradores;
 
@@ -418,7 +414,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // 
             this.TLis_DataGrid_EstCol3.Format = "";
             this.TLis_DataGrid_EstCol3.FormatInfo = null;
-            this.TLis_DataGrid_EstCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.TLis_DataGrid_EstCol3.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstCol3.HeaderText = "Fecha";
             this.TLis_DataGrid_EstCol3.MappingName = "fecha";
             this.TLis_DataGrid_EstCol3.NullText = "";
@@ -456,7 +452,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // cod_contador
             // 
             this.cod_contador.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cod_contador.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Int;
+            this.cod_contador.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cod_contador.Location = new System.Drawing.Point(108, 36);
             this.cod_contador.Name = "cod_contador";
             this.cod_contador.NombreCampo = "contador";
@@ -476,7 +472,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
             // cam_fecha
             // 
             this.cam_fecha.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fecha.Location = new System.Drawing.Point(301, 36);
             this.cam_fecha.Name = "cam_fecha";
             this.cam_fecha.NombreCampo = "fecha";
@@ -526,7 +522,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
         "FROM Caja",
         "WHERE codigo= \"<<Valor|This.caja_Codigo>>\"",
         ";"};
-            this.cal_cajaNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Dependiente;
+            this.cal_cajaNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_cajaNombre.Enabled = false;
             this.cal_cajaNombre.EsEnabled = false;
             this.cal_cajaNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

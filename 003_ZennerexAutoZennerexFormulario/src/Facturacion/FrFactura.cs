@@ -302,7 +302,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.cod_seccion.TabIndex = 0;
             this.cod_seccion.TabIndexPrincipal = true;
             this.cod_numFactura.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cod_numFactura.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Entero;
+            this.cod_numFactura.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cod_numFactura.Location = new System.Drawing.Point(0x6c, 0x3e);
             this.cod_numFactura.Name = "cod_numFactura";
             this.cod_numFactura.NombreCampo = "numFactura";
@@ -344,7 +344,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.cam_fecha.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_fecha.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
-            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.cam_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fecha.Location = new System.Drawing.Point(0x155, 7);
             this.cam_fecha.Name = "cam_fecha";
             this.cam_fecha.NombreCampo = "fecha";
@@ -362,7 +362,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.cam_observacion.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.cam_observacion.BackColor = System.Drawing.Color.LemonChiffon;
             this.cam_observacion.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
-            this.cam_observacion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Memo;
+            this.cam_observacion.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.MEMO;
             this.cam_observacion.Location = new System.Drawing.Point(9, 0x12);
             this.cam_observacion.Multiline = true;
             this.cam_observacion.Name = "cam_observacion";
@@ -396,7 +396,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
                 "WHERE (seccion=<<Valor|This.seccion|0>>)", "  AND  (serie=\"<<Valor|This.serie|0>>\")", "  AND  (numFactura=<<Valor|This.numFactura|0>>)", "ORDER BY linea", 
                 ";"
              };
-            this.gridListaFactura.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Manual;
+            this.gridListaFactura.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             this.gridListaFactura.CaptionBackColor = System.Drawing.Color.FromArgb(70, 0x9a, 0xd9);
             this.gridListaFactura.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte) 0);
             this.gridListaFactura.CaptionForeColor = System.Drawing.Color.White;
@@ -463,7 +463,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.gridFacturaCol0Nav.NullText = "";
             this.gridFacturaCol0Nav.ReadOnly = true;
             this.gridFacturaCol0Nav.RecalculaDataGridDespuesNavegar = true;
-            this.gridFacturaCol0Nav.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.Zoom;
+            this.gridFacturaCol0Nav.TipoImagen = Zennerex.CytaTia.Clases.Enumeradores.ENUM_NavegaTipoImagen.INFO;
             this.gridFacturaCol0Nav.Width = 0x19;
             this.gridFacturaCol4.Format = "";
             this.gridFacturaCol4.FormatInfo = null;
@@ -600,12 +600,12 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
                 "SELECT", "  SUM(Facturas_Lineas.importeBruto_Total)", "FROM", "  Facturas_Lineas", "WHERE", 
                 "          (Facturas_Lineas.seccion        = <<Valor|This.seccion|0>> )", "  AND (Facturas_Lineas.serie            = \"<<Valor|This.serie|0>>\" )", "  AND (Facturas_Lineas.numFactura = <<Valor|This.numFactura|0>> )", ";"
              };
-            this.cal_TotFactura.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_TotFactura.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_TotFactura.Enabled = false;
             this.cal_TotFactura.EsEnabled = false;
             this.cal_TotFactura.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte) 0);
             this.cal_TotFactura.FormatoCampo_Decimales = 2;
-            this.cal_TotFactura.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Moneda;
+            this.cal_TotFactura.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_TotFactura.Location = new System.Drawing.Point(0x22c, 0x29);
             this.cal_TotFactura.Name = "cal_TotFactura";
             this.cal_TotFactura.Size = new System.Drawing.Size(120, 0x1a);
@@ -619,12 +619,12 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
                 "          (Facturas_Lineas.seccion        = <<Valor|This.seccion|0>> )", "  AND (Facturas_Lineas.serie            = \"<<Valor|This.serie|0>>\" )", "  AND (Facturas_Lineas.numFactura = <<Valor|This.numFactura|0>> )", "  AND (Facturas_Lineas.porcentajeIva = 16 )", 
                 ";"
              };
-            this.cal_ivaImp16.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_ivaImp16.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_ivaImp16.Enabled = false;
             this.cal_ivaImp16.EsEnabled = false;
             this.cal_ivaImp16.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
             this.cal_ivaImp16.FormatoCampo_Decimales = 2;
-            this.cal_ivaImp16.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Moneda;
+            this.cal_ivaImp16.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_ivaImp16.Location = new System.Drawing.Point(0x17a, 0x2d);
             this.cal_ivaImp16.Name = "cal_ivaImp16";
             this.cal_ivaImp16.Size = new System.Drawing.Size(0x55, 0x14);
@@ -638,12 +638,12 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
                 "          (Facturas_Lineas.seccion        = <<Valor|This.seccion|0>> )", "  AND (Facturas_Lineas.serie            = \"<<Valor|This.serie|0>>\" )", "  AND (Facturas_Lineas.numFactura = <<Valor|This.numFactura|0>> )", "  AND (Facturas_Lineas.porcentajeIva = 16 )", 
                 ";"
              };
-            this.cal_base16.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_base16.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_base16.Enabled = false;
             this.cal_base16.EsEnabled = false;
             this.cal_base16.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
             this.cal_base16.FormatoCampo_Decimales = 2;
-            this.cal_base16.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Moneda;
+            this.cal_base16.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_base16.Location = new System.Drawing.Point(0xf2, 0x2d);
             this.cal_base16.Name = "cal_base16";
             this.cal_base16.Size = new System.Drawing.Size(0x55, 0x14);
@@ -657,12 +657,12 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
                 "          (Facturas_Lineas.seccion        = <<Valor|This.seccion|0>> )", "  AND (Facturas_Lineas.serie            = \"<<Valor|This.serie|0>>\" )", "  AND (Facturas_Lineas.numFactura = <<Valor|This.numFactura|0>> )", "  AND (Facturas_Lineas.porcentajeIva = 0 )", 
                 ";"
              };
-            this.cal_ivaImp0.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_ivaImp0.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_ivaImp0.Enabled = false;
             this.cal_ivaImp0.EsEnabled = false;
             this.cal_ivaImp0.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
             this.cal_ivaImp0.FormatoCampo_Decimales = 2;
-            this.cal_ivaImp0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Moneda;
+            this.cal_ivaImp0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_ivaImp0.Location = new System.Drawing.Point(0x17a, 0x17);
             this.cal_ivaImp0.Name = "cal_ivaImp0";
             this.cal_ivaImp0.Size = new System.Drawing.Size(0x55, 0x14);
@@ -700,12 +700,12 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
                 "          (Facturas_Lineas.seccion        = <<Valor|This.seccion|0>> )", "  AND (Facturas_Lineas.serie            = \"<<Valor|This.serie|0>>\" )", "  AND (Facturas_Lineas.numFactura = <<Valor|This.numFactura|0>> )", "  AND (Facturas_Lineas.porcentajeIva = 0 )", 
                 ";"
              };
-            this.cal_base0.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_base0.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_base0.Enabled = false;
             this.cal_base0.EsEnabled = false;
             this.cal_base0.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
             this.cal_base0.FormatoCampo_Decimales = 2;
-            this.cal_base0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Moneda;
+            this.cal_base0.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_base0.Location = new System.Drawing.Point(0xf2, 0x17);
             this.cal_base0.Name = "cal_base0";
             this.cal_base0.Size = new System.Drawing.Size(0x55, 0x14);
@@ -725,10 +725,10 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
                 "SELECT", "  SUM(Facturas_Lineas.importeNeto_Total)", "FROM", "  Facturas_Lineas", "WHERE", 
                 "          (Facturas_Lineas.seccion        = <<Valor|This.seccion|0>> )", "  AND (Facturas_Lineas.serie            = \"<<Valor|This.serie|0>>\" )", "  AND (Facturas_Lineas.numFactura = <<Valor|This.numFactura|0>> )", ";"
              };
-            this.cal_TotNeto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_TotNeto.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_TotNeto.EsEnabled = false;
             this.cal_TotNeto.FormatoCampo_Decimales = 2;
-            this.cal_TotNeto.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Moneda;
+            this.cal_TotNeto.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.cal_TotNeto.Location = new System.Drawing.Point(0x83, 4);
             this.cal_TotNeto.Name = "cal_TotNeto";
             this.cal_TotNeto.Size = new System.Drawing.Size(100, 0x16);
@@ -751,7 +751,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.cal_AlumnoNombre.BackColor = System.Drawing.Color.LemonChiffon;
             this.cal_AlumnoNombre.Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
             this.cal_AlumnoNombre.Calculado_Formula = new string[] { "SELECT {{Func.CONCAT.Ini}}GesClientes.apellido1 {{Func.CONCAT.Sep}} \" \" {{Func.CONCAT.Sep}} GesClientes.apellido2 {{Func.CONCAT.Sep}} \", \" {{Func.CONCAT.Sep}} GesClientes.nombre {{Func.CONCAT.Fin}}", "FROM GesClientes", "WHERE seccion           = <<Valor|This.seccion|0>>", "  AND    numMatricula  = <<Valor|This.numMatricula|0>>", ";" };
-            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_AlumnoNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_AlumnoNombre.Enabled = false;
             this.cal_AlumnoNombre.EsBuscable = false;
             this.cal_AlumnoNombre.EsEnabled = false;
@@ -794,7 +794,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.TLis_DataGrid_EstiloCol3.Width = 0x4b;
             this.TLis_DataGrid_EstiloCol4.Format = "";
             this.TLis_DataGrid_EstiloCol4.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Fecha;
+            this.TLis_DataGrid_EstiloCol4.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstiloCol4.HeaderText = "Fecha";
             this.TLis_DataGrid_EstiloCol4.MappingName = "fecha";
             this.TLis_DataGrid_EstiloCol4.NullText = "";
@@ -816,7 +816,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.TLis_DataGrid_EstiloCol7.Format = "";
             this.TLis_DataGrid_EstiloCol7.FormatInfo = null;
             this.TLis_DataGrid_EstiloCol7.FormatoCampo_Decimales = 2;
-            this.TLis_DataGrid_EstiloCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.Moneda;
+            this.TLis_DataGrid_EstiloCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL;
             this.TLis_DataGrid_EstiloCol7.HeaderText = "Total.";
             this.TLis_DataGrid_EstiloCol7.MappingName = "CAL_TOTFACTURA";
             this.TLis_DataGrid_EstiloCol7.NullText = "";
@@ -899,7 +899,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.cal_TipoPermiso.BackColor = System.Drawing.Color.LemonChiffon;
             this.cal_TipoPermiso.Calculado_DependeDe = new string[] { "This.seccion", "This.numMatricula" };
             this.cal_TipoPermiso.Calculado_Formula = new string[] { "SELECT codigo_CarnetQuiere", "FROM GesClientes", "WHERE  ( GesClientes.seccion = <<Valor|This.seccion|0>> )", "     AND ( GesClientes.numMatricula = <<Valor|This.numMatricula|0>>)", ";" };
-            this.cal_TipoPermiso.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.Query;
+            this.cal_TipoPermiso.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_TipoPermiso.EsEnabled = false;
             this.cal_TipoPermiso.Location = new System.Drawing.Point(0x156, 0x45);
             this.cal_TipoPermiso.Name = "cal_TipoPermiso";

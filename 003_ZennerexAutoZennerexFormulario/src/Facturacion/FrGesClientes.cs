@@ -6,16 +6,12 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
     using Zennerex.CytaTia.Clases;
     using Zennerex.ObveMex;
     using Zennerex.CytaTia.Interfaces;
-    using Zennerex.CytaTia.Menu;
-    using Zennerex.CytaTia.Forms;
     using Zennerex.CytaTia.CtrlAuxiliares;
     using Zennerex.CytaTia.CtrlBasicos;
     using Zennerex.CytaTia.CtrlHeredado;
     using Zennerex.CytaTia.CtrlMuestra;
     using Zennerex.CytaTia.CtrlDataGrid;
-    using Zennerex.CytaTia.CtrlEditor;
     using Zennerex.CytaTia.CtrlNavega;
-    using Zennerex.CytaTia.CtrlInforme;
     using Zennerex.CytaTia.SubrutZennerexCtrl;
     using Zennerex.AutoZennerex.Plantillas;
     /// <summary>Clase que contiene los datos de un formulario Zennerex</summary>
@@ -488,7 +484,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
             // cod_numMatricula
             // 
             this.cod_numMatricula.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.prp_Numericos;
+            this.cod_numMatricula.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
             this.cod_numMatricula.Location = new System.Drawing.Point(130, 38);
             this.cod_numMatricula.Name = "cod_numMatricula";
             this.cod_numMatricula.NombreCampo = "numMatricula";
@@ -589,7 +585,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
             // 
             this.TLis_DataGrid_EstiloCol6.Format = "";
             this.TLis_DataGrid_EstiloCol6.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol6.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.prp_Fechas;
+            this.TLis_DataGrid_EstiloCol6.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstiloCol6.HeaderText = "Alta";
             this.TLis_DataGrid_EstiloCol6.MappingName = "fechaAlta";
             this.TLis_DataGrid_EstiloCol6.NullText = "";
@@ -599,7 +595,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
             // 
             this.TLis_DataGrid_EstiloCol7.Format = "";
             this.TLis_DataGrid_EstiloCol7.FormatInfo = null;
-            this.TLis_DataGrid_EstiloCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.prp_Fechas;
+            this.TLis_DataGrid_EstiloCol7.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.TLis_DataGrid_EstiloCol7.HeaderText = "Baja";
             this.TLis_DataGrid_EstiloCol7.MappingName = "fechaBaja";
             this.TLis_DataGrid_EstiloCol7.NullText = "";
@@ -688,7 +684,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
         "FROM GesSecciones",
         "WHERE codigo= <<Valor|This.seccion|0>>",
         ";"};
-            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.prp_Calc_ValorYDescrip;
+            this.cal_seccionNombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
             this.cal_seccionNombre.EsEnabled = false;
             this.cal_seccionNombre.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.cal_seccionNombre.Location = new System.Drawing.Point(370, 2);
@@ -740,7 +736,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
         " AND numMatricula = <<Valor|This.numMatricula|0>>",
         "ORDER BY tipo, linea",
         ";"};
-            this.gridTlfn.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.prp_Calc_LeeCampoGrid;
+            this.gridTlfn.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.EXISTENCIA;
             this.gridTlfn.CaptionBackColor = System.Drawing.Color.Orange;
             this.gridTlfn.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.gridTlfn.CaptionForeColor = System.Drawing.Color.Black;
@@ -954,7 +950,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
             // cam_fechaAlta
             // 
             this.cam_fechaAlta.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.prp_Fechas;
+            this.cam_fechaAlta.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaAlta.Location = new System.Drawing.Point(153, 15);
             this.cam_fechaAlta.Name = "cam_fechaAlta";
             this.cam_fechaAlta.NombreCampo = "fechaAlta";
@@ -964,7 +960,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
             // cam_fechaBaja
             // 
             this.cam_fechaBaja.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.prp_Fechas;
+            this.cam_fechaBaja.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaBaja.Location = new System.Drawing.Point(153, 36);
             this.cam_fechaBaja.Name = "cam_fechaBaja";
             this.cam_fechaBaja.NombreCampo = "fechaBaja";
@@ -1079,7 +1075,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
             // cam_fechaNacimiento
             // 
             this.cam_fechaNacimiento.BackColor = System.Drawing.Color.LemonChiffon;
-            this.cam_fechaNacimiento.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.prp_Fechas;
+            this.cam_fechaNacimiento.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
             this.cam_fechaNacimiento.Location = new System.Drawing.Point(273, 18);
             this.cam_fechaNacimiento.Name = "cam_fechaNacimiento";
             this.cam_fechaNacimiento.NombreCampo = "fechaNacimiento";

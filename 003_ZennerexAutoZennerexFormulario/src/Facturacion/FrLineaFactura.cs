@@ -3,18 +3,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Zennerex.ObveMex.Configuracion;
-using Zennerex.ObveMex.DBBasicos;
 using Zennerex.ObveMex.Enumeradores;
-using Zennerex.ObveMex.Formula;
-using Zennerex.ObveMex.SQL;
-using Zennerex.ObveMex.Varios;
 
 using Zennerex.SelreRix;
-using Zennerex.SelreRix.IO;
-using Zennerex.SelreRix.Log;
-using Zennerex.SelreRix.Seguridad;
-using Zennerex.SelreRix.Varios;
 
 using Zennerex.CytaTia;
 using Zennerex.CytaTia.CtrlNavega;
@@ -23,7 +14,6 @@ using Zennerex.CytaTia.CtrlHeredado;
 using Zennerex.CytaTia.Interfaces;
 using Zennerex.CytaTia.Clases;
 using Zennerex.CytaTia.CtrlDataGrid;
-using Zennerex.CytaTia.CtrlForms;
 
 namespace Zennerex.AutoZennerex.Formulario.Facturacion
 {
@@ -548,7 +538,7 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
       // cod_numFactura
       // 
       this.cod_numFactura.BackColor = System.Drawing.Color.LemonChiffon;
-      this.cod_numFactura.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CAM_NUMERICO_LONG;
+      this.cod_numFactura.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
       this.cod_numFactura.Location = new System.Drawing.Point(111, 64);
       this.cod_numFactura.Name = "cod_numFactura";
       this.cod_numFactura.NombreCampo = "numFactura";
@@ -603,7 +593,7 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
         "FROM GesSecciones",
         "WHERE codigo = <<Valor|This.seccion|0>>",
         ";"};
-      this.cal_nombreSeccion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.VALOR;
+      this.cal_nombreSeccion.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
       this.cal_nombreSeccion.Enabled = false;
       this.cal_nombreSeccion.EsBuscable = false;
       this.cal_nombreSeccion.EsEnabled = false;
@@ -617,7 +607,7 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
       // cod_linea
       // 
       this.cod_linea.BackColor = System.Drawing.Color.LemonChiffon;
-      this.cod_linea.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CAM_NUMERICO_LONG;
+      this.cod_linea.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.NUMERO_ENTERO;
       this.cod_linea.Location = new System.Drawing.Point(111, 98);
       this.cod_linea.Name = "cod_linea";
       this.cod_linea.NombreCampo = "linea";
@@ -799,7 +789,7 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
         "  AND    serie             = \"<<Valor|This.serie|0>>\"",
         "  AND    numFactura  = <<Valor|This.numFactura|0>>",
         ";"};
-      this.cal_numMatricula.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.VALOR;
+      this.cal_numMatricula.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
       this.cal_numMatricula.Enabled = false;
       this.cal_numMatricula.EsBuscable = false;
       this.cal_numMatricula.EsEnabled = false;
@@ -833,11 +823,11 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
         "  AND    serie             = \"<<Valor|This.serie|0>>\"",
         "  AND    numFactura  = <<Valor|This.numFactura|0>>",
         ";"};
-      this.cal_fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.VALOR;
+      this.cal_fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
       this.cal_fecha.EsBuscable = false;
       this.cal_fecha.EsEnabled = false;
       this.cal_fecha.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-      this.cal_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.CAM_FECHA;
+      this.cal_fecha.FormatoCampo_Tipo = Zennerex.ObveMex.Enumeradores.ENUM_CampoTipo_Zennerex.FECHA;
       this.cal_fecha.Location = new System.Drawing.Point(327, 77);
       this.cal_fecha.Name = "cal_fecha";
       this.cal_fecha.ReadOnly = true;
@@ -869,7 +859,7 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
         "WHERE seccion         = <<Valor|This.seccion|0>>",
         "  AND    numMatricula= <<Valor|Control.cal_numMatricula|0>>",
         ";"};
-      this.cal_nombreCliente.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.VALOR;
+      this.cal_nombreCliente.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
       this.cal_nombreCliente.Enabled = false;
       this.cal_nombreCliente.EsBuscable = false;
       this.cal_nombreCliente.EsEnabled = false;
@@ -891,7 +881,7 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
         "FROM GesConceptos",
         "WHERE codigo= \"<<Valor|This.codigo_ConceptosCobros|0>>\"",
         ";"};
-      this.cal_ConceptosCobros_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.VALOR;
+      this.cal_ConceptosCobros_Nombre.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
       this.cal_ConceptosCobros_Nombre.Enabled = false;
       this.cal_ConceptosCobros_Nombre.EsEnabled = false;
       this.cal_ConceptosCobros_Nombre.Location = new System.Drawing.Point(246, 15);

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Zennerex.AutoZennerex.Formulario.Plantillas;
-using Zennerex.AutoZennerex.Formulario.Asistentes;
 
 namespace Zennerex.AutoZennerex.Formulario.Facturacion
 {
