@@ -438,3 +438,45 @@ CREATE TABLE IF NOT EXISTS DrvLocate_Parte_Km (
   Recorrido INT NULL,
   PRIMARY KEY (profesor, fecha)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- issue 11 (Caja): gastos de caja y cierres de caja con sus líneas (cobros y gastos cerrados).
+-- cajaCierre_Contador: 0 o vacío mientras el gasto no esté en un cierre.
+CREATE TABLE IF NOT EXISTS Gastos (
+  caja_Codigo VARCHAR(6) NOT NULL,
+  contador INT NOT NULL,
+  fecha DATETIME NULL,
+  importe DECIMAL(12,2) NULL,
+  descripcion VARCHAR(60) NULL,
+  observaciones TEXT NULL,
+  cajaCierre_Contador INT NULL,
+  PRIMARY KEY (caja_Codigo, contador)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS CajaCierre (
+  caja_Codigo VARCHAR(6) NOT NULL,
+  contador INT NOT NULL,
+  fecha DATE NULL,
+  saldoInicial DECIMAL(12,2) NULL,
+  saldoFinal DECIMAL(12,2) NULL,
+  regularizacionImporte DECIMAL(12,2) NULL,
+  regularizacionDescripcion VARCHAR(60) NULL,
+  observaciones TEXT NULL,
+  PRIMARY KEY (caja_Codigo, contador)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Una línea por cobro (cobros_*) o por gasto (gastos_*); la otra parte va a 0.
+CREATE TABLE IF NOT EXISTS CajaCierre_Linea (
+  caja_Codigo VARCHAR(6) NOT NULL,
+  contador INT NOT NULL,
+  linea INT NOT NULL,
+  fecha DATETIME NULL,
+  cobros_Importe DECIMAL(12,2) NULL,
+  cobros_Seccion INT NULL,
+  cobros_NumMatricula INT NULL,
+  cobros_Linea INT NULL,
+  gastos_Codigo INT NULL,
+  gastos_Importe DECIMAL(12,2) NULL,
+  gastos_Seccion INT NULL,
+  observaciones VARCHAR(255) NULL,
+  PRIMARY KEY (caja_Codigo, contador, linea)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -116,7 +116,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
 		private void FrCierreCaja_EventoFicha_BorraAntes(Zennerex.CytaTia.CtrlFromulario.ZennerexFrMantenimiento MiForm, RespuestaEvento respuesta)
 		{
 			int filasCantidad = gridLineas.FilasCantidad;
-			if ( filasCantidad >= 2 )
+			if ( filasCantidad >= 1 )
 			{
                 #region Desmarca cobros
                 Fichero oCluAlumnosCobros = DbConexiones.DameOpe("Alumnos_Cobros");
@@ -218,7 +218,7 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
                 // puts payments and expenses in one date sequence before the record is saved.
                 gridLineas.OrdenarColumna("fecha");
                 int filasCantidad = gridLineas.FilasCantidad;
-                if (filasCantidad >= 2)
+                if (filasCantidad >= 1)
                 {
                     for (int linea = 0; linea < filasCantidad; linea++)
                     {

@@ -48,6 +48,9 @@ namespace Zennerex.AutoZennerex.Menus
 			boton(1, 9, "Parte en km", "Formulario.DrivingLocate", "FrParteKm", "DrvLocate_Parte_Km", 40);
 			this.frZennerexBordeCen.AutoScroll = true;
 			boton(0, 4, "Alumnos", "Formulario.Alumno", "FrFicha", "Alumnos", 20);
+			boton(0, 7, "Cajas", "Formulario.Caja", "FrCaja", "Caja", 60);
+			boton(0, 8, "Gastos de caja", "Formulario.Caja", "FrGastos", "Gastos", 40);
+			boton(1, 8, "Cierres de caja", "Formulario.Caja", "FrCierreCaja", "CajaCierre", 40);
 			this.Name = "MenPrincipal";
 			this.Text = "Zennerex Gestión. Menú principal.";
 			this.frZennerexBordeCen.ResumeLayout(false);
