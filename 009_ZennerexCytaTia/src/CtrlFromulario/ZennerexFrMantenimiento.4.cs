@@ -764,6 +764,18 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
 
 		#region Rotinas del formulario
+		/// <summary>
+		/// Tab pasa al siguiente control tambien con el formulario no modal bajo Mono: el bucle de
+		/// Application.DoEvents que lo mantiene abierto entrega la tecla al control sin PreProcessMessage.
+		/// </summary>
+		protected override bool ProcessKeyPreview(ref Message m)
+		{
+			Control control = Control.FromHandle(m.HWnd);
+			if (m.Msg == 0x100 && (Keys)(int)m.WParam == Keys.Tab && control != null && control.PreProcessMessage(ref m))
+				return true;
+			return base.ProcessKeyPreview(ref m);
+		}
+
 		private void ZennerexFrMantenimiento_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (!ModoDiseño)

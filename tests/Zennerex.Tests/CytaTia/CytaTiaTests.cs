@@ -177,6 +177,20 @@ namespace Zennerex.Tests.CytaTia
         }
 
         [Fact]
+        public void Tab_SaleDelCodigoYEmpiezaElAlta()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                fr.cod_codigo.Focus();
+                fr.cod_codigo.Valor = "3";
+                // El Tab como lo entrega Application.DoEvents bajo Mono: al control, sin PreProcessMessage.
+                Message tecla = Message.Create(fr.cod_codigo.Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                fr.cod_codigo.WindowTarget.OnMessage(ref tecla);
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_ALTA, fr.MiEstado);
+            }
+        }
+
+        [Fact]
         public void Busqueda_LlenaLaListaYLeeLaFicha()
         {
             using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
