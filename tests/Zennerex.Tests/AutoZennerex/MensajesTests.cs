@@ -80,8 +80,11 @@ namespace Zennerex.Tests.AutoZennerex
                 espera();
                 Assert.Equal("luis", valor(fr, "cam_para"));
                 Assert.Equal("Clase", valor(fr, "cam_asunto"));
-                // Al leerlo el formulario lo marca leído (en el archivo, que es de solo ver, no se graba).
+                // Al leerlo el formulario lo marca leído y lo graba, aunque la ficha siga siendo de solo ver.
                 Assert.Equal("True", valor(fr, "cam_leidoSN"));
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_SOLOVER, fr.MiEstado);
+                Assert.Equal(new[] { "Cierre|0|0", "Clase|1|1" }, filas(varios,
+                    "SELECT asunto, leidoSN IS TRUE, leidoFechaHora IS NOT NULL FROM MensajeriaInterna WHERE para = 'luis' ORDER BY asunto;"));
             });
         }
 
