@@ -338,6 +338,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
             this.TFic_BtAceptar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.TFic_BtAceptar.UseVisualStyleBackColor = true;
             this.TFic_BtAceptar.Click += new System.EventHandler(this.TFic_BtAceptar_Click);
+            this.TFic_BtAceptar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TFic_BtAceptar_MouseDown);
             // 
             // listImg_btAceptar
             // 

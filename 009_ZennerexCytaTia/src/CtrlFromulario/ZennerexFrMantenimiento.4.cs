@@ -843,7 +843,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 						        
 						        // Moving focus first makes the current field validate and commit
 						        // its value before accepting.
-						        this.SelectNextControl(this,true,true,true,true);
+						        this.SelectNextControl(ctrl,true,true,true,true);
 						        TFic_BtAceptar_HazClick();
 								break;
 
@@ -947,6 +947,20 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				}
 
 				MiEstado_ALTA(ZennerexCtrl_LtLoQueLeQueda, intMin, intMax);
+			}
+		}
+
+		/// <summary>
+		/// Bajo Mono el clic que da el foco a Aceptar se pierde: los eventos que se consumen al validar y entrar
+		/// en los controles procesan la suelta del raton antes que la pulsacion. Si al pulsar ya no hay boton
+		/// del raton pulsado y el foco quedo en Aceptar, se acepta aqui.
+		/// </summary>
+		private void TFic_BtAceptar_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Left && Control.MouseButtons == MouseButtons.None && this.ActiveControl == TFic_BtAceptar)
+			{
+				TFic_BtAceptar.Capture = false;
+				TFic_BtAceptar_Click(sender, e);
 			}
 		}
 

@@ -191,6 +191,24 @@ namespace Zennerex.Tests.CytaTia
         }
 
         [Fact]
+        public void Return_GrabaLoEscritoEnElUltimoCampo()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                fr.cod_codigo.Valor = "4";
+                Assert.True(fr.MiEstado_ALTA(null));
+                fr.cam_edad.Valor = "20";
+                fr.cam_nombre.Focus();
+                fr.cam_nombre.Text = "Cuatro";
+                // Return se suelta en el campo: la ficha pasa el foco (el campo valida su valor) y acepta.
+                Message tecla = Message.Create(fr.cam_nombre.Handle, 0x101, (IntPtr)Keys.Return, IntPtr.Zero);
+                fr.cam_nombre.WindowTarget.OnMessage(ref tecla);
+            }
+            Assert.Equal("Cuatro", Rutinas.EjecutaSqlSelectValorUnico(bd.Con, "SELECT nombre FROM cyt_padres WHERE codigo = 4;"));
+            Rutinas.EjecutaSqlNonQuery(bd.Con, "DELETE FROM cyt_padres WHERE codigo = 4;");
+        }
+
+        [Fact]
         public void Busqueda_LlenaLaListaYLeeLaFicha()
         {
             using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
