@@ -40,7 +40,7 @@ namespace Zennerex.Tests.AutoZennerex
             programa.Ejecuta(nameof(Escenarios.Alumno_NifYAviso));
         }
 
-        [Fact(Skip = "Aceptar graba las líneas de cobro pero DiaCobros no se cierra (su grabaRegistro da false): pendiente")]
+        [Fact]
         public void DiaCobros_RepartePorLasDeudasDaLaVueltaYGrabaUnaLineaPorIva()
         {
             programa.Ejecuta(nameof(Escenarios.Alumno_Cobro));
@@ -122,9 +122,9 @@ namespace Zennerex.Tests.AutoZennerex
                     };
                     typeof(FrFicha).GetMethod("btNewCobro_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fr, new object[] { null, EventArgs.Empty });
                     if (u.Fallo != null) throw u.Fallo;
-                    Assert.Equal("120.00|0.00|120.00|0;61.00|10.59|50.41|21",
+                    Assert.Equal("120.00|0.00|120.00|0.00;61.00|10.59|50.41|21.00",
                         lineas("SELECT importeBruto, importeIva, importeNeto, porcentajeIva FROM Alumnos_Cobros ORDER BY linea"));
-                    Assert.Contains(u.Vistos, v => v.StartsWith("Vista previa"));
+                    Assert.Contains("Impresión", u.Vistos); // el recibo (RTF) en la ventana de impresión de RenbeTro
                     Alu.Codigos(fr, "1");
                     Assert.Equal(2, control<ZennerexDataGrid>(fr, "gridCobros").FilasCantidad);
                 });
@@ -262,8 +262,13 @@ namespace Zennerex.Tests.AutoZennerex
                         {
                             Action<ZennerexFrMantenimiento> pasos = Pasos;
                             Pasos = null;
-                            try { if (pasos != null) pasos((ZennerexFrMantenimiento)f); }
-                            catch (Exception ex) { Fallo = ex; ((ZennerexFrMantenimiento)f).TFic_BtCancelar_HazClick(); }
+                            ZennerexFrMantenimiento d = (ZennerexFrMantenimiento)f;
+                            // Fuera del tic del reloj, para que este siga cerrando lo que los pasos abran.
+                            if (pasos != null) d.BeginInvoke((Action)(() =>
+                            {
+                                try { pasos(d); }
+                                catch (Exception ex) { Fallo = ex; d.TFic_BtCancelar_HazClick(); }
+                            }));
                         }
                         else if (f.Modal && f.DialogResult == DialogResult.None && !(f is ZennerexFrMantenimiento))
                         {
