@@ -17,9 +17,10 @@ source .ci/servicios.d/10-mariadb.sh
 
 dotnet build "$aqui/AutoZennerex.csproj" -c Release
 bin="$aqui/bin/Release/net48"
-for b in gestion facturacion ofertas varios; do
+# y las de VisualZennerex (vautoges, zennerex y mistest, esta con el esquema de zennerex) para su integración.
+for b in gestion facturacion ofertas varios vautoges zennerex mistest; do
   mariadb -e "CREATE DATABASE IF NOT EXISTS $b CHARACTER SET utf8mb4"
-  mariadb "$b" < "$bin/Esquema/$b.sql"
+  mariadb "$b" < "$bin/Esquema/${b/mistest/zennerex}.sql"
 done
 
 cd "$bin"

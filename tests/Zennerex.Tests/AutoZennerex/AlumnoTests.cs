@@ -59,6 +59,8 @@ namespace Zennerex.Tests.AutoZennerex
             enFormulario("Alumnos", f =>
             {
                 FrFicha fr = (FrFicha)f;
+                // Sin la integración de VisualZennerex (su valor por defecto) su pestaña no está.
+                Assert.DoesNotContain("tabPageVisualZennerex", control<TabControl>(fr, "tabDatos").TabPages.Cast<TabPage>().Select(p => p.Name));
                 Alu.Codigos(fr, "1");
                 Assert.Equal(ENUM_EstadoMantenimiento.MANT_ALTA, fr.MiEstado);
                 pon(fr, "cam_nombre", "Eva");

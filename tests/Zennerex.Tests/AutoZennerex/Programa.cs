@@ -10,7 +10,7 @@ namespace Zennerex.Tests.AutoZennerex
 {
     /// <summary>
     /// El programa en un dominio propio, arrancado con su AutoZennerex.exe.config cambiado solo en el servidor
-    /// y el nombre de sus cuatro bases de datos: zennerex_test_az_gestion, _facturacion, _ofertas y _varios,
+    /// y el nombre de sus bases de datos: zennerex_test_az_gestion, _facturacion, _ofertas, _varios y las de VisualZennerex,
     /// creadas de nuevo con el esquema que lleva el programa (Esquema/*.sql).
     /// </summary>
     public class Programa : IDisposable
@@ -19,18 +19,23 @@ namespace Zennerex.Tests.AutoZennerex
         private readonly AppDomain dominio;
         private readonly EnElPrograma dentro;
 
-        public Programa()
+        public Programa() : this(false)
+        {
+        }
+
+        /// <summary>Con la integración de VisualZennerex puesta (sus dos claves en MYSQL), o no.</summary>
+        protected Programa(bool conVisualZennerex)
         {
             string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
             // Con MySql.Data directamente: un fallo aquí es una excepción, no un mensaje modal.
             using (MySqlConnection raiz = new MySqlConnection(cadena))
             {
                 raiz.Open();
-                foreach (string b in new[] { "gestion", "facturacion", "ofertas", "varios" })
+                foreach (string b in new[] { "gestion", "facturacion", "ofertas", "varios", "vautoges", "zennerex", "mistest" })
                 {
                     new MySqlCommand("DROP DATABASE IF EXISTS " + Prefijo + b + "; CREATE DATABASE " + Prefijo + b
                         + " CHARACTER SET utf8mb4; USE " + Prefijo + b + ";", raiz).ExecuteNonQuery();
-                    new MySqlCommand(File.ReadAllText(Path.Combine(Arranque.Carpeta, "Esquema", b + ".sql")), raiz).ExecuteNonQuery();
+                    new MySqlCommand(File.ReadAllText(Path.Combine(Arranque.Carpeta, "Esquema", b.Replace("mistest", "zennerex") + ".sql")), raiz).ExecuteNonQuery();
                 }
             }
 
@@ -46,10 +51,11 @@ namespace Zennerex.Tests.AutoZennerex
                 if (clave == "dbZennerex.Connection.Red.Passwd") e.SetAttribute("value", servidor.Password);
                 // Sin llave HASP, saltarse su fecha de fin no quita el solo lectura (Escenarios.Arranque).
                 if (clave == "flag.Programa.SinHasp") e.SetAttribute("value", "1");
+                if (conVisualZennerex && clave.StartsWith("dbVisualZennerex.Flg.Integrar.")) e.SetAttribute("value", "MYSQL");
                 if (clave.StartsWith("dbZennerex.ConnectionString."))
                     e.SetAttribute("value", e.GetAttribute("value").Replace("Database=", "Database=" + Prefijo));
             }
-            string fichero = Path.Combine(Arranque.Carpeta, "AutoZennerex.pruebas.config");
+            string fichero = Path.Combine(Arranque.Carpeta, conVisualZennerex ? "AutoZennerex.pruebas.visual.config" : "AutoZennerex.pruebas.config");
             config.Save(fichero);
 
             dominio = AppDomain.CreateDomain("AutoZennerex", null,
@@ -73,6 +79,13 @@ namespace Zennerex.Tests.AutoZennerex
 
         /// <summary>El dominio no se descarga: en Mono, descargarlo con ventanas que han vivido en él puede colgar el proceso.</summary>
         public void Dispose()
+        {
+        }
+    }
+
+    public class ProgramaConVisualZennerex : Programa
+    {
+        public ProgramaConVisualZennerex() : base(true)
         {
         }
     }

@@ -63,6 +63,16 @@ namespace Zennerex.AutoZennerex
 			{
 				RegistraDisparadores(Comunes.DbConexion_Gestion);
 			}
+			// VisualZennerex, si se integra: sus tres bases de datos, fuera de la lista (dos tienen FamiliaTest).
+			if (Parametros.DbVisualZennerex_Flg_Integrar_Bool)
+			{
+				Comunes.DbConexion_VisualZennerex_VAutoges = abreConexionVisual(Parametros.DbVisualZennerex_Flg_Integrar_VAutoges_Tipo,
+					"VAutoges", Parametros.DbVisualZennerex_VAutoges_Ruta, Parametros.DbVisualZennerex_VAutoges_ConectDb, Parametros.DbVisualZennerex_VAutoges_Clave);
+				Comunes.DbConexion_VisualZennerex_Zennerex = abreConexionVisual(Parametros.DbVisualZennerex_Flg_Integrar_Zennerex_Tipo,
+					"Zennerex", Parametros.DbVisualZennerex_Zennerex_Ruta, Parametros.DbVisualZennerex_Zennerex_ConectDb, Parametros.DbVisualZennerex_Zennerex_Clave);
+				Comunes.DbConexion_VisualZennerex_MisTest = abreConexionVisual(Parametros.DbVisualZennerex_Flg_Integrar_Zennerex_Tipo,
+					"MisTest", Parametros.DbVisualZennerex_MisTest_Ruta, Parametros.DbVisualZennerex_MisTest_ConectDb, Parametros.DbVisualZennerex_MisTest_Clave);
+			}
 			return todas;
 		}
 
@@ -72,8 +82,13 @@ namespace Zennerex.AutoZennerex
 		/// </summary>
 		public static string CadenaConexion(string nombre, string ruta, string clave)
 		{
+			return CadenaConexion(Parametros.DbParam_TipoConexion, nombre, ruta, clave);
+		}
+
+		public static string CadenaConexion(string tipo, string nombre, string ruta, string clave)
+		{
 			string cadena;
-			if (Parametros.DbParam_TipoConexion == Constantes.ConexionTipo_OLEDB)
+			if (tipo == Constantes.ConexionTipo_OLEDB)
 			{
 				cadena = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta + ";Jet OLEDB:Database Password=" + clave
 					+ ";Mode=" + Parametros.DbZennerex_Conexion_Modo(Comunes.Flg_ModoSoloLectura) + ";";
@@ -93,6 +108,12 @@ namespace Zennerex.AutoZennerex
 				Comunes.DbConexiones[nombre] = con;
 			}
 			return con;
+		}
+
+		/// <summary>Una base de datos de VisualZennerex: en Access el fichero ConectDb.mdb de su carpeta.</summary>
+		private static Conexion abreConexionVisual(string tipo, string nombre, string carpeta, string conectDb, string clave)
+		{
+			return new Conexion(tipo, CadenaConexion(tipo, nombre, System.IO.Path.Combine(carpeta, conectDb + ".mdb"), clave));
 		}
 
 		/// <summary>Los disparadores de las fichas que mantienen avisos y movimientos de DrivingLocate.</summary>
