@@ -80,11 +80,6 @@ namespace Zennerex.AutoZennerex
 		/// Cadena de conexión de una base de datos: en Access (OLEDB) la ruta y clave del fichero con
 		/// el modo según la licencia; en MySQL la cadena dbZennerex.ConnectionString.nombre.
 		/// </summary>
-		public static string CadenaConexion(string nombre, string ruta, string clave)
-		{
-			return CadenaConexion(Parametros.DbParam_TipoConexion, nombre, ruta, clave);
-		}
-
 		public static string CadenaConexion(string tipo, string nombre, string ruta, string clave)
 		{
 			string cadena;
@@ -102,7 +97,8 @@ namespace Zennerex.AutoZennerex
 
 		private static Conexion abreConexion(string nombre, string ruta, string clave)
 		{
-			Conexion con = new Conexion(Parametros.DbParam_TipoConexion, CadenaConexion(nombre, ruta, clave));
+			string tipo = Parametros.DbParam_TipoConexion;
+			Conexion con = new Conexion(tipo, CadenaConexion(tipo, nombre, ruta, clave));
 			if (con.Conectado)
 			{
 				Comunes.DbConexiones[nombre] = con;
