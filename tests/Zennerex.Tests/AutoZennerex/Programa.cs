@@ -26,7 +26,7 @@ namespace Zennerex.Tests.AutoZennerex
         /// <summary>Con la integración de VisualZennerex puesta (sus dos claves en MYSQL), o no.</summary>
         protected Programa(bool conVisualZennerex)
         {
-            string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
+            string cadena = Arranque.ServidorPruebas;
             // Con MySql.Data directamente: un fallo aquí es una excepción, no un mensaje modal.
             using (MySqlConnection raiz = new MySqlConnection(cadena))
             {

@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using Zennerex.CytaTia.Clases;
@@ -22,13 +21,7 @@ namespace Zennerex.Tests.CytaTia
 
         public BaseCytaTia()
         {
-            string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
-            using (Conexion raiz = new Conexion("MYSQL", cadena, false))
-            {
-                Rutinas.EjecutaSqlNonQuery(raiz, "DROP DATABASE IF EXISTS " + BaseDatos + ";");
-                Rutinas.EjecutaSqlNonQuery(raiz, "CREATE DATABASE " + BaseDatos + " CHARACTER SET utf8mb4;");
-            }
-            Con = new Conexion("MYSQL", Regex.Replace(cadena, "(?i)(database)=[^;]*", "$1=" + BaseDatos), false);
+            Con = new Conexion("MYSQL", Arranque.BaseDeDatosNueva(BaseDatos), false);
             foreach (string sql in new[] {
                 "CREATE TABLE Usuarios (usuario VARCHAR(20) PRIMARY KEY, clave VARCHAR(20), esAdministrador TINYINT(1), dadoDeBaja TINYINT(1), nivelPrivilegios INT);",
                 "CREATE TABLE RestriccionesFichero (usuario VARCHAR(20), fichero VARCHAR(40), noPuedeVer TINYINT(1), noPuedeModificar TINYINT(1), noPuedeAlta TINYINT(1), noPuedeBorrar TINYINT(1), PRIMARY KEY (usuario, fichero));",

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using Zennerex.ObveMex;
@@ -19,13 +18,7 @@ namespace Zennerex.Tests.ObveMex
 
         public BaseObveMex()
         {
-            string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
-            using (Conexion raiz = new Conexion("MYSQL", cadena, false))
-            {
-                Rutinas.EjecutaSqlNonQuery(raiz, "DROP DATABASE IF EXISTS " + BaseDatos + ";");
-                Rutinas.EjecutaSqlNonQuery(raiz, "CREATE DATABASE " + BaseDatos + " CHARACTER SET utf8mb4;");
-            }
-            Cadena = Regex.Replace(cadena, "(?i)(database)=[^;]*", "$1=" + BaseDatos);
+            Cadena = Arranque.BaseDeDatosNueva(BaseDatos);
             Con = new Conexion("MYSQL", Cadena, false);
             foreach (string sql in new[] {
                 "CREATE TABLE obv_alumnos (codigo INT AUTO_INCREMENT PRIMARY KEY, nombre VARCHAR(40), importe DECIMAL(10,2), activo TINYINT(1), alta DATETIME, nota DOUBLE);",

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using Zennerex.ObveMex;
@@ -22,13 +21,7 @@ namespace Zennerex.Tests.RalveVo
 
         public BaseImpresos()
         {
-            string cadena = Arranque.Variable("ZENNEREX_TEST_DB", "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
-            using (Conexion raiz = new Conexion("MYSQL", cadena, false))
-            {
-                Rutinas.EjecutaSqlNonQuery(raiz, "DROP DATABASE IF EXISTS " + BaseDatos + ";");
-                Rutinas.EjecutaSqlNonQuery(raiz, "CREATE DATABASE " + BaseDatos + " CHARACTER SET utf8mb4;");
-            }
-            Con = new Conexion("MYSQL", Regex.Replace(cadena, "(?i)(database)=[^;]*", "$1=" + BaseDatos), false);
+            Con = new Conexion("MYSQL", Arranque.BaseDeDatosNueva(BaseDatos), false);
             Rutinas.EjecutaSqlNonQuery(Con, "CREATE TABLE imp_alumnos (codigo INT AUTO_INCREMENT PRIMARY KEY, nombre VARCHAR(40), " +
                 "importe DECIMAL(10,2), nota DOUBLE, clases INT, activo TINYINT(1), alta DATETIME, nacido DATE);");
         }

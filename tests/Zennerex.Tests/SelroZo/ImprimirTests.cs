@@ -13,8 +13,7 @@ namespace Zennerex.Tests.SelroZo
     /// <summary>Imprimir.ElInforme on MariaDB, as the program's forms call it, with a report file of the test's own.</summary>
     public class ImprimirTests
     {
-        private static readonly string Cadena = Arranque.Variable("ZENNEREX_TEST_DB",
-            "Server=127.0.0.1;Port=3306;Database=zennerex_test;Uid=zennerex;Pwd=zennerex;");
+        private static readonly string Cadena = Arranque.ServidorPruebas;
         private static readonly string Carpeta = Path.Combine(Arranque.Carpeta, "SelroZo");
 
         // Access SQL as the reports hold it: IIF, VAL, ISNULL, TRUE and FALSE, parameters by alias.
