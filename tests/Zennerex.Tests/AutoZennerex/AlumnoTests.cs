@@ -66,8 +66,8 @@ namespace Zennerex.Tests.AutoZennerex
                 pon(fr, "cam_nombre", "Eva");
                 pon(fr, "cam_apellido1", "Gil");
                 fr.cam_codigo_CarnetQuiere.Valor = "B";
-                Alu.Fila(fr, "gridTlfn", "tipo", "Movil", "numero", "600111222");
-                Alu.Fila(fr, "gridCarnetTiene", "codigo_TiposCarnets", "AM");
+                lineaNueva(fr, "gridTlfn", "tipo", "Movil", "numero", "600111222");
+                lineaNueva(fr, "gridCarnetTiene", "codigo_TiposCarnets", "AM");
                 fr.TFic_BtAceptar_HazClick();
                 Assert.True(Alu.Cuenta("Alumnos") == 1, fr.MiEstado + " " + string.Join(" | ", mensajes));
                 Assert.Equal("True|B|Eva", lineas("SELECT nombre, codigo_CarnetQuiere, calculadosConceptos FROM Alumnos"));
@@ -111,10 +111,10 @@ namespace Zennerex.Tests.AutoZennerex
                     u.Dialogo = typeof(DiaCobros);
                     u.Pasos = d =>
                     {
-                        Alu.Sale(d, "cam_Pagado", "181");
+                        teclea(d, "cam_Pagado", "181");
                         Assert.Equal("120|0|61|21", string.Join("|", new[] { "cam_ImporteCobrado1", "cam_PorcentajeIva1", "cam_ImporteCobrado2", "cam_PorcentajeIva2" }
                             .Select(n => control<ZennerexTextBox>(d, n).Valor)));
-                        Alu.Sale(d, "cam_Entregado", "200");
+                        teclea(d, "cam_Entregado", "200");
                         Assert.Equal(19m, control<ZennerexTextBox>(d, "cal_Devolver").Valor_Decimal);
                         pon(d, "cam_ConceptosCobros1", "EF");
                         pon(d, "cam_ConceptosCobros2", "EF");
@@ -144,7 +144,7 @@ namespace Zennerex.Tests.AutoZennerex
             {
                 FrFicha fr = (FrFicha)f;
                 Alu.Codigos(fr, "1");
-                Alu.Sale(fr, "cam_dni", "12345678A");
+                teclea(fr, "cam_dni", "12345678A");
                 Assert.Equal("12345678Z", control<ZennerexTextBox>(fr, "cam_dni").Valor);
                 control<ZennerexTextBox>(fr, "cam_carnet_FechaCaducidad").Valor_FechaHora = new DateTime(2030, 6, 1);
                 fr.TFic_BtAceptar_HazClick();
@@ -199,17 +199,6 @@ namespace Zennerex.Tests.AutoZennerex
                     + "(1, 1, 1, 'MAT', 1, 121, 21), (1, 1, 2, 'PR', 1, 30, 0), (1, 1, 3, 'PR', 1, 30, 0), (1, 1, 4, 'PP', 1, 60, 0);");
             }
 
-            /// <summary>Escribe en el campo y sale de él tabulando, como el usuario (salta su Validated).</summary>
-            internal static void Sale(Form fr, string nombre, string valor)
-            {
-                Control c = control<Control>(fr, nombre);
-                c.Focus();
-                espera();
-                pon(fr, nombre, valor);
-                fr.SelectNextControl(c, true, true, true, true);
-                espera();
-            }
-
             internal static void Sql(string sql)
             {
                 Assert.True(Rutinas.EjecutaSqlNonQuery(Comunes.DbConexion_Gestion, sql) >= 0, sql);
@@ -226,15 +215,6 @@ namespace Zennerex.Tests.AutoZennerex
                 fr.MiEstado = ENUM_EstadoMantenimiento.NINGUNO;
                 pon(fr, "cod_seccion", "1");
                 codigo(fr, "cod_numMatricula", matricula);
-            }
-
-            /// <summary>Una fila nueva en la rejilla, con pares columna, valor.</summary>
-            internal static void Fila(Form fr, string rejilla, params object[] valores)
-            {
-                ZennerexDataGrid g = control<ZennerexDataGrid>(fr, rejilla);
-                DataRow fila = g.FilaAñade();
-                for (int i = 0; i < valores.Length; i += 2) fila[(string)valores[i]] = valores[i + 1];
-                g.ValidaFilaAñadida();
             }
 
             /// <summary>

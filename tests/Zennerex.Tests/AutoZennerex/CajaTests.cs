@@ -58,7 +58,7 @@ namespace Zennerex.Tests.AutoZennerex
 				pon(fr, "cam_descripcion", "Caja central");
 				fr.TFic_BtAceptar_HazClick();
 			});
-			Assert.Equal("Caja central", resultado(g, "SELECT descripcion FROM Caja"));
+			Assert.Equal("Caja central", lineas(g, "SELECT descripcion FROM Caja"));
 			foreach (string[] gasto in new[] { new[] { "1", "2026-03-01", "30" }, new[] { "2", "2026-03-05", "7" } })
 				enMenu("MenPrincipal", "Gastos de caja", fr =>
 				{
@@ -69,7 +69,7 @@ namespace Zennerex.Tests.AutoZennerex
 					pon(fr, "cam_descripcion", "Gasto " + gasto[0]);
 					fr.TFic_BtAceptar_HazClick();
 				});
-			Assert.Equal("1|30.00|2026-03-01;2|7.00|2026-03-05", resultado(g, "SELECT contador a, importe b, DATE_FORMAT(fecha, '%Y-%m-%d') c FROM Gastos ORDER BY contador"));
+			Assert.Equal("1|30.00|2026-03-01;2|7.00|2026-03-05", lineas(g, "SELECT contador a, importe b, DATE_FORMAT(fecha, '%Y-%m-%d') c FROM Gastos ORDER BY contador"));
 			Rutinas.EjecutaSqlNonQuery(g, "DELETE FROM Alumnos_Cobros; INSERT INTO Alumnos_Cobros (seccion, numMatricula, linea, fechaHora, importeBruto, caja_Codigo, cajaCierre_Contador) VALUES "
 				+ "(1, 5, 1, '2026-03-02 18:30', 100, 'C1', 0), (1, 5, 2, '2026-03-06 09:00', 40, 'C1', 0), (1, 6, 1, '2026-03-01 09:00', 50, 'C2', NULL);");
 
@@ -80,14 +80,14 @@ namespace Zennerex.Tests.AutoZennerex
 				pon(fr, "cam_fecha", "2026-03-02");
 				control<Button>(fr, "btGenerarCierre").PerformClick();
 				espera();
-				Assert.Equal("1|30.00|0.00;2|0.00|100.00", resultado(g, "SELECT linea a, gastos_Importe b, cobros_Importe c FROM CajaCierre_Linea ORDER BY linea"));
-				Assert.Equal("1|1;2|0", resultado(g, "SELECT contador a, cajaCierre_Contador b FROM Gastos ORDER BY contador"));
-				Assert.Equal("1|0|", resultado(g, "SELECT cajaCierre_Contador a FROM Alumnos_Cobros ORDER BY numMatricula, linea").Replace(";", "|"));
+				Assert.Equal("1|30.00|0.00;2|0.00|100.00", lineas(g, "SELECT linea a, gastos_Importe b, cobros_Importe c FROM CajaCierre_Linea ORDER BY linea"));
+				Assert.Equal("1|1;2|0", lineas(g, "SELECT contador a, cajaCierre_Contador b FROM Gastos ORDER BY contador"));
+				Assert.Equal("1|0|", lineas(g, "SELECT cajaCierre_Contador a FROM Alumnos_Cobros ORDER BY numMatricula, linea").Replace(";", "|"));
 
 				// La regularización, que se pide tras generar, cambia el saldo final.
 				teclea(fr, "cam_regularizacionImporte", "-5");
 				fr.TFic_BtAceptar_HazClick();
-				Assert.Equal("0.00|65.00|-5.00", resultado(g, "SELECT saldoInicial a, saldoFinal b, regularizacionImporte c FROM CajaCierre"));
+				Assert.Equal("0.00|65.00|-5.00", lineas(g, "SELECT saldoInicial a, saldoFinal b, regularizacionImporte c FROM CajaCierre"));
 
 
 				// El cierre siguiente empieza con el saldo final del anterior; se puede borrar justo tras generarlo,
@@ -97,12 +97,12 @@ namespace Zennerex.Tests.AutoZennerex
 				pon(fr, "cam_fecha", "2026-03-06");
 				control<Button>(fr, "btGenerarCierre").PerformClick();
 				espera();
-				Assert.Equal("1|0.00;2|65.00", resultado(g, "SELECT contador a, saldoInicial b FROM CajaCierre ORDER BY contador"));
-				Assert.Equal("2|2", resultado(g, "SELECT (SELECT cajaCierre_Contador FROM Gastos WHERE contador = 2) a, (SELECT cajaCierre_Contador FROM Alumnos_Cobros WHERE linea = 2) b"));
+				Assert.Equal("1|0.00;2|65.00", lineas(g, "SELECT contador a, saldoInicial b FROM CajaCierre ORDER BY contador"));
+				Assert.Equal("2|2", lineas(g, "SELECT (SELECT cajaCierre_Contador FROM Gastos WHERE contador = 2) a, (SELECT cajaCierre_Contador FROM Alumnos_Cobros WHERE linea = 2) b"));
 				fr.TFic_BtBorrar_HazClick();
 				espera();
-				Assert.Equal("1", resultado(g, "SELECT contador FROM CajaCierre"));
-				Assert.Equal("0|0|2", resultado(g, "SELECT (SELECT cajaCierre_Contador FROM Gastos WHERE contador = 2) a, (SELECT cajaCierre_Contador FROM Alumnos_Cobros WHERE linea = 2) b, (SELECT COUNT(*) FROM CajaCierre_Linea) c"));
+				Assert.Equal("1", lineas(g, "SELECT contador FROM CajaCierre"));
+				Assert.Equal("0|0|2", lineas(g, "SELECT (SELECT cajaCierre_Contador FROM Gastos WHERE contador = 2) a, (SELECT cajaCierre_Contador FROM Alumnos_Cobros WHERE linea = 2) b, (SELECT COUNT(*) FROM CajaCierre_Linea) c"));
 
 				// Nada que cerrar hasta un día anterior: no se graba cierre.
 				pon(fr, "cod_caja_Codigo", "C1");
@@ -110,7 +110,7 @@ namespace Zennerex.Tests.AutoZennerex
 				pon(fr, "cam_fecha", "2026-02-01");
 				control<Button>(fr, "btGenerarCierre").PerformClick();
 				espera();
-				Assert.Equal("1", resultado(g, "SELECT contador FROM CajaCierre"));
+				Assert.Equal("1", lineas(g, "SELECT contador FROM CajaCierre"));
 			});
 
 			// Su informe muestra el cierre y sus dos movimientos.
@@ -146,11 +146,11 @@ namespace Zennerex.Tests.AutoZennerex
 				fr.TFic_BtAceptar_HazClick();
 			});
 			Assert.Contains("Facturas generadas: 2", mensajes);
-			Assert.Equal("1|5|2026-03-31;2|6|2026-03-31", resultado(f, "SELECT numFactura a, numMatricula b, DATE_FORMAT(fecha, '%Y-%m-%d') c FROM Facturas WHERE serie = 'A' ORDER BY numFactura"));
-			Assert.Equal("1|1|116.00;1|2|50.00;2|1|20.00", resultado(f, "SELECT numFactura a, alumnos_Cobros_Linea b, importeBruto_Total c FROM Facturas_Lineas ORDER BY numFactura, linea"));
-			Assert.Equal("5|1|A|1;5|2|A|1;6|1|A|2;6|2||0;7|1||4", resultado(g,
+			Assert.Equal("1|5|2026-03-31;2|6|2026-03-31", lineas(f, "SELECT numFactura a, numMatricula b, DATE_FORMAT(fecha, '%Y-%m-%d') c FROM Facturas WHERE serie = 'A' ORDER BY numFactura"));
+			Assert.Equal("1|1|116.00;1|2|50.00;2|1|20.00", lineas(f, "SELECT numFactura a, alumnos_Cobros_Linea b, importeBruto_Total c FROM Facturas_Lineas ORDER BY numFactura, linea"));
+			Assert.Equal("5|1|A|1;5|2|A|1;6|1|A|2;6|2||0;7|1||4", lineas(g,
 				"SELECT numMatricula a, linea b, IFNULL(factura_Serie, '') c, factura_NumFactura d FROM Alumnos_Cobros ORDER BY numMatricula, linea"));
-			Assert.Equal("Sanz", resultado(f, "SELECT apellido1 FROM GesClientes WHERE numMatricula = 5"));
+			Assert.Equal("Sanz", lineas(f, "SELECT apellido1 FROM GesClientes WHERE numMatricula = 5"));
 
 			enMenu("MenFacturacionBak", "Secciones", fr =>
 			{
@@ -158,7 +158,7 @@ namespace Zennerex.Tests.AutoZennerex
 				pon(fr, "cam_nombreAutoescuela", "Autoescuela Centro");
 				fr.TFic_BtAceptar_HazClick();
 			});
-			Assert.Equal("Autoescuela Centro", resultado(f, "SELECT nombreAutoescuela FROM GesSecciones WHERE codigo = 1"));
+			Assert.Equal("Autoescuela Centro", lineas(f, "SELECT nombreAutoescuela FROM GesSecciones WHERE codigo = 1"));
 
 			enMenu("MenFacturacionBak", "Detalle factura", fr =>
 			{
@@ -171,7 +171,7 @@ namespace Zennerex.Tests.AutoZennerex
 				teclea(fr, "cam_cantidad", "3");
 				fr.TFic_BtAceptar_HazClick();
 			});
-			Assert.Equal("3.00|60.00|0.00|60.00", resultado(f, "SELECT cantidad a, importeNeto_Total b, importeIva_Total c, importeBruto_Total d FROM Facturas_Lineas WHERE numFactura = 2"));
+			Assert.Equal("3.00|60.00|0.00|60.00", lineas(f, "SELECT cantidad a, importeNeto_Total b, importeIva_Total c, importeBruto_Total d FROM Facturas_Lineas WHERE numFactura = 2"));
 
 			enMenu("MenFacturacionBak", "Facturas", fr =>
 			{
@@ -188,8 +188,8 @@ namespace Zennerex.Tests.AutoZennerex
 				fr.TFic_BtBorrar_HazClick();
 				espera();
 			});
-			Assert.Equal("2", resultado(f, "SELECT numFactura FROM Facturas"));
-			Assert.Equal("1|0;2|0", resultado(g, "SELECT linea a, factura_NumFactura b FROM Alumnos_Cobros WHERE numMatricula = 5 ORDER BY linea"));
+			Assert.Equal("2", lineas(f, "SELECT numFactura FROM Facturas"));
+			Assert.Equal("1|0;2|0", lineas(g, "SELECT linea a, factura_NumFactura b FROM Alumnos_Cobros WHERE numMatricula = 5 ORDER BY linea"));
 		}
 
 		private static readonly List<DataTable> vistas = new List<DataTable>();
@@ -198,12 +198,6 @@ namespace Zennerex.Tests.AutoZennerex
 		{
 			arranca();
 			Assert.True(Inicio.Entra("Administrador", ClaveAdministrador));
-		}
-
-		private static string resultado(Conexion con, string sql)
-		{
-			return string.Join(";", Rutinas.EjecutaSqlSelect(con, sql).Cast<System.Collections.SortedList>()
-				.Select(f => string.Join("|", f.Values.Cast<object>())));
 		}
 
 		/// <summary>
@@ -261,17 +255,6 @@ namespace Zennerex.Tests.AutoZennerex
 				elMenu.Close();
 			}
 			if (fallo != null) throw new Exception(boton + ": " + fallo.Message + "; mensajes: " + string.Join("|", mensajes), fallo);
-		}
-
-		/// <summary>Entra en el campo, lo cambia y sale de él, como el usuario (así corre su Validated).</summary>
-		private static void teclea(Form fr, string nombre, string valor)
-		{
-			Control c = control<Control>(fr, nombre);
-			c.Focus();
-			espera();
-			((IZennerexDatos)c).Valor = valor;
-			fr.SelectNextControl(c, true, true, true, true);
-			espera();
 		}
 
 		/// <summary>Pulsa una opción del menú del formulario (no es un control: es un campo suyo).</summary>

@@ -180,7 +180,13 @@ namespace Zennerex.Tests.AutoZennerex
 
         private static string lineas(string sql)
         {
-            return string.Join(";", Rutinas.EjecutaSqlSelect(Comunes.DbConexion_Gestion, sql).Cast<System.Collections.SortedList>()
+            return lineas(Comunes.DbConexion_Gestion, sql);
+        }
+
+        /// <summary>Las filas de la consulta, separadas por ";", y sus valores por "|" (en el orden de los nombres de columna).</summary>
+        private static string lineas(Conexion con, string sql)
+        {
+            return string.Join(";", Rutinas.EjecutaSqlSelect(con, sql).Cast<System.Collections.SortedList>()
                 .Select(f => string.Join("|", f.Values.Cast<object>())));
         }
 
@@ -266,6 +272,26 @@ namespace Zennerex.Tests.AutoZennerex
                 fr.SelectNextControl(c, true, true, true, true);
                 espera();
             }
+        }
+
+        /// <summary>Entra en el campo, lo cambia y sale de él, como el usuario (así corre su Validated).</summary>
+        private static void teclea(Form fr, string nombre, string valor)
+        {
+            Control c = control<Control>(fr, nombre);
+            c.Focus();
+            espera();
+            pon(fr, nombre, valor);
+            fr.SelectNextControl(c, true, true, true, true);
+            espera();
+        }
+
+        /// <summary>Una fila nueva en la rejilla, con pares columna, valor.</summary>
+        private static void lineaNueva(ZennerexFrMantenimiento fr, string grid, params object[] campoYValor)
+        {
+            ZennerexDataGrid rejilla = control<ZennerexDataGrid>(fr, grid);
+            DataRow fila = rejilla.FilaAñade();
+            for (int i = 0; i < campoYValor.Length; i += 2) fila[(string)campoYValor[i]] = campoYValor[i + 1];
+            rejilla.ValidaFilaAñadida();
         }
 
         private static void pon(Form fr, string nombre, string valor)

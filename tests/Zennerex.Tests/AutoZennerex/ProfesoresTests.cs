@@ -53,14 +53,6 @@ namespace Zennerex.Tests.AutoZennerex
             return Convert.ToString(Rutinas.EjecutaSqlSelectValorUnico(Comunes.DbConexion_Gestion, sql));
         }
 
-        private static void lineaNueva(ZennerexFrMantenimiento fr, string grid, params object[] campoYValor)
-        {
-            ZennerexDataGrid rejilla = control<ZennerexDataGrid>(fr, grid);
-            DataRow fila = rejilla.FilaAñade();
-            for (int i = 0; i < campoYValor.Length; i += 2) fila[(string)campoYValor[i]] = campoYValor[i + 1];
-            rejilla.ValidaFilaAñadida();
-        }
-
         public static void ProfesorFicha()
         {
             arranca();
