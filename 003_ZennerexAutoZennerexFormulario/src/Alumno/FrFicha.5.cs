@@ -48,7 +48,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 			{
 				cod_seccion.Validar_ValorMaximo = "3";
 				cod_seccion.Validar_ValorMinimo = "0";
-				cod_numMatricula.Validar_ValorMaximo = "10";
+				cod_numMatricula.Validar_ValorMaximo = "9999999999";
 				cod_numMatricula.Validar_ValorMinimo = "0";
 				if (Comunes.UsuarioEsAdm == true)
 				{

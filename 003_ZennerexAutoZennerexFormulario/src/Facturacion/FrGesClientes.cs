@@ -1415,9 +1415,9 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion {
             // The limits are passed as strings, not numbers. Together with the maximum above, they
             // restrict the section code to the range 0 to 3.
             cod_seccion.Validar_ValorMinimo = "0";
-            // Restricts the registration number to the range 0 to 10. The field is also typed as
+            // The registration number has up to 10 digits. The field is also typed as
             // numeric in the designer, so a change here should keep both settings consistent.
-            cod_numMatricula.Validar_ValorMaximo = "10";
+            cod_numMatricula.Validar_ValorMaximo = "9999999999";
             cod_numMatricula.Validar_ValorMinimo = "0";
         }
         #endregion
