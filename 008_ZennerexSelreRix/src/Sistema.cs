@@ -2042,7 +2042,7 @@ namespace Zennerex.SelreRix {
       consumeEventos_contadorDeniega--;
       if(consumeEventos_contadorDeniega<=0){
         consumeEventos_contadorDeniega=0;
-        consumeEventos_Haz(true,true);
+        consumeEventos_Haz(false,true);
       }
     }//fin ConsumeEventos_Permitir
 
@@ -2057,7 +2057,9 @@ namespace Zennerex.SelreRix {
     /// Consume los eventos que usa la aplicación
     /// </summary>
     private static void consumeEventos_Haz(bool forzar,bool conTraza){
-      if(forzar || consumeEventos_contadorDeniega<=0){
+      // Unforced, not while a mouse button is held either: under Mono a click reaches here from its press (through
+      // the focus change), and pumping then would handle the release first (the click is lost, the control keeps the mouse).
+      if(forzar || (consumeEventos_contadorDeniega<=0 && Control.MouseButtons==MouseButtons.None)){
         // DoEvents processes the message queue re-entrantly. Event handlers can run in the middle
         // of whatever method calls this.
         Application.DoEvents();

@@ -639,7 +639,8 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					try
 					{
 						Control controlEvento = (Control)sender;
-						if(controlEvento != miControlActivo)
+						// Bajo Mono el Enter llega tambien al contenedor al pasar entre sus controles: el foco no ha salido de el.
+						if(controlEvento != miControlActivo && !controlEvento.Contains(miControlActivo))
 						{
 							bool controlValidado = true;
 							if (miControlActivo is IZennerexControlNormal)
