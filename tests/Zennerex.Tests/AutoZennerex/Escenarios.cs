@@ -246,7 +246,7 @@ namespace Zennerex.Tests.AutoZennerex
                     fr.TFic_BtCancelar_HazClick();
                     espera();
                 }
-                if (!fr.IsDisposed) fr.Dispose();
+                if (!fr.IsDisposed && !fr.Modal) fr.Dispose();
             };
             using (FrInicio inicio = new FrInicio())
             using (ZennerexFrMenu menu = menuPrincipal(inicio))
