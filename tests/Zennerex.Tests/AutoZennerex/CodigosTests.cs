@@ -3,25 +3,9 @@ using Zennerex.CytaTia.Clases.Enumeradores;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>Los códigos de dos campos, tecleados como el usuario.</summary>
-    public class CodigosTests : IClassFixture<Programa>
-    {
-        private readonly Programa programa;
-
-        public CodigosTests(Programa programa)
-        {
-            this.programa = programa;
-        }
-
-        [Fact]
-        public void Alumno_SeccionTabulaAlNumeroSinComprobarLosCodigosYEl600EmpiezaElAlta()
-        {
-            programa.Ejecuta(nameof(Escenarios.Alumno_SeccionTabNumero));
-        }
-    }
-
     public static partial class Escenarios
     {
+        /// <summary>Los códigos de dos campos, tecleados como el usuario.</summary>
         public static void Alumno_SeccionTabNumero()
         {
             Alu.Prepara();

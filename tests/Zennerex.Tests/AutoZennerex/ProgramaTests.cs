@@ -41,5 +41,11 @@ namespace Zennerex.Tests.AutoZennerex
         {
             programa.Ejecuta(nameof(Escenarios.TiposCarnets));
         }
+
+        [Fact]
+        public void Alumno_SeccionTabulaAlNumeroSinComprobarLosCodigosYEl600EmpiezaElAlta()
+        {
+            programa.Ejecuta(nameof(Escenarios.Alumno_SeccionTabNumero));
+        }
     }
 }
