@@ -183,11 +183,11 @@ namespace Zennerex.Tests.AutoZennerex
             return lineas(Comunes.DbConexion_Gestion, sql);
         }
 
-        /// <summary>Las filas de la consulta, separadas por ";", y sus valores por "|" (en el orden de los nombres de columna).</summary>
+        /// <summary>Las filas de la consulta, separadas por ";", y sus valores por "|" (en el orden de los nombres de columna; los números con punto).</summary>
         private static string lineas(Conexion con, string sql)
         {
             return string.Join(";", Rutinas.EjecutaSqlSelect(con, sql).Cast<System.Collections.SortedList>()
-                .Select(f => string.Join("|", f.Values.Cast<object>())));
+                .Select(f => string.Join("|", f.Values.Cast<object>().Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
         }
 
         /// <summary>Los botones del menú principal que ve el usuario que entra, y que el menú dice "Solo lectura".</summary>

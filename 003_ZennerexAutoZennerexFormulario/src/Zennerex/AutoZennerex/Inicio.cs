@@ -29,9 +29,14 @@ namespace Zennerex.AutoZennerex
 			Sistema.HazMain_FinAplicacion();
 		}
 
-		/// <summary>Comprueba la licencia y abre las conexiones; devuelve si se puede seguir.</summary>
+		/// <summary>
+		/// En la cultura del idioma del programa (flag.Programa.Idioma: fechas dd/mm/aaaa), no en la del equipo;
+		/// comprueba la licencia y abre las conexiones; devuelve si se puede seguir.
+		/// </summary>
 		public static bool Arranca()
 		{
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture(Parametros.Flag_Programa_Idioma);
+			System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
 			Comunes.Flg_ModoSoloLectura = !HayLlaveHasp();
 			return AbreConexiones();
 		}
