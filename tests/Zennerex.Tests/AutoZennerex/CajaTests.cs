@@ -239,7 +239,7 @@ namespace Zennerex.Tests.AutoZennerex
 					fr.TFic_BtCancelar_HazClick();
 					espera();
 				}
-				if (!fr.IsDisposed) fr.Dispose();
+				if (!fr.IsDisposed && !fr.Modal) fr.Dispose();
 			};
 			using (FrInicio inicio = new FrInicio())
 			using (ZennerexFrMenu elMenu = Zennerex.CytaTia.Clases.Utiles.InstanciaUnMenuZennerex("Zennerex.AutoZennerex.Menus." + menu, inicio))
