@@ -336,6 +336,16 @@ namespace Zennerex.CytaTia.CtrlDataGrid
 			return true;
 		}
 
+		/// <summary>
+		/// La rejilla deja la celda (Tab a otra columna): el combo vuelve a texto, como en el Leave. Bajo Mono la
+		/// rejilla no edita una columna sin dato (la de "Ver"), y el combo seguia abierto con el foco: el Tab no pasaba.
+		/// </summary>
+		protected override void ConcedeFocus()
+		{
+			muestraComo_Text();
+			base.ConcedeFocus();
+		}
+
 		//--------------------------------------------------------------------
 		protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
 		{
