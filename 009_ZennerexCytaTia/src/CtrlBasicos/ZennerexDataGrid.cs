@@ -322,6 +322,15 @@ namespace Zennerex.CytaTia.CtrlBasicos
 			}
 		}
 
+		protected override void OnLeave(EventArgs e)
+		{
+			// El DataGrid de Mono acaba la edicion de su ListManager al salir, y sin datos no lo hay.
+			if (ListManager != null)
+			{
+				base.OnLeave(e);
+			}
+		}
+
 		#endregion
 
 		#region Data y calculados
@@ -701,6 +710,15 @@ namespace Zennerex.CytaTia.CtrlBasicos
 					else
 					{
 						tabla.TableName = TableStyles[0].MappingName;
+					}
+					// Las columnas de boton (wrkNavega...) no vienen de la consulta: el DataGrid de Mono
+					// no pinta ni pulsa una columna sin su campo en la tabla.
+					foreach (DataGridColumnStyle columna in TableStyles[0].GridColumnStyles)
+					{
+						if (columna is CtrlDataGrid.ZennerexDataGridButtonColumn && !tabla.Columns.Contains(columna.MappingName))
+						{
+							tabla.Columns.Add(columna.MappingName);
+						}
 					}
 				}
 				tabla.TableNewRow += new DataTableNewRowEventHandler(miTabla_TableNewRow);
