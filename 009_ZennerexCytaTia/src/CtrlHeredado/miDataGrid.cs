@@ -85,15 +85,6 @@ namespace Zennerex.CytaTia.CtrlHeredado
             }
         }
         /// <summary>
-        /// Sin lista (rejilla vaciada) no hay edicion que cerrar al perder el foco: el DataGrid de Mono la cerraba
-        /// igual y fallaba (el de .NET lo mira). Le pasaba a la rejilla que, al grabarse sus lineas, recobra el foco
-        /// en Mono y se vacia con la ficha: el error salia al volver a los codigos y se comia lo que se tecleaba.
-        /// </summary>
-        protected override void OnLeave(System.EventArgs e)
-        {
-            if (DataSource != null) base.OnLeave(e);
-        }
-        /// <summary>
         /// Catches enabling that bypasses the new Enabled property (for example through a Control
         /// reference, which calls base.Enabled directly) and reverts it if the conditions fail.
         /// </summary>
