@@ -381,7 +381,7 @@ namespace Zennerex.AutoZennerex.Formulario.Facturacion
             this.cam_numMatricula.Name = "cam_numMatricula";
             this.cam_numMatricula.Navega_FichaRelacionada_HaDeExistir = true;
             this.cam_numMatricula.Navega_FicheroRelacionado = "GesClientes";
-            this.cam_numMatricula.NavegaFormula = new string[] { "ThisAsociado>Navega.seccion", "ThisAsociado>Navega.numMatricula" };
+            this.cam_numMatricula.NavegaFormula = new string[] { "This.seccion>Navega.seccion", "ThisAsociado>Navega.numMatricula" };
             this.cam_numMatricula.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Facturacion.FrGesClientes";
             this.cam_numMatricula.NombreCampo = "numMatricula";
             this.cam_numMatricula.Size = new System.Drawing.Size(0x41, 0x1a);
