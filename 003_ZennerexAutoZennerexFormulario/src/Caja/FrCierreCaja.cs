@@ -212,7 +212,6 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
                 // for this box. It is 0 when the box has no closings yet.
                 decimal saldoIni = generaCierre_SaldoIni(laCaja);
                 cam_saldoInicial.Valor = saldoIni.ToString();
-                calculaSaldos();
 
                 // Both generators add rows with linea 0. Sorting on fecha and numbering from 1
                 // puts payments and expenses in one date sequence before the record is saved.
@@ -231,6 +230,9 @@ namespace Zennerex.AutoZennerex.Formulario.Caja
                 }
                 // Saves the closing with its lines, then locks the date and the generate button.
                 // It leaves deletion and the adjustment fields open.
+                GrabaRegistroYContinua();
+                // The totals are those of the saved lines: only then are the balances computed and saved.
+                calculaSaldos();
                 GrabaRegistroYContinua();
                 controlarEnabledControles(false, true, true);
             }

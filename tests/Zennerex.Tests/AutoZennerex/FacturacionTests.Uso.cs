@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using Zennerex.ObveMex;
 using Zennerex.AutoZennerex.Clases;
@@ -21,6 +22,12 @@ namespace Zennerex.Tests.AutoZennerex
 		{
 			programa.Ejecuta(nameof(Escenarios.Factura_ClienteDeSuSeccion));
 		}
+
+		[Fact]
+		public void Cierre_AlGenerarGrabaElSaldoFinalConLosGastosRecogidos()
+		{
+			programa.Ejecuta(nameof(Escenarios.Cierre_SaldoFinalAlGenerar));
+		}
 	}
 
 	public static partial class Escenarios
@@ -41,6 +48,23 @@ namespace Zennerex.Tests.AutoZennerex
 				Assert.Empty(mensajes.Skip(antes));
 				Assert.Equal("800", control<IZennerexDatos>(fr, "cam_numMatricula").Valor);
 			});
+		}
+
+		/// <summary>Generar graba el saldo final con los totales de las líneas recogidas (los tomaba antes de grabarlas, a cero).</summary>
+		public static void Cierre_SaldoFinalAlGenerar()
+		{
+			entraAdministrador();
+			Rutinas.EjecutaSqlNonQuery(Comunes.DbConexion_Gestion, "INSERT INTO Caja (codigo, descripcion) VALUES ('E1', 'Caja E');"
+				+ "INSERT INTO Gastos (caja_Codigo, contador, fecha, importe, cajaCierre_Contador) VALUES ('E1', 1, '2026-03-05', 30, 0);");
+			enMenu("MenPrincipal", "Cierres de caja", fr =>
+			{
+				pon(fr, "cod_caja_Codigo", "E1");
+				codigo(fr, "cod_contador", "1");
+				pon(fr, "cam_fecha", "2026-03-06");
+				control<Button>(fr, "btGenerarCierre").PerformClick();
+				espera();
+			});
+			Assert.Equal("-30.00", lineas(Comunes.DbConexion_Gestion, "SELECT saldoFinal FROM CajaCierre"));
 		}
 	}
 }
