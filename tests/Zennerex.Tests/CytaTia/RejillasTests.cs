@@ -49,5 +49,26 @@ namespace Zennerex.Tests.CytaTia
                 Assert.Equal(1, pulsado);
             }
         }
+
+        [Fact]
+        public void ColumnaCombo_AlPasarALaColumnaDeBoton_VuelveATexto()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                GridColumnStylesCollection columnas = fr.gridLineas.TableStyles[0].GridColumnStyles;
+                ZennerexDataGridComboBoxColumn combo = new ZennerexDataGridComboBoxColumn { MappingName = "texto", HeaderText = "Combo" };
+                columnas.Remove(columnas["texto"]);
+                columnas.Add(combo);
+                columnas.Add(new ZennerexDataGridButtonColumn { MappingName = "wrkVer", HeaderText = "Ver" });
+                Assert.True(fr.Lee("2"));
+                fr.gridLineas.Focus();
+                fr.gridLineas.CurrentCell = new DataGridCell(0, columnas.IndexOf(combo));
+                Application.DoEvents();
+                Assert.True(combo.MiComboBox.Visible);
+                fr.gridLineas.CurrentCell = new DataGridCell(0, columnas.Count - 1);
+                Application.DoEvents();
+                Assert.False(combo.MiComboBox.Visible);
+            }
+        }
     }
 }
