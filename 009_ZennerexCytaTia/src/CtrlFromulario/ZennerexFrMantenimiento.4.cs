@@ -842,9 +842,12 @@ namespace Zennerex.CytaTia.CtrlFromulario
 						        laTeclaPulsadaSeDenunciadaYACtuo = true;
 						        
 						        // Moving focus first makes the current field validate and commit
-						        // its value before accepting.
+						        // its value before accepting. From the codes it only moves on: the record
+						        // is read or started, not saved empty.
+						        bool enCodigos = this.esDeGrupoCodigo(ctrl);
 						        this.SelectNextControl(ctrl,true,true,true,true);
-						        TFic_BtAceptar_HazClick();
+						        if (!enCodigos)
+						        	TFic_BtAceptar_HazClick();
 								break;
 
 							case Keys.Escape:

@@ -209,6 +209,20 @@ namespace Zennerex.Tests.CytaTia
         }
 
         [Fact]
+        public void Return_EnElCodigoEmpiezaElAltaSinGrabarla()
+        {
+            using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
+            {
+                fr.cod_codigo.Focus();
+                fr.cod_codigo.Text = "5";
+                Message tecla = Message.Create(fr.cod_codigo.Handle, 0x101, (IntPtr)Keys.Return, IntPtr.Zero);
+                fr.cod_codigo.WindowTarget.OnMessage(ref tecla);
+                Assert.Equal(ENUM_EstadoMantenimiento.MANT_ALTA, fr.MiEstado);
+            }
+            Assert.Equal(0, Convert.ToInt32(Rutinas.EjecutaSqlSelectValorUnico(bd.Con, "SELECT COUNT(*) FROM cyt_padres WHERE codigo = 5;")));
+        }
+
+        [Fact]
         public void Busqueda_LlenaLaListaYLeeLaFicha()
         {
             using (FrPrueba fr = bd.Abre(new Permisos(bd.Con, "jefe")))
