@@ -44,13 +44,8 @@ namespace Zennerex.Tests.AutoZennerex
                     f.DialogResult = DialogResult.No;
             };
             usuario.Start();
-            Type tipo = typeof(Inicio).Assembly.GetType("Zennerex.AutoZennerex.Formulario.Profesores.DiaAgenda");
-            using (ZennerexFrMantenimiento fr = (ZennerexFrMantenimiento)Activator.CreateInstance(tipo))
+            using (ZennerexFrMantenimiento fr = agenda())
             {
-                fr.MisPermisos = Comunes.UsuarioPermisos;
-                fr.DbConexiones = Comunes.DbConexiones;
-                fr.Inicializacion_DespuesDeConectar();
-                fr.Show();
                 pon(fr, "cam_Codigo_Profesor", "B1");
                 pon(fr, "cam_fecha", "14/12/2026");
                 evento(fr, "cam_Codigo_Profesor_Validated");

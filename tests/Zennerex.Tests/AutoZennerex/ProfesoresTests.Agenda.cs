@@ -45,12 +45,21 @@ namespace Zennerex.Tests.AutoZennerex
             espera();
         }
 
+        /// <summary>La agenda (DiaAgenda) abierta con las conexiones y los permisos del usuario que ha entrado.</summary>
+        private static ZennerexFrMantenimiento agenda()
+        {
+            Type tipo = typeof(Inicio).Assembly.GetType("Zennerex.AutoZennerex.Formulario.Profesores.DiaAgenda");
+            ZennerexFrMantenimiento fr = (ZennerexFrMantenimiento)Activator.CreateInstance(tipo);
+            fr.MisPermisos = Comunes.UsuarioPermisos;
+            fr.DbConexiones = Comunes.DbConexiones;
+            fr.Inicializacion_DespuesDeConectar();
+            fr.Show();
+            return fr;
+        }
+
         public static void Agenda()
         {
             arranca();
-            // Las fechas y horas se escriben como en España.
-            System.Globalization.CultureInfo cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
             Assert.True(Inicio.Entra("Administrador", ClaveAdministrador));
             ficha("Alumnos", "seccion", 1, "numMatricula", 5, "nombre", "Ana", "apellido1", "Gil");
             ficha("ConceptosDeuda", "codigo", "PRAC", "descripcion", "Práctica", "esPractica", true, "duracionMinutos", 45);
@@ -77,13 +86,8 @@ namespace Zennerex.Tests.AutoZennerex
                 }
             };
             usuario.Start();
-            Type tipo = typeof(Inicio).Assembly.GetType("Zennerex.AutoZennerex.Formulario.Profesores.DiaAgenda");
-            using (ZennerexFrMantenimiento fr = (ZennerexFrMantenimiento)Activator.CreateInstance(tipo))
+            using (ZennerexFrMantenimiento fr = agenda())
             {
-                fr.MisPermisos = Comunes.UsuarioPermisos;
-                fr.DbConexiones = Comunes.DbConexiones;
-                fr.Inicializacion_DespuesDeConectar();
-                fr.Show();
                 fr.EsEnabled = true;
                 ZennerexDataGrid[] dias = Enumerable.Range(0, 7).Select(i => control<ZennerexDataGrid>(fr, "gridDia" + i)).ToArray();
                 pon(fr, "cam_Codigo_Profesor", "P1");
@@ -132,7 +136,6 @@ namespace Zennerex.Tests.AutoZennerex
                 Assert.Single(vistas);
             }
             usuario.Stop();
-            System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
         }
     }
 }
