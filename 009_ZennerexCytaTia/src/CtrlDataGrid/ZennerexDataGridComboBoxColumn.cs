@@ -337,8 +337,8 @@ namespace Zennerex.CytaTia.CtrlDataGrid
 		}
 
 		/// <summary>
-		/// La rejilla deja la celda (Tab a otra columna): el combo vuelve a texto, como en el Leave. Bajo Mono la
-		/// rejilla no edita una columna sin dato (la de "Ver"), y el combo seguia abierto con el foco: el Tab no pasaba.
+		/// La rejilla deja la celda (Tab a otra columna): el combo vuelve a texto, como en el Leave. Bajo Mono una
+		/// columna que no toma el foco al editarse (la de boton "Ver") no le quitaba el foco al combo: el Tab no pasaba.
 		/// </summary>
 		protected override void ConcedeFocus()
 		{
