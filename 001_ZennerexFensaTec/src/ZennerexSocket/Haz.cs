@@ -102,7 +102,7 @@ namespace Zennerex.FensaTec.ZennerexSocket
         { // Datos recibidos
           // Only the bytes actually read are decoded, so leftover bytes from an earlier, longer
           // read in the shared buffer are never included.
-          string datos_Texto = encoding_Recepcion(elMensaje.MiBuffer, cantidadLeida);
+          string datos_Texto = encoding_Recepcion(elMensaje.Decodificador, elMensaje.MiBuffer, cantidadLeida);
           elMensaje.AñadeTexto(datos_Texto);
           // The end of a message is decided by MsgRecibido from the text gathered so far, not by
           // the connection closing.
@@ -155,9 +155,8 @@ namespace Zennerex.FensaTec.ZennerexSocket
       {
         cantidadLeida = -1;
         Depurar.trazaMensajeExcepcion(errores, "Haz.recibirAsincrono_Sub");
-        // This exception is raised on a thread-pool callback thread, not in the thread that called
+        // Not rethrown: this runs on a thread-pool callback thread, not in the thread that called
         // RecibirAsincrono.
-        throw new Exception("ZennerexSocket.Haz.recibirAsincrono_Sub=" + errores.Message);
       }
       if (cantidadLeida <= 0)
       { // Error de lectura o FIN DE FICHERO
@@ -166,7 +165,7 @@ namespace Zennerex.FensaTec.ZennerexSocket
       }
       else
       { // Datos recibidos
-        string datos_Texto = encoding_Recepcion(miMsgRecibido.MiBuffer, cantidadLeida);
+        string datos_Texto = encoding_Recepcion(miMsgRecibido.Decodificador, miMsgRecibido.MiBuffer, cantidadLeida);
         miMsgRecibido.AñadeTexto(datos_Texto);
         if (miMsgRecibido.EOF)
         {
@@ -180,8 +179,11 @@ namespace Zennerex.FensaTec.ZennerexSocket
         soqDatos.BeginReceive(miMsgRecibido.MiBuffer, 0, miMsgRecibido.TamañoBufer, SocketFlags.None,
                                               new AsyncCallback(recibirAsincrono_Sub), miMsgRecibido);
       }
-      // Runs after every chunk, including when another receive has just been started.
-      miMsgRecibido.Finalizado = true;
+      // Runs only when no further receive has been started.
+      else
+      {
+        miMsgRecibido.Finalizado = true;
+      }
     }
 
     /// <summary>
@@ -295,21 +297,21 @@ namespace Zennerex.FensaTec.ZennerexSocket
       catch (Exception errores)
       {
         Depurar.trazaMensajeExcepcion(errores, "Haz.SockEnviar");
-        throw new Exception("ZennerexSocket.Haz.EnviarAsincrono=" + errores.Message);
       }
     }
 
     /// <summary>Convertimos los datos recibidos en un texto con la codificación deseada</summary>
+    /// <param name="decodificador">Decodificador del mensaje: guarda el caracter partido entre dos lecturas</param>
     /// <param name="loRecibido">Datos recibidos</param>
     /// <param name="cantCaracteres">Cantidad de datos recibidos</param>
     /// <returns>Los datos convertidos al formato deseado</returns>
-    private static string encoding_Recepcion(byte[] loRecibido, int cantCaracteres)
+    private static string encoding_Recepcion(Decoder decodificador, byte[] loRecibido, int cantCaracteres)
     {
-      string resultado = "";
       // Encoding.Unicode is UTF-16 little endian; the sender encodes with the same encoding, so
       // both sides must keep it.
-      resultado = System.Text.Encoding.Unicode.GetString(loRecibido, 0, cantCaracteres);
-      return resultado;
+      char[] resultado = new char[decodificador.GetCharCount(loRecibido, 0, cantCaracteres)];
+      decodificador.GetChars(loRecibido, 0, cantCaracteres, resultado, 0);
+      return new string(resultado);
     }
 
     /// <summary>Convertimos los datos a enviar en una cadena con la codificación deseada</summary>

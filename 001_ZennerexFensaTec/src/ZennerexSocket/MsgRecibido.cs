@@ -1,4 +1,5 @@
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Zennerex.SelreRix;
 
@@ -15,6 +16,7 @@ namespace Zennerex.FensaTec.ZennerexSocket
     private byte[] miBuffer;
     private string misDatos_String;
     private ManualResetEvent hecho;
+    private Decoder decodificador;
 
     public MsgRecibido(Socket enSocket, PuertoTcp enPuertoTcp, bool soloIpLocales)
     {
@@ -24,6 +26,7 @@ namespace Zennerex.FensaTec.ZennerexSocket
       miBuffer = new byte[tamañoBufer];
       misDatos_String = "";
       hecho = new ManualResetEvent(false);
+      decodificador = Encoding.Unicode.GetDecoder();
       miSocket.ReceiveTimeout = ElTimeOut;
     }
 
@@ -50,6 +53,12 @@ namespace Zennerex.FensaTec.ZennerexSocket
     public int TamañoBufer
     {
       get { return tamañoBufer; }
+    }
+
+    //  Un caracter partido entre dos lecturas se completa en la siguiente
+    public Decoder Decodificador
+    {
+      get { return decodificador; }
     }
 
     public void AñadeTexto(string texto)
