@@ -224,6 +224,15 @@ namespace Zennerex.FensaTec.ZennerexSocket
           }
         }
         TrazaMensaje(receptor, "Cerrando conexion INI");
+        try
+        {
+          receptor.Shutdown(SocketShutdown.Both);
+        }
+        catch (Exception errores)
+        {
+          MuestraError(receptor, "recibeYResponde.Cerrar", "Error cerrando la conexion con el cliente.", errores);
+        }
+        receptor.Close();
         TrazaMensaje(receptor, "Cerrando conexion FIN");
       }
     }
