@@ -205,6 +205,8 @@ namespace Zennerex.ObveMex {
          if (cuantos >= 2) {
             Int32 nivel_ANT = 1;
             Boolean añadido = false;
+            Int32 vacioDesde = -1;
+            Boolean añadidoVacio = false;
             for (Int32 i = 0; i < cuantos; i++) {
                System.String conectiva = (System.String)this.listaConec[i];
                System.String campo = (System.String)this.listaCampos[i];
@@ -235,6 +237,10 @@ namespace Zennerex.ObveMex {
                nivel_ANT = nivel_NUE;
                // conseguir la conectiva
                if (pareSube) {
+                  if (vacioDesde < 0) {
+                     vacioDesde = laRespuesta.Length;
+                     añadidoVacio = añadido;
+                  }
                   // The connective of an opening marker is written only after earlier content. A
                   // leading group therefore never starts with AND or OR.
                   if (añadido) {
@@ -246,9 +252,8 @@ namespace Zennerex.ObveMex {
                   añadido = false;
                }
                else if (pareBaja) {
-                  laRespuesta += añadir;
                   // After a closing parenthesis, the next condition needs a connective before it.
-                  añadido = true;
+                  laRespuesta = this.cierraParentesis(laRespuesta, añadir.Length, ref vacioDesde, ref añadido, añadidoVacio);
                }
                else {
                   Boolean admitirVacios1 = false;
@@ -265,7 +270,10 @@ namespace Zennerex.ObveMex {
                      System.String nombreCampo = campo;
                      // Names are qualified with the table name only in literal SQL and only when
                      // they have no dot. Command parameters keep the bare name.
-                     if (!this.paraIDbComand && nombreCampo.IndexOf(".") < 0) {
+                     if (this.listaCalc_Def.ContainsKey(campo)) {
+                        nombreCampo = (System.String)this.listaCalc_Def[campo];
+                     }
+                     else if (!this.paraIDbComand && nombreCampo.IndexOf(".") < 0) {
                         nombreCampo = this.MiFichero.NombreTabla + "." + nombreCampo;
                      }
                      if (añadido) {
@@ -274,8 +282,8 @@ namespace Zennerex.ObveMex {
                         laRespuesta += " ";
                      }
                      laRespuesta += nombreCampo;
-                     // A value of NULL becomes "is null" and the condition text is ignored, so a
-                     // "<>" with null still produces "is null".
+                     // A value of NULL becomes "is null", or "is not null" when the condition
+                     // is "<>".
                      if (textoValorSql.ToUpper() != "NULL") {
                         laRespuesta += " ";
                         laRespuesta += condicion;
@@ -283,18 +291,20 @@ namespace Zennerex.ObveMex {
                         laRespuesta += textoValorSql;
                         laRespuesta += " ";
                      }
+                     else if (condicion == "<>" || condicion == "{{<>bool}}") {
+                        laRespuesta += " is not null ";
+                     }
                      else {
                         laRespuesta += " is null ";
                      }
                      añadido = true;
+                     vacioDesde = -1;
                   }
                }
             }
             // Groups still open at the end are closed, down to level 1.
             if (nivel_ANT > 1) {
-               for (Int32 n = nivel_ANT; n > 1; n--) {
-                  laRespuesta += ")";
-               }
+               laRespuesta = this.cierraParentesis(laRespuesta, nivel_ANT - 1, ref vacioDesde, ref añadido, añadidoVacio);
             }
          }
          // Por si solo hubo parentesis y conectivas
@@ -313,15 +323,37 @@ namespace Zennerex.ObveMex {
          return laRespuesta;
       }///
 
+      private System.String cierraParentesis(System.String texto, Int32 cierres, ref Int32 vacioDesde, ref Boolean añadido, Boolean añadidoVacio) {
+         if (vacioDesde >= 0) {
+            System.String tramo = texto.Substring(vacioDesde);
+            Int32 abiertos = tramo.Length - tramo.TrimEnd('(').Length;
+            if (cierres < abiertos) {
+               return texto.Substring(0, texto.Length - cierres);
+            }
+            texto = texto.Substring(0, vacioDesde);
+            cierres -= abiertos;
+            añadido = añadidoVacio;
+            vacioDesde = -1;
+         }
+         if (cierres > 0) {
+            texto += new System.String(')', cierres);
+            añadido = true;
+         }
+         return texto;
+      }///
+
       /// <summary>
       /// Añade el SELECT a la cláusula where.
       /// </summary>
       private System.String construyeSqlCompleto() {
          System.String laRespuesta = "";
+         System.String elWhere = this.TextoWhere;
          laRespuesta += "SELECT * " + " ";
          laRespuesta += "FROM " + this.miFichero.NombreTabla + " ";
-         // An empty clause is not handled, so "WHERE" would be followed by nothing.
-         laRespuesta += "WHERE " + this.TextoWhere + " ";
+         // Without conditions the WHERE keyword is left out.
+         if (elWhere.Trim() != "") {
+            laRespuesta += "WHERE " + elWhere + " ";
+         }
          laRespuesta += " ;";
          return laRespuesta;
       }
