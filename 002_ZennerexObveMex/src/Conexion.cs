@@ -1135,7 +1135,7 @@ namespace Zennerex.ObveMex
             }
             catch (Exception e)
             {
-                Depurar.muestraMensajeExcepcion(e, "Conexion.DameUnDataSet estado="+this.miConexion.State + " sql=" + sqlSelect);
+                Depurar.muestraMensajeExcepcion(e, "Conexion.DameUnDataSet estado="+this.Estado + " sql=" + sqlSelect);
             }
             ParaExecute_Finaliza(ref forzadaApertura);
             return ds;
