@@ -265,6 +265,7 @@ namespace Zennerex.ObveMex
 								if ( valido_Error )
 								{
 									Depurar.muestraMensajeError ( "Error actualizando base de datos. Sql=" + sql_ejecutado );
+									todoBien = false;
 								}
 							}
 						}
