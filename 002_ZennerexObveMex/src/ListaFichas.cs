@@ -141,6 +141,12 @@ namespace Zennerex.ObveMex
             miConexion = laConexion;
             textoSql   = sql;
 
+            this.MiConexion.ListaFichas_ControlInstanciacion();
+
+            if (this.MiConexion != null)
+                if (this.MiConexion.Abierta)
+                    conexionEstabaAbierta = true;
+
             ejecutaSql();
         }
 
@@ -200,6 +206,7 @@ namespace Zennerex.ObveMex
 
         ~ListaFichas()
         {
+            conexionEstabaAbierta = true;
             destructor();
         }
 
