@@ -1077,7 +1077,7 @@ namespace Zennerex.ObveMex
                         default:
                             clausulaSep = construye_str_sep(tipoConexion, valor);
                             clausulaVal = construye_str_val(tipoConexion, valor, esParaIDbCommand, esParaSqlSelec);
-                            clausulaVal = trataComillas_sqlVal(tipoConexion, clausulaVal, esParaSqlSelec);
+                            if (esParaIDbCommand == false) clausulaVal = trataComillas_sqlVal(tipoConexion, clausulaVal, esParaSqlSelec);
                             break;
                     }
 
