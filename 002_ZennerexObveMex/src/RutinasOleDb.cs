@@ -275,6 +275,8 @@ namespace Zennerex.ObveMex
 				case OleDbType.Double:
 					retorno = Enumeradores.ENUM_CampoTipo_DataBase.NUMERO_REAL;
 					break;
+				case OleDbType.BigInt:
+				case OleDbType.TinyInt:
 				case OleDbType.Integer:
 					retorno = Enumeradores.ENUM_CampoTipo_DataBase.NUMERO_ENTERO;
 					break;
@@ -322,7 +324,7 @@ namespace Zennerex.ObveMex
 			{
 				// The {{jet.solo1}} and {{mysql.solo1}} markers are replaced per provider by
 				// TrataCadenaSqlSelect to limit the rows returned.
-				string sql = "SELECT {{jet.solo1}} * FROM " + nombreTabla + " {{mysql.solo1}} ;";
+				string sql = "SELECT {{jet.solo1}} * FROM " + new OleDbCommandBuilder().QuoteIdentifier(nombreTabla, sqlMiConnection) + " {{mysql.solo1}} ;";
 				string strSql = TrataTxt.TrataCadenaSqlSelect(laConexion, sql);
 				Depurar.TrazaDepuracion("ObveMex.RutinasOleDb.chapuzaListaCamposAutoNumericos", new string[] {"Conexion estado=" + laConexion.Estado_Str, "Sql=" + strSql});
 				OleDbCommand sqlComando = new OleDbCommand ();
