@@ -1056,9 +1056,9 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
                 // Mete una linea más en los datos de pagos para dejarlo todo cuadrado
                 System.Collections.SortedList importeDetalle = new System.Collections.SortedList(2);
                 int _iva = Convert.ToInt32(16);     // Por ahora siempre iva 16
-                // The extra line is stored with the payment's sign. The final multiply by signo
-                // below then applies to it as well.
-                decimal _imp = diferencia * signo;
+                // The extra line is stored as a magnitude, like the debt lines. The final multiply
+                // by signo below then applies to it as well.
+                decimal _imp = diferencia;
                 importeDetalle["iva"] = _iva;
                 importeDetalle["imp"] = _imp;
                 arrImportes.Add(importeDetalle);
