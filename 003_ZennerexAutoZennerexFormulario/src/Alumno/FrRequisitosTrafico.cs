@@ -879,12 +879,12 @@ private System.Windows.Forms.Label label6;
             //
             this.cal_numExpediente_fecha.BackColor = System.Drawing.Color.LemonChiffon;
             this.cal_numExpediente_fecha.Calculado_DependeDe = new string[] {
-        "This.seccion",
+        "This.seccionExpediente",
         "This.numExpediente"};
             this.cal_numExpediente_fecha.Calculado_Formula = new string[] {
         "SELECT creada", 
         "FROM Expedientes", 
-        "WHERE ( seccion = <<Valor|This.seccion|0>>)", 
+        "WHERE ( seccion = <<Valor|This.seccionExpediente|0>>)", 
         "     AND ( numExpediente = <<Valor|This.numExpediente|0>>)", 
         ";"};
             this.cal_numExpediente_fecha.Calculado_Tipo = Zennerex.CytaTia.Clases.Enumeradores.ENUM_Prop_Calculado_Tipo.CALCULADO;
@@ -919,7 +919,7 @@ private System.Windows.Forms.Label label6;
             this.cam_numExpediente.Location = new System.Drawing.Point(369, 81);
             this.cam_numExpediente.Name = "cam_numExpediente";
             this.cam_numExpediente.NavegaFormula = new string[] {
-        "This.seccion>Navega.seccion", 
+        "This.seccionExpediente>Navega.seccion", 
         "ThisAsociado>Navega.numExpediente"};
             this.cam_numExpediente.NavegaVaAFormulario = "Zennerex.AutoZennerex.Formulario.Expedientes.FrExpedientes";
             this.cam_numExpediente.NombreCampo = "numExpediente";
