@@ -407,11 +407,11 @@ namespace Zennerex.AutoZennerex.Formulario.Expedientes
             // sections never share a page.
             if (flagPagAct != curAlumSeccion)
             {
-               if (flagEsNuevoPag == false)
+               if (flagEsNuevoPag == false && numAlumnosEnPagAct > 0)
                {
                   // The remaining rows of the page are blanked up to index 21, so the layout does
                   // not show stale or missing names.
-                  for (int cnt = numAlumnosEnPagAct + 1; cnt <= numAlumnosXPag - 1; cnt++)
+                  for (int cnt = numAlumnosEnPagAct; cnt <= numAlumnosXPag - 1; cnt++)
                   {
                      nombreVar = "Wrk.AlumnoNombreCompleto";
                      datos[numPag, cnt, nombreVar] = "";
@@ -908,11 +908,12 @@ namespace Zennerex.AutoZennerex.Formulario.Expedientes
                sz2 = sz2_Act;
                sz1_Act = sz1;
                sz2_Act = sz2_Act + 1;
-               // When all 4 slots of a block are used, the slot index wraps to 0 and the block
-               // header is written again.
-               if (sz2_Act >= sz2_Max)
+               // When all 4 slots of a block are used and more students remain, the slot index
+               // wraps to 0, the next block is used and the block header is written again.
+               if (sz2_Act >= sz2_Max && cntAls < cntArrayAls - 1)
                {
                   sz2_Act = 0;
+                  sz1++;
                   if (sz1 >= sz1_Max)
                   {
                      pagAct++;
