@@ -1044,9 +1044,7 @@ public class FrLineaFactura : global::Zennerex.AutoZennerex.Plantillas.Mantenimi
 
         // Hay que recalcular el importe neto de la unidad.
         //
-        decimal valorNeto = cam_cantidad.Valor_Entero * cam_importeNeto_Unidad.Valor_Decimal;
-        string  valorBruto= valorNeto.ToString();
-        cam_importeNeto_Unidad.Valor = Moneda.Calc_ImporteNeto(valorBruto, cam_porcentajeIva.Valor);
+        cam_importeNeto_Unidad.Valor = Moneda.Calc_ImporteUnidad(cam_importeNeto_Total.Valor, cam_cantidad.Valor);
       }
     }
 
