@@ -111,7 +111,7 @@ namespace Zennerex.RenbeTro.Clases
 				// Word is made visible before opening, so the document appears in the window the
 				// user sees.
 				miWordApp.Visible = true;
-				Microsoft.Office.Interop.Word.Document elDocumento = abreDocumento(path, true, true);
+				Microsoft.Office.Interop.Word.Document elDocumento = abreDocumento(path, soloLectura, true);
 				if (elDocumento != null)
 				{
 					elDocumento.Activate();
@@ -147,7 +147,7 @@ namespace Zennerex.RenbeTro.Clases
 					// any document already shown through this instance.
 					miWordApp.Visible = false;
 
-					Microsoft.Office.Interop.Word.Document elDocumento = abreDocumento(path, true, true);
+					Microsoft.Office.Interop.Word.Document elDocumento = abreDocumento(path, soloLectura, true);
 					if (elDocumento != null)
 					{
 						imprimeDocumento(elDocumento, impresora,true);
