@@ -294,7 +294,9 @@ namespace Zennerex.RenbeTro.Formularios.ZennerexWord {
             if (miWordDocumento!=null) {
                 ((Word._Document)miWordDocumento).Close(ref estaFalse,ref opcNulos,ref opcNulos);
             }
-            miWord.Dispose();
+            if (miWord!=null) {
+                miWord.Dispose();
+            }
         }
         #endregion
 
