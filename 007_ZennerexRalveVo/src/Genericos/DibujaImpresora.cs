@@ -48,7 +48,7 @@ namespace Zennerex.RalveVo.Genericos {
             // without a width it is drawn from a point.
             if (anchomm > 0) {
                 if(altomm <= 0) {
-                    altomm = fuente.GetHeight(ev.Graphics.DpiY);
+                    altomm = 100 * fuente.GetHeight(ev.Graphics.DpiY) / ev.Graphics.DpiY;
                 }
 
                 RectangleF rect = new RectangleF(xmm, ymm, anchomm, altomm);
@@ -131,7 +131,11 @@ namespace Zennerex.RalveVo.Genericos {
 
                     if (img != null) {
                         RectangleF rect = new RectangleF(xmm, ymm, anchomm, altomm);
-                        ev.Graphics.DrawImage(img, rect);
+                        try {
+                            ev.Graphics.DrawImage(img, rect);
+                        } finally {
+                            img.Dispose();
+                        }
                         // Height is only returned when the image was drawn; a blank or missing
                         // path returns 0.
                         tam = System.Convert.ToInt64(alto);
