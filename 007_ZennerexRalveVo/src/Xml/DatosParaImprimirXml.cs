@@ -272,8 +272,8 @@ namespace Zennerex.RalveVo.Xml {
 
 
         /// <summary>
-        /// When crea is false the indices are not checked against list sizes, so a missing page or
-        /// line throws instead of returning null.
+        /// When crea is false the indices are checked against list sizes, so a missing page or
+        /// line returns null.
         /// </summary>
         private SortedList dameSortedListEn(int pagina, int subZona1, int linea, bool crea) {
 
@@ -284,16 +284,20 @@ namespace Zennerex.RalveVo.Xml {
             }
 
             if (pagina == -1) {
-                lista = (SortedList)documentos[0];
+                if (documentos.Count > 0) {
+                    lista = (SortedList)documentos[0];
+                }
             
-            } else if (pagina >= 0) {
+            } else if (pagina >= 0 && pagina + 1 < documentos.Count) {
                 ArrayList paginasSubZona1 = (ArrayList)documentos[pagina + 1]; //El 0 es la SortedLis para la hoja.
                 if (subZona1 == -1) {
-                    lista = (SortedList)paginasSubZona1[0];
+                    if (paginasSubZona1.Count > 0) {
+                        lista = (SortedList)paginasSubZona1[0];
+                    }
 
-                } else if (subZona1 >= 0) {
+                } else if (subZona1 >= 0 && subZona1 + 1 < paginasSubZona1.Count) {
                     ArrayList paginaConSubZona1 = (ArrayList)paginasSubZona1[subZona1 + 1]; //El 0 son las cab. de la pag.
-                    if (linea >= -1) {
+                    if (linea >= -1 && linea + 1 < paginaConSubZona1.Count) {
                         lista = (SortedList)paginaConSubZona1[linea + 1]; //El 0 son las cab. de la subZona1.
                     }
                 }
