@@ -142,7 +142,8 @@ namespace Zennerex.RalveVo.Xml
 			// The indexer returns the first child element with this name, or null when there is
 			// none.
 			XmlNode nodos2 = (XmlNode)docXml["Documento"];
-			recorreNodos(nodos2, 0);
+			if(nodos2 != null)
+				recorreNodos(nodos2, 0);
 		}
 
 		/// <summary>
