@@ -90,7 +90,6 @@ namespace Zennerex.RalveVo.Xml
             /// </summary>
             private void inicializaVariablesImpresion(){
                 bienInstanciado = false;
-                flg_muestraVariables = false;
                 
 				posY_Controlada = false;
 				posY_Incremento = 0;
@@ -144,9 +143,7 @@ namespace Zennerex.RalveVo.Xml
 			protected override void imprimeComienza(System.Drawing.Printing.PrintEventArgs ev) {
 				base.imprimeComienza(ev);
 				// State is reset for every print run, including preview followed by print, so page
-				// and zone counters start fresh. This also clears bienInstanciado and the
-				// show-variables flag, so placeholder markers only appear until the first print
-				// run starts.
+				// and zone counters start fresh. This also clears bienInstanciado.
 				inicializaVariablesImpresion();
                 this.hoja_Fuente = this.fmtXml.Config_Fuente.LaFuente(null);
                 this.margenX_Hoja = this.fmtXml.Config_Margen.Izquierdo;
@@ -505,7 +502,7 @@ namespace Zennerex.RalveVo.Xml
                             if (textoMostrar.IndexOf("%ID|NUMERO|") >= 0) {
                                 int pI, pF;
                                 pI = textoMostrar.IndexOf("%ID|NUMERO|");
-                                pF = textoMostrar.IndexOf("|%", pI+1) + 1;
+                                pF = textoMostrar.IndexOf("%", pI+1);
                                 todo = textoMostrar.Substring(pI, pF-pI+1);
                                 
                                 // <number_fmt> ::= "%ID|NUMERO|FMT|" [ "TRIM|" ] <native_number_fmt> "%"
