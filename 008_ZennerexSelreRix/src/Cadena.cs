@@ -370,7 +370,7 @@ public static string[] DameListaClaves_DeLista(SortedList lista){string[] s;if(l
 /// String(<see cref="System.String"/>)con la fecha/hora y con el formato zennerex
 /// </returns>
 	public static string ConvierteA_FechaHora_NoFmt(string entra){string s="";if(entra.Trim()!="")s=FechaHora.FmtLocal_FechaHora(ConvierteA_FechaHora(entra)).Trim();return s;}
-	public static string ConvierteA_Fecha_NoFmt(string entra){string s="";if(entra.Trim()!="")s=FechaHora.FmtLocal_FechaHora(ConvierteA_Fecha(entra)).Trim();return s;}
+	public static string ConvierteA_Fecha_NoFmt(string entra){string s="";if(entra.Trim()!="")s=FechaHora.FmtLocal_Fecha(ConvierteA_Fecha(entra)).Trim();return s;}
 	/// <summary>
 	/// Blank input gives "". Otherwise the parsed time is shown in the local format.
 	/// </summary>
