@@ -31,8 +31,8 @@ namespace Zennerex.SelreRix
             }
         }
         /// <summary>
-        /// Returns the index of the screen whose top-left corner is nearest the form's top-left
-        /// corner, or -1 with a single screen, a null form or an error.
+        /// Returns the index of the screen containing the form's top-left corner, else the one whose
+        /// top-left corner is nearest it, or -1 with a single screen, a null form or an error.
         /// </summary>
         public static int Formulario_EnQuePantalla(Form elForm)
         {
@@ -55,7 +55,7 @@ namespace Zennerex.SelreRix
                             int Y_Pant = Pant.Bounds.Y;
                             // Squared distance is enough for comparing, so no square root is
                             // taken.
-                            double dist = Math.Pow(X - X_Pant, 2) + Math.Pow(Y - Y_Pant, 2);
+                            double dist = Pant.Bounds.Contains(X, Y) ? 0 : Math.Pow(X - X_Pant, 2) + Math.Pow(Y - Y_Pant, 2);
                             if (dist < distancia)
                             {
                                 enQue = p;
