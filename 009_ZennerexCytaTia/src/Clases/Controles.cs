@@ -49,7 +49,8 @@ namespace Zennerex.CytaTia.Clases
 						// es un data grid normal... donde se haran los visualizados en bbdd... lo mostramos en estado busqueda
 						elValor = true;
 					}
-					else if (!esDataGrid && control.Valor_Obligado != "") {
+					else if (!esDataGrid && control.Valor_Obligado != ""
+						&& elForm.MiEstado != Zennerex.CytaTia.Clases.Enumeradores.ENUM_EstadoMantenimiento.BUSQUEDA) {
 						// si es un control normal y tiene un valor obligado...
 						// deberemos de mostrarlo deshabilitado siempre menos en el modo busqueda...
 						elValor = false;
