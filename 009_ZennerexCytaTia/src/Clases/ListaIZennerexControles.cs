@@ -271,15 +271,15 @@ namespace Zennerex.CytaTia.Clases
 	
 		public IZennerexControlFormulario DameUnControl(string clave)
 		{
-			return DameUnControl_Normal(clave);
+			return DameUnControl(clave, 0);
 		}
 		public IZennerexControlFormulario DameUnControl(string clave, int cual)
 		{
-			return DameUnControl_Normal(DameIndiceDe(clave), cual);
+			return DameUnControl(DameIndiceDe(clave), cual);
 		}
 		public IZennerexControlFormulario DameUnControl(int indice)
 		{
-			return DameUnControl_Normal(indice, 0);
+			return DameUnControl(indice, 0);
 		}
 		public IZennerexControlFormulario DameUnControl(int indice, int cual)
 		{
