@@ -119,7 +119,7 @@ namespace Zennerex.CytaTia.Clases
 		/// 99= (es administrador); 98= opciones de programador; 1..97=Lo que tenga establecido el usuario;
 		/// </summary>
 		public int miNivel(string nombreUsuario) {
-			int miNivelPrivilegio=98; // Para que el programador pueda usar todo lo que hay que hay disponible
+			int miNivelPrivilegio=0; // Sin privilegios si el usuario no existe o no tiene nivel establecido
 			if (esAdministrador(nombreUsuario)) {
 				miNivelPrivilegio=99;
 			}
