@@ -67,7 +67,8 @@ namespace Zennerex.CytaTia.Clases
             // never shown or did not close themselves.
             using (CtrlFrm.ZennerexFrMenu elMenuAMostrarMenu = InstanciaUnMenuZennerex(elMenuAMostrar, elFormQueLlama))
             {
-                respuesta = Utiles.MuestraMenuZennerex(elFormQueLlama, elMenuAMostrarMenu, lasConexiones, permisosUsuario, flags, frInicio);
+                if (elMenuAMostrarMenu != null)
+                    respuesta = Utiles.MuestraMenuZennerex(elFormQueLlama, elMenuAMostrarMenu, lasConexiones, permisosUsuario, flags, frInicio);
             }
             return respuesta;
 		}
@@ -655,14 +656,19 @@ namespace Zennerex.CytaTia.Clases
 			// formularioQueLlama_Mostrar can return it to exactly how it was.
 			bool elFormQueLlamaEstabaEnabled = formularioQueLlama_EstabaEnabled(elFormQueLlama);
 
-			Utiles.muestraFormularioZennerex_Previo(elFormQueLlama, elFormAMostrar, lasConexiones
-				, codigo, flags, elFormQueLlamaEstabaEnabled);
+			try
+			{
+				Utiles.muestraFormularioZennerex_Previo(elFormQueLlama, elFormAMostrar, lasConexiones
+					, codigo, flags, elFormQueLlamaEstabaEnabled);
 
-			respuesta = Utiles.muestraFormularioZennerex_Muestra(elFormQueLlama, elFormAMostrar, lasConexiones
-				, codigo, flags, elFormQueLlamaEstabaEnabled);
-
-			Utiles.muestraFormularioZennerex_Finaliza(elFormQueLlama, elFormAMostrar, lasConexiones
-				, codigo, flags, elFormQueLlamaEstabaEnabled);
+				respuesta = Utiles.muestraFormularioZennerex_Muestra(elFormQueLlama, elFormAMostrar, lasConexiones
+					, codigo, flags, elFormQueLlamaEstabaEnabled);
+			}
+			finally
+			{
+				Utiles.muestraFormularioZennerex_Finaliza(elFormQueLlama, elFormAMostrar, lasConexiones
+					, codigo, flags, elFormQueLlamaEstabaEnabled);
+			}
 
 			return respuesta;
 		}
