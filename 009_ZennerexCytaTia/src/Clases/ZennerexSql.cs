@@ -184,6 +184,7 @@ namespace Zennerex.CytaTia.Clases
                 {
                     string cadenaComp = (string)aCosas[i];
                     string valor = ZennerexSql.CalculaValorParametro(elFormulario, cadenaComp, -99);
+                    valor = EscapaValorParametro(aDevolverSqlSimple, "<<" + cadenaComp + ">>", valor);
                     aDevolverSqlSimple = aDevolverSqlSimple.Replace("<<" + cadenaComp + ">>", valor);
                 }
                 resultado = aDevolverSqlSimple;
@@ -207,11 +208,24 @@ namespace Zennerex.CytaTia.Clases
                 {
                     string cadenaComp = (string)aCosas[i];
                     string valor = ZennerexSql.CalculaValorParametro(elFormulario, cadenaComp, queFila);
+                    valor = EscapaValorParametro(aDevolverSqlSimple, "<<" + cadenaComp + ">>", valor);
                     aDevolverSqlSimple = aDevolverSqlSimple.Replace("<<" + cadenaComp + ">>", valor);
                 }
                 resultado = aDevolverSqlSimple;
             }
             return resultado;
+        }
+
+        /// <summary>
+        /// Duplica el delimitador de cadena que precede al parametro dentro del valor.
+        /// </summary>
+        private static string EscapaValorParametro(string sql, string marcador, string valor)
+        {
+            if (valor == null) return "";
+            int pos = sql.IndexOf(marcador);
+            string izq = pos > 0 ? sql.Substring(0, pos).TrimEnd() : "";
+            if (izq.EndsWith("\"")) return valor.Replace("\"", "\"\"");
+            return valor.Replace("'", "''");
         }
 
         /// <summary>
