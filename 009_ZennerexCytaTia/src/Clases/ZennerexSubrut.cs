@@ -925,6 +925,7 @@ namespace Zennerex.CytaTia.Clases
                     // A null list clears the member names and bindings.
                     if (laLista == null)
                     {
+                        elCombo.DataSource = null;
                         elCombo.ValueMember = "";
                         elCombo.DisplayMember ="";
                         elCombo.DataBindings.Clear();
@@ -2429,7 +2430,8 @@ namespace Zennerex.CytaTia.Clases
             }
             if (valor != valorEdicion)
             {
-                elControl.Valor = valor;
+                elControl.Valor = valorEdicion;
+                valor = valorEdicion;
             }
             // Date and time values are checked for format only. Range limits for them are applied
             // in the minimum and maximum check.
