@@ -122,7 +122,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 							// entering is restored and the field is marked unmodified.
 							e.Cancel=true;
 							validado = false;
-							this.Text = this.valor_Viejo;
+							this.ponEnValor(this.valor_Viejo, true, false);
 							this.modificado = false;
 						}
 					}
