@@ -554,7 +554,7 @@ namespace Zennerex.CytaTia.CtrlBasicos
 			}
 			set 
 			{
-				ponEnValor(this.Checked, value, true, false);
+				ponEnValor(this.Checked || this.trataValue(value), value, true, false);
 			}
 		}
 
@@ -720,9 +720,8 @@ namespace Zennerex.CytaTia.CtrlBasicos
 				}
                 bool trat = trataValue(elValor);
 				// With fuerzaPorCambioDeValor false, the operations run only when the incoming
-				// value disagrees with the checked state. Inside this branch esChecked is true, so
-				// that means only when the value does not match RB_ValorInterno.
-				if (  fuerzaPorCambioDeValor || esChecked != trat)  
+				// value disagrees with the current checked state of the button.
+				if (  fuerzaPorCambioDeValor || this.Checked != trat)  
 				{
 					this.Checked = trat;
 					ZennerexSubrut.RealizaOperacionesPorCambioDeValor(this, actualizaDbFicha);
@@ -922,10 +921,10 @@ namespace Zennerex.CytaTia.CtrlBasicos
 		{
 			get
 			{
-				// Cached on first access. Later changes to Container are not picked up.
+				// Cached on first access. Later changes to Parent are not picked up.
 				if (panelQueMeContiene == null)
 				{
-					panelQueMeContiene = this.Container;
+					panelQueMeContiene = this.Parent;
 				}
 				return panelQueMeContiene;
 			}
