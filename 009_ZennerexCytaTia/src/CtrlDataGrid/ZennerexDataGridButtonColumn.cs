@@ -86,6 +86,7 @@ namespace Zennerex.CytaTia.CtrlDataGrid {
                 // Monitorizar eventos del DataGrid
                 DataGridTableStyle.DataGrid.MouseDown += new MouseEventHandler(miEvento_MouseDown);
                 DataGridTableStyle.DataGrid.MouseUp += new MouseEventHandler(miEvento_MouseUp);
+                DataGridTableStyle.DataGrid.DataSourceChanged += new EventHandler(miEvento_DataSourceChanged);
             }
         }
 
@@ -143,7 +144,7 @@ namespace Zennerex.CytaTia.CtrlDataGrid {
                 ControlPaint.DrawFocusRectangle(g, rectanguloFoco, Color.Gray, Control.DefaultBackColor);
             }
             // Dibujar la etiqueta en el boton
-            string textoBoton = GetColumnValueAtRow(source, rowNum).ToString();
+            string textoBoton = Convert.ToString(GetColumnValueAtRow(source, rowNum));
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
@@ -340,7 +341,7 @@ namespace Zennerex.CytaTia.CtrlDataGrid {
             // Si el valor original no se puso ya
             if(!calc_estoyAsociadoADatos) {
                 DataGrid dg = MiDataGrid;
-                if(dg != null) {
+                if(dg != null && dg.DataSource != null) {
                     calc_estoyAsociadoADatos = true;
                     CurrencyManager cm = (CurrencyManager)dg.BindingContext[dg.DataSource, dg.DataMember];
                     try {
@@ -360,6 +361,11 @@ namespace Zennerex.CytaTia.CtrlDataGrid {
         private bool flg_estoyAsociadoADatos = false;
         private bool calc_estoyAsociadoADatos = false;
 
+        private void miEvento_DataSourceChanged(object sender, EventArgs e) {
+            calc_estoyAsociadoADatos = false;
+            flg_estoyAsociadoADatos = false;
+        }
+
         #endregion
 
         #region estimacion de tamaño
@@ -375,7 +381,7 @@ namespace Zennerex.CytaTia.CtrlDataGrid {
         }
         // Tamaño con los datos
         protected override Size GetPreferredSize(Graphics g, Object valor) {
-            return new Size(Height, Width);
+            return new Size(Width, Height);
         }
         #endregion
 
