@@ -508,9 +508,9 @@ namespace Zennerex.CytaTia.CtrlDataGrid
 					if ((minetwork != null) && (minetwork.FilaActual != null))
 					{						
 						// The Original version holds the value as read from the database before
-						// any edit in this session; asking for it on a newly added row, which has
-						// no Original version, makes DataRow throw.
-						devuelve = minetwork.FilaActual[MappingName, System.Data.DataRowVersion.Original].ToString();
+						// any edit in this session; a newly added row has no Original version,
+						// so it reads as empty.
+						if (minetwork.FilaActual.HasVersion(System.Data.DataRowVersion.Original)) devuelve = minetwork.FilaActual[MappingName, System.Data.DataRowVersion.Original].ToString();
 					}
 				}
 				return devuelve;
