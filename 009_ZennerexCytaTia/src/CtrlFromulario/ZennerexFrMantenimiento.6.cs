@@ -774,8 +774,8 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
     /// <summary>
     /// Read and save both bracket their work with PorExecute_Ini/PorExecute_Fin and always close
-    /// the connection afterwards, including when the inner step throws. An exception is only
-    /// traced, so the returned flag comes from the inner step.
+    /// the connection afterwards, including when the inner step throws. An exception is traced
+    /// and returned as a failed read or save.
     /// </summary>
     private bool leeRegistro(bool ponerEstadoMantenimiento)
     {
@@ -795,6 +795,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
       catch (System.Exception ex)
       {
         Depurar.trazaMensajeExcepcion(ex, "FrMantenimiento leeRegistro");
+        okLeido = false;
       }
       if (this.DbConexion != null)
       {
@@ -909,6 +910,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
       catch (System.Exception ex)
       {
         Depurar.trazaMensajeExcepcion(ex, "FrMantenimiento grabaRegistro");
+        okSalvado = false;
       }
       if (this.DbConexion != null)
       {
