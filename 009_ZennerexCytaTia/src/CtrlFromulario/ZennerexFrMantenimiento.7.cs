@@ -321,6 +321,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
             catch (Exception e)
             {
                 Depurar.trazaMensajeExcepcion(e, "FrMantenimiento borraRegistro");
+                ok = false;
             }
 
             #endregion
@@ -360,6 +361,8 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
             #endregion
 
+            try
+            {
             #region 1.- Eventos a ejecutar ANTES de borrar
 
             if (ok)
@@ -399,6 +402,13 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
             #endregion
 
+            }
+            catch (Exception e)
+            {
+                Depurar.trazaMensajeExcepcion(e, "FrMantenimiento borraRegistro_sub");
+                ok = false;
+            }
+
             #region 4.- Finalizar transacción
 
             // If FlgUsaTransaccionesProcesosDespues is true, finishing waits until after
@@ -417,7 +427,15 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
             if (ok)
             {
-                ok = ejecutarEventosFicha(Enumeradores.ENUM_EventoFicha_Tipo.BORRA_DESPUES);
+                try
+                {
+                    ok = ejecutarEventosFicha(Enumeradores.ENUM_EventoFicha_Tipo.BORRA_DESPUES);
+                }
+                catch (Exception e)
+                {
+                    Depurar.trazaMensajeExcepcion(e, "FrMantenimiento borraRegistro_sub");
+                    ok = false;
+                }
             }
 
             #endregion
