@@ -44,13 +44,14 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				}
 				case ENUM_EstadoMantenimiento.MANT_ALTA:
 				case ENUM_EstadoMantenimiento.MANT_MODIFICA:
-					// In dialogs and single-record forms, accepting always closes the form. flag3
-					// is set only when the save succeeded and the form stays open.
-					if (this.FlgEsDialogo || this.EsMantenimientoUnaFicha)
+					// In dialogs and single-record forms, accepting closes the form once the save
+					// succeeded. flag3 is set only when the save succeeded and the form stays open.
+					bool grabado = grabaRegistro(true, false);
+					if (grabado && (this.FlgEsDialogo || this.EsMantenimientoUnaFicha))
 					{
 						flag = true;
 					}
-					if (grabaRegistro(true, false) && !flag)
+					if (grabado && !flag)
 					{
 						flag3 = true;
 					}
