@@ -103,7 +103,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
 
 					//En tiempo de diseño siempre pasa
 
-					bool solicitaCambiarColor = (this.enabledReal != valorNuevo);
+					bool solicitaCambiarColor = (this.enabledReal != valorNuevo || base.Enabled != valorNuevo);
 
 					// enabledReal is written before base.Enabled so code reacting to the change
 					// already reads the new value.
