@@ -92,7 +92,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
 
                     // Checked before enabledReal is overwritten, so the background is recoloured
                     // only when the effective value really changes, not on every assignment.
-                    bool cambiado = enabledReal != nuevoEnabled;
+                    bool cambiado = enabledReal != nuevoEnabled || base.Enabled != nuevoEnabled;
 
                     enabledReal = nuevoEnabled;
                     // base.Enabled raises OnEnabledChanged, which returns straight away while
