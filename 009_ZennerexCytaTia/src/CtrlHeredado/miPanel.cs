@@ -137,7 +137,7 @@ namespace Zennerex.CytaTia.CtrlHeredado {
 		/// Si optimiza doubleBuffer para mostrar (especialmente con opacidades)
 		/// </summary>
 		[Category("Z_Zennerex_Comportamiento"),Browsable(true),
-		DefaultValue(true),
+		DefaultValue(false),
 		Description("Si optimiza doubleBuffer para mostrar (especialmente con opacidades)")]
 		public bool DobleBufer
 		{
@@ -214,7 +214,7 @@ namespace Zennerex.CytaTia.CtrlHeredado {
 				base.OnPaint(pe);
 				return;
 			}
-			pintarConTransparencia(pe);
+			base.OnPaint(pe);
 		}
 
 		protected override void OnPaintBackground(PaintEventArgs pe) {
