@@ -183,7 +183,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
 		[Category("Z_Zennerex_Comportamiento")]
 		[Description("Si optimiza doubleBuffer para mostrar (especialmente con opacidades)")]
 		[Browsable(true)]
-		[DefaultValue(true)]
+		[DefaultValue(false)]
 		public bool DobleBufer {
 			get {
 				// Transparency switches double buffering off, since the parent must show through.
