@@ -106,6 +106,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
                     }
                 }
                 
+                enabledReal = base.Enabled;
                 cambiandoEnabled = false;
             }
 
