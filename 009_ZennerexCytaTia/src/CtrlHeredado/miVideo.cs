@@ -59,18 +59,26 @@ namespace Zennerex.CytaTia.CtrlHeredado
         }
 
         /// <summary>
-        /// The finalizer also reaches destructor, which touches controls and DirectX objects from
-        /// the finalizer thread.
+        /// The finalizer does not reach destructor, because that touches controls and DirectX
+        /// objects that belong to the UI thread.
         /// </summary>
         ~miVideo()
         {
-            destructor();
         }
 
         public new void Dispose()
         {
             destructor();
             base.Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                destructor();
+            }
+            base.Dispose(disposing);
         }
 
         private void inicializaControl()
@@ -109,7 +117,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
         }
 
         /// <summary>
-        /// Runs at most once, whether it is reached from Dispose or from the finalizer. The
+        /// Runs at most once, whether it is reached from Dispose() or from Dispose(bool). The
         /// destruido flag prevents a second pass over objects that are already freed.
         /// </summary>
         private void destructor()
@@ -746,7 +754,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
         {
             if (this.ElVideo_Existe)
             {
-                if (this.ElVideo_Actual != null)
+                if (this.ElVideo_Actual != null && !this.ElVideo_Actual.Disposed)
                 {
                     if (!this.ElVideo_Actual.Paused)
                     {
@@ -1021,6 +1029,7 @@ namespace Zennerex.CytaTia.CtrlHeredado
                             break;
 
                         case enum_VideoTipo.VIDEO:
+                            timerImagen.Enabled = false;
                             try
                             {
                                 // Attaching the Video to a panel gives it a drawing surface; the
@@ -1121,7 +1130,14 @@ namespace Zennerex.CytaTia.CtrlHeredado
             {
                 if (!this.elVideo1.Disposed)
                 {
-                    this.elVideo1.Dispose();
+                    if (!this.losVideos.Contains(this.elVideo1))
+                    {
+                        this.elVideo1.Dispose();
+                    }
+                    else
+                    {
+                        this.elVideo1.Stop();
+                    }
                     this.elVideo1 = null;
                 }
             }
@@ -1129,18 +1145,31 @@ namespace Zennerex.CytaTia.CtrlHeredado
             {
                 if (!this.elVideo2.Disposed)
                 {
-                    this.elVideo2.Dispose();
+                    if (!this.losVideos.Contains(this.elVideo2))
+                    {
+                        this.elVideo2.Dispose();
+                    }
+                    else
+                    {
+                        this.elVideo2.Stop();
+                    }
                     this.elVideo2 = null;
                 }
             }
             if (this.laImagen1 != null)
             {
-                this.laImagen1.Dispose();
+                if (!this.losVideos.Contains(this.laImagen1))
+                {
+                    this.laImagen1.Dispose();
+                }
                 this.laImagen1 = null;
             }
             if (this.laImagen2 != null)
             {
-                this.laImagen2.Dispose();
+                if (!this.losVideos.Contains(this.laImagen2))
+                {
+                    this.laImagen2.Dispose();
+                }
                 this.laImagen2 = null;
             }
         }
