@@ -87,7 +87,7 @@ namespace Zennerex.CytaTia.CtrlVarios
 				}//fIf;
 
 				//miramos el nivel de usuario, si no me vale el nivel minimo ni se hiba activo.
-				if (nivelMin >= 1 && nivelMin < 99 && !(formPadre.MisPermisos.TengoNivelSuficiente(nivelMin)))
+				if (nivelMin >= 1 && (nivelMin < 99 || !bSoloAdm) && !(formPadre.MisPermisos.TengoNivelSuficiente(nivelMin)))
 				{
 					// A low level only greys the item out; it stays visible.
 					this.Enabled = false;
