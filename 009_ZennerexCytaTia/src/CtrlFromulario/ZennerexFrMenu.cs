@@ -105,7 +105,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
                                 btn.Enabled = false;
                             }
                         }
-                        if (Flg_NivelPrivilegiosUsuario >= 1 && Flg_NivelPrivilegiosUsuario < 99)
+                        if (Flg_NivelPrivilegiosUsuario >= 1 && (Flg_NivelPrivilegiosUsuario < 99 || !Flg_SoloAdministrador))
                         {
                             if (!MisPermisos.TengoNivelSuficiente(Flg_NivelPrivilegiosUsuario))
                             {
