@@ -486,7 +486,7 @@ namespace Zennerex.CytaTia.CtrlDataGrid
                     ZennerexDataGrid miDataGrid = this.MiDataGrid;
                     if (miDataGrid != null)
                     {
-                        if (miDataGrid.FilaActual!=null)
+                        if (miDataGrid.FilaActual!=null && miDataGrid.FilaActual.HasVersion(System.Data.DataRowVersion.Original))
                             ret = miDataGrid.FilaActual[this.MappingName,System.Data.DataRowVersion.Original].ToString();
                     }
                 }
