@@ -406,8 +406,8 @@ namespace Zennerex.ObveMex
       // tratamos de casos todos los estremos.
       OdbcType tc = (OdbcType)tipoCampo;
       // Several ODBC types share one category: Decimal and Numeric become decimal, Real and Double
-      // become real, Int and SmallInt become integer. Every other type becomes TEXTO, including
-      // BigInt and TinyInt. Only tipoCampo is read; a non-OdbcType value makes the cast throw.
+      // become real, BigInt, Int, SmallInt and TinyInt become integer. Every other type becomes
+      // TEXTO. Only tipoCampo is read; a non-OdbcType value makes the cast throw.
       switch (tc) {
         case OdbcType.Decimal:
           aTipo = ENUM_CampoTipo_DataBase.NUMERO_DECIMAL;
@@ -421,6 +421,8 @@ namespace Zennerex.ObveMex
         case OdbcType.Double:
           aTipo = ENUM_CampoTipo_DataBase.NUMERO_REAL;
           break;
+        case OdbcType.BigInt:
+        case OdbcType.TinyInt:
         case OdbcType.Int:
           aTipo = ENUM_CampoTipo_DataBase.NUMERO_ENTERO;
           break;
@@ -465,9 +467,8 @@ namespace Zennerex.ObveMex
       try {
 
         // The {{jet.solo1}} and {{mysql.solo1}} markers are resolved by TrataCadenaSqlSelect for
-        // the active engine. The table name is concatenated as given, so it must already be a
-        // valid identifier.
-        string cadenaSql = "SELECT {{jet.solo1}} * FROM " + nombreTabla + " {{mysql.solo1}} ;";
+        // the active engine. The table name is quoted for the engine.
+        string cadenaSql = "SELECT {{jet.solo1}} * FROM " + new MiOdbcCoBuild().QuoteIdentifier(nombreTabla, conexion) + " {{mysql.solo1}} ;";
 
         // Cremos el criterio de NO poner nada, ya que no nos interesa, trataremos unidirecional, SOLO SELECT
         string sql = TrataTxt.TrataCadenaSqlSelect(laConexion, cadenaSql);
