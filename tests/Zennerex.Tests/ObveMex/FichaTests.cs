@@ -110,6 +110,17 @@ namespace Zennerex.Tests.ObveMex
             Assert.Equal(new[] { "Ana", "Berta" }, nombres);
             Assert.Null(lista.DameFichaSiguiente);
             lista.Dispose();
+
+            // Un grupo cuyos filtros quedan sin valor no deja "AND ()"; "<>" con nulo es "is not null"
+            ClassWhere v = new ClassWhere(alumnos);
+            v.add_AND("activo", "=", true);
+            v.nivelParentesis_Sube_AND();
+            v.add_OR("activo", "=", null);
+            v.nivelParentesis_Baja();
+            v.add_AND("alta", "<>", null);
+            Rutinas.EjecutaSqlNonQuery(bd.Con, "UPDATE obv_alumnos SET alta = NOW() WHERE nombre = 'Ana';");
+            Assert.Equal(1, new ListaFichas(v, "nombre").LaListaCantidad);
+            Assert.Equal(0, mensajes.Cerrados);
         }
 
         [Fact]
@@ -188,6 +199,11 @@ namespace Zennerex.Tests.ObveMex
 
             Assert.False(Estructura.Actualiza(con, cambios, "gestion"));
             Assert.Equal(1, Rutinas.EjecutaSqlSelectCuantas(con, "SELECT * FROM obv_nueva;"));
+
+            // Un script que falla no da la versión por aplicada
+            Rutinas.EjecutaSqlNonQuery(con, "INSERT INTO obv_cambios (baseDatos, version, contador, `sql`, flgMySql) VALUES ('gestion', 4, 1, 'INSERT INTO obv_no_existe (id) VALUES (1)', 1);");
+            Assert.False(Estructura.Actualiza(con, cambios, "gestion"));
+            Assert.Equal(3, new Fichero(con, "Parametros").NuevaFicha("VersionDatos").ElValor["valorEntero"].Actual_Int);
         }
     }
 }
