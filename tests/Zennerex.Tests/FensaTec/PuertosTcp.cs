@@ -69,6 +69,21 @@ namespace Zennerex.Tests.FensaTec
 
                 Assert.Equal(2, est.Solicitudes);
                 Assert.Equal(new[] { "SINCRONO", "ASINCRONO" }, acciones);
+
+                // Un carácter partido entre dos lecturas del servidor llega entero, y el servidor cierra la conexión
+                using (TcpClient cliente = new TcpClient("127.0.0.1", puerto))
+                {
+                    byte[] b = System.Text.Encoding.Unicode.GetBytes(
+                        new ZennerexStream("001", "Servidor", 1m, "Cliente", 1m, "PARTIDO", "", "", "año", "mundo").DameSuString());
+                    NetworkStream red = cliente.GetStream();
+                    red.ReadTimeout = 20000;
+                    red.Write(b, 0, 41);
+                    Thread.Sleep(300);
+                    red.Write(b, 41, b.Length - 41);
+                    System.IO.MemoryStream leido = new System.IO.MemoryStream();
+                    red.CopyTo(leido);
+                    Assert.Equal("AÑO", new ZennerexStream(System.Text.Encoding.Unicode.GetString(leido.ToArray())).Datos[0]);
+                }
             }
         }
 
