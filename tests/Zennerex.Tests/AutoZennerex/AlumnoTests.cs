@@ -111,6 +111,9 @@ namespace Zennerex.Tests.AutoZennerex
                     u.Dialogo = typeof(DiaCobros);
                     u.Pasos = d =>
                     {
+                        // Una devolución mayor que lo cobrado (nada) queda entera en negativo
+                        teclea(d, "cam_Pagado", "-200");
+                        Assert.Equal(-200m, control<ZennerexTextBox>(d, "cam_ImporteCobrado1").Valor_Decimal);
                         teclea(d, "cam_Pagado", "181");
                         Assert.Equal("120|0|61|21", string.Join("|", new[] { "cam_ImporteCobrado1", "cam_PorcentajeIva1", "cam_ImporteCobrado2", "cam_PorcentajeIva2" }
                             .Select(n => control<ZennerexTextBox>(d, n).Valor)));

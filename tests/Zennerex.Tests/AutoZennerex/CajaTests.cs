@@ -169,6 +169,10 @@ namespace Zennerex.Tests.AutoZennerex
 				Assert.Equal(ENUM_EstadoMantenimiento.MANT_MODIFICA, fr.MiEstado);
 				Assert.Equal(20m, control<IZennerexDatos>(fr, "cam_importeNeto_Unidad").Valor_Decimal);
 				teclea(fr, "cam_cantidad", "3");
+				// Cambiado el neto total, el de la unidad es el total entre la cantidad
+				teclea(fr, "cam_importeNeto_Total", "90");
+				Assert.Equal(30m, control<IZennerexDatos>(fr, "cam_importeNeto_Unidad").Valor_Decimal);
+				teclea(fr, "cam_importeNeto_Total", "60");
 				fr.TFic_BtAceptar_HazClick();
 			});
 			Assert.Equal("3.00|60.00|0.00|60.00", lineas(f, "SELECT cantidad a, importeNeto_Total b, importeIva_Total c, importeBruto_Total d FROM Facturas_Lineas WHERE numFactura = 2"));
