@@ -8,7 +8,7 @@ CREATE TABLE IF NOT EXISTS Parametros (
   PRIMARY KEY (clave)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- issue 11 (Facturacion): facturas y sus líneas, clientes (copia de los alumnos), secciones y conceptos.
+-- Facturacion: facturas y sus líneas, clientes (copia de los alumnos), secciones y conceptos.
 CREATE TABLE IF NOT EXISTS Facturas (
   seccion INT NOT NULL,
   serie VARCHAR(10) NOT NULL,

@@ -136,7 +136,7 @@ CREATE TABLE IF NOT EXISTS Parametros (
   PRIMARY KEY (clave)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- issue 9 (Alumno): la ficha del alumno y sus líneas.
+-- Alumno: la ficha del alumno y sus líneas.
 CREATE TABLE IF NOT EXISTS Alumnos (
   seccion INT NOT NULL,
   numMatricula INT NOT NULL,
@@ -295,7 +295,7 @@ CREATE TABLE IF NOT EXISTS Alumnos_RequisitosExento (
   PRIMARY KEY (seccion, numMatricula, linea)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Issue 10: profesores (ficha, teléfonos, notas, salario por concepto, trabajos), vehículos y su
+-- Profesores (ficha, teléfonos, notas, salario por concepto, trabajos), vehículos y su
 -- mantenimiento, y la cola de movimientos para DrivingLocate.
 CREATE TABLE IF NOT EXISTS Profesores (
   codigo VARCHAR(10) NOT NULL,
@@ -400,7 +400,7 @@ CREATE TABLE IF NOT EXISTS DrvLocate_Movimientos (
   PRIMARY KEY (contador)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- issue 12 (Expedientes, DrivingLocate): expedientes de tráfico con los trámites de sus alumnos y el parte en km.
+-- Expedientes y DrivingLocate: expedientes de tráfico con los trámites de sus alumnos y el parte en km.
 CREATE TABLE IF NOT EXISTS Expedientes (
   seccion INT NOT NULL,
   numExpediente INT NOT NULL,
@@ -439,7 +439,7 @@ CREATE TABLE IF NOT EXISTS DrvLocate_Parte_Km (
   PRIMARY KEY (profesor, fecha)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- issue 11 (Caja): gastos de caja y cierres de caja con sus líneas (cobros y gastos cerrados).
+-- Caja: gastos de caja y cierres de caja con sus líneas (cobros y gastos cerrados).
 -- cajaCierre_Contador: 0 o vacío mientras el gasto no esté en un cierre.
 CREATE TABLE IF NOT EXISTS Gastos (
   caja_Codigo VARCHAR(6) NOT NULL,

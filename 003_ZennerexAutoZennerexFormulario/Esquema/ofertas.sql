@@ -8,7 +8,7 @@ CREATE TABLE IF NOT EXISTS Parametros (
   PRIMARY KEY (clave)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- issue 12 (Ofertas): ofertas definidas (su documento Word, relativo a ofertas.Ruta) y entregadas.
+-- Ofertas: ofertas definidas (su documento Word, relativo a ofertas.Ruta) y entregadas.
 CREATE TABLE IF NOT EXISTS Ofertas_Descripcion (
   codigoOferta INT NOT NULL,
   fechaAlta DATE NULL,

@@ -36,7 +36,7 @@ CREATE TABLE IF NOT EXISTS Parametros (
   PRIMARY KEY (clave)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- issue 12 (Mensajes): mensajería interna entre usuarios.
+-- Mensajes: mensajería interna entre usuarios.
 CREATE TABLE IF NOT EXISTS MensajeriaInterna (
   codigo INT NOT NULL AUTO_INCREMENT,
   de VARCHAR(30) NULL,

@@ -12,7 +12,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>Lo que imprime la ficha del alumno, desde sus botones y su menú, sobre MariaDB (issue 9).</summary>
+    /// <summary>Lo que imprime la ficha del alumno, desde sus botones y su menú, sobre MariaDB.</summary>
     public class AlumnoImpresosTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

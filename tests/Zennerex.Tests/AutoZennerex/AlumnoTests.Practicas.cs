@@ -8,7 +8,7 @@ using Zennerex.CytaTia.CtrlBasicos;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>Las prácticas y los trámites de tráfico de la ficha del alumno (issue 9).</summary>
+    /// <summary>Las prácticas y los trámites de tráfico de la ficha del alumno.</summary>
     public class AlumnoPracticasTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

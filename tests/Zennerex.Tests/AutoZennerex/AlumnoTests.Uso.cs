@@ -6,7 +6,7 @@ using Zennerex.CytaTia.CtrlBasicos;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>Fallos de la ficha del alumno vistos al usarla (issue: agenda, fechas, avisos, ficha del alumno).</summary>
+    /// <summary>Fallos de la ficha del alumno vistos al usarla.</summary>
     public class AlumnoUsoTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

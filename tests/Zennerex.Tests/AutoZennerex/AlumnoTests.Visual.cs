@@ -8,7 +8,7 @@ using Zennerex.AutoZennerex.Formulario.Alumno;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>La pestaña VisualZennerex de la ficha del alumno (issue 9), con su integración puesta.</summary>
+    /// <summary>La pestaña VisualZennerex de la ficha del alumno, con su integración puesta.</summary>
     public class AlumnoVisualTests : IClassFixture<ProgramaConVisualZennerex>
     {
         private readonly ProgramaConVisualZennerex programa;

@@ -18,7 +18,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>La ficha del alumno (issue 9), por su propio código dentro del programa (ver Programa).</summary>
+    /// <summary>La ficha del alumno, por su propio código dentro del programa (ver Programa).</summary>
     public class AlumnoTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

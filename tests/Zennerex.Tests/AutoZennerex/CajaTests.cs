@@ -18,7 +18,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-	/// <summary>Cajas, gastos, cierres de caja y facturación (issue 11), cada prueba en el dominio del programa.</summary>
+	/// <summary>Cajas, gastos, cierres de caja y facturación, cada prueba en el dominio del programa.</summary>
 	public class CajaTests : IClassFixture<Programa>
 	{
 		private readonly Programa programa;

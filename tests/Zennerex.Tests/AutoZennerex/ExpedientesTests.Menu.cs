@@ -16,7 +16,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>Lo que comparten las pruebas de la issue 12: abrir desde el menú o desde un botón y usar la ficha.</summary>
+    /// <summary>Lo que comparten las pruebas de expedientes, mensajes, ofertas y parte en km: abrir desde el menú o desde un botón y usar la ficha.</summary>
     public static partial class Escenarios
     {
         /// <summary>Hace lo que abre el formulario T (que no vuelve hasta que se cierra) y, abierto, lo usa y lo cierra.</summary>

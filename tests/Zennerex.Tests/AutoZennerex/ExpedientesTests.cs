@@ -10,7 +10,7 @@ using Zennerex.RalveVo.Xml;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>El expediente de tráfico con los trámites de dos alumnos y sus impresos, sobre MariaDB (issue 12).</summary>
+    /// <summary>El expediente de tráfico con los trámites de dos alumnos y sus impresos, sobre MariaDB.</summary>
     public class ExpedientesTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

@@ -13,7 +13,7 @@ using Zennerex.CytaTia.CtrlBasicos;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>Mensajes, ofertas y parte en km, abiertos desde el menú principal sobre MariaDB (issue 12).</summary>
+    /// <summary>Mensajes, ofertas y parte en km, abiertos desde el menú principal sobre MariaDB.</summary>
     public class MensajesTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

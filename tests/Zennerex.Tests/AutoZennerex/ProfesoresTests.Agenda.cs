@@ -14,7 +14,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>La agenda del profesor (DiaAgenda) sobre MariaDB (issue 10).</summary>
+    /// <summary>La agenda del profesor (DiaAgenda) sobre MariaDB.</summary>
     public class ProfesoresAgendaTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

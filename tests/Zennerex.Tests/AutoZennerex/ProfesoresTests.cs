@@ -15,7 +15,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Zennerex.Tests.AutoZennerex
 {
-    /// <summary>Profesores y vehículos, por sus fichas y sus disparadores, sobre MariaDB (issue 10).</summary>
+    /// <summary>Profesores y vehículos, por sus fichas y sus disparadores, sobre MariaDB.</summary>
     public class ProfesoresTests : IClassFixture<Programa>
     {
         private readonly Programa programa;

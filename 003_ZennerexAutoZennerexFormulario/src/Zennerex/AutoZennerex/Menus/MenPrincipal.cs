@@ -38,7 +38,7 @@ namespace Zennerex.AutoZennerex.Menus
 			boton(1, 7, "Teléfonos de profesores", "Formulario.Profesores", "FrTelefonos", "Profesores_Tlfns", 60);
 			boton(0, 10, "Agenda", "Formulario.Profesores", "DiaAgenda", "Profesores_Trabajos", 20).TipoAccion =
 				ENUM_ZennerexCtrlBoton_MuestraForm_TipoAccion.Dialogo;
-			// issue 12: mensajes (leer los propios no leídos, archivo, nuevo), ofertas entregadas y parte en km; el
+			// Mensajes (leer los propios no leídos, archivo, nuevo), ofertas entregadas y parte en km; el
 			// panel se desplaza para llegar a los botones de más abajo.
 			ZennerexCtrlBoton_MuestraForm leer = boton(0, 5, "Leer mensajes", "Formulario.Mensajes", "FrMsgArchivo", "MensajeriaInterna", 20);
 			leer.FlagsAPasarAlFormulario = new string[] { "AutoZennerex.EsLeerMensaje->SI" };
