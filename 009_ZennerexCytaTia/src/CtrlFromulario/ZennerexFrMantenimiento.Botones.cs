@@ -16,27 +16,27 @@ namespace Zennerex.CytaTia.CtrlFromulario
 	{
 		public void TFic_BtAceptar_HazClick()
 		{
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
+			bool cerrar = false;
+			bool buscado = false;
+			bool sigueAbierto = false;
 			switch (MiEstado)
 			{
 				case ENUM_EstadoMantenimiento.DIALOGO:
 					// In DIALOGO, success only decides whether the form closes. Failure falls
 					// through to the grid or state handling below.
-					flag = grabaRegistro(true, false);
+					cerrar = grabaRegistro(true, false);
 					break;
 				case ENUM_EstadoMantenimiento.BUSQUEDA:
 				{
 					int iNum = buscaRegistros();
-					flag2 = true;
+					buscado = true;
 					// A search that finds nothing closes the form only when it was opened directly
 					// in search mode. Otherwise it stays open for a new search.
 					if (iNum <= 0)
 					{
 						if (this.FlgEntraModoBusqueda)
 						{
-							flag = true;
+							cerrar = true;
 						}
 					}
 					
@@ -45,38 +45,38 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				case ENUM_EstadoMantenimiento.MANT_ALTA:
 				case ENUM_EstadoMantenimiento.MANT_MODIFICA:
 					// In dialogs and single-record forms, accepting closes the form once the save
-					// succeeded. flag3 is set only when the save succeeded and the form stays open.
+					// succeeded. sigueAbierto is set only when the save succeeded and the form stays open.
 					bool grabado = grabaRegistro(true, false);
 					if (grabado && (this.FlgEsDialogo || this.EsMantenimientoUnaFicha))
 					{
-						flag = true;
+						cerrar = true;
 					}
-					if (grabado && !flag)
+					if (grabado && !cerrar)
 					{
-						flag3 = true;
+						sigueAbierto = true;
 					}
 					break;
 				case ENUM_EstadoMantenimiento.MANT_SOLOVER:
 					if (this.EsMantenimientoUnaFicha)
 					{
-						flag = true;
+						cerrar = true;
 					}
 					else if (this.FlgPuedeModifDialogo)
 					{
-						flag = true;
+						cerrar = true;
 					}
-					if (!flag)
+					if (!cerrar)
 					{
-						flag3 = true;
+						sigueAbierto = true;
 					}
 					break;
 			}
-			if (flag)
+			if (cerrar)
 			{
 				this.Salir(true);
 				return;
 			}
-			if (flag2)
+			if (buscado)
 			{
 				// DialogResult is reset to None so that pressing Aceptar does not close a modal
 				// form that should remain open.
@@ -86,13 +86,13 @@ namespace Zennerex.CytaTia.CtrlFromulario
 			if (this.TLis_DataGrid.FilasCantidad >= 1)
 			{
 				this.DialogResult = System.Windows.Forms.DialogResult.None;
-				int num = this.TLis_DataGrid.FilaActual_DamePosicion();
+				int posicion = this.TLis_DataGrid.FilaActual_DamePosicion();
 				int filasCantidad = this.TLis_DataGrid.FilasCantidad;
 				// Steps to the next found record after saving. For example, with 3 rows and the
 				// current position at 2, 2+1 < 3 is false. The search list is emptied and the
 				// state goes back to NINGUNO.
-				bool flag4 = checked(num + 1) < filasCantidad;
-				if (!flag4)
+				bool haySiguiente = posicion + 1 < filasCantidad;
+				if (!haySiguiente)
 				{
 					this.MiEstado = ENUM_EstadoMantenimiento.NINGUNO;
 					this.vaciaListaEncontradas();
@@ -104,7 +104,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 			}
 			else
 			{
-				if (flag3)
+				if (sigueAbierto)
 				{
 					this.DialogResult = System.Windows.Forms.DialogResult.None;
 					this.MiEstado = ENUM_EstadoMantenimiento.NINGUNO;
@@ -125,13 +125,13 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
 		public void TFic_BtCancelar_HazClick()
 		{
-			bool flag = true;
-			bool flag2 = true;
+			bool puedoCerrar = true;
+			bool compruebaCambios = true;
 			// Dialogs never ask for confirmation before closing. Other forms ask only while
 			// adding, modifying or viewing a record.
 			if (this.FlgEsDialogo)
 			{
-				flag2 = false;
+				compruebaCambios = false;
 			}
 			else
 			{
@@ -145,29 +145,29 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					case ENUM_EstadoMantenimiento.FICHA_ACT_CAMBIADA:
 					case ENUM_EstadoMantenimiento.BUSQUEDA:
 					case ENUM_EstadoMantenimiento.BUSCANDO:
-						flag2 = false;
+						compruebaCambios = false;
 						break;
 					case ENUM_EstadoMantenimiento.MANT_ALTA:
 					case ENUM_EstadoMantenimiento.MANT_MODIFICA:
 					case ENUM_EstadoMantenimiento.MANT_SOLOVER:
-						flag2 = true;
+						compruebaCambios = true;
 						break;
 				}
 			}
 			// Forms opened in search mode close without the unsaved-changes check.
-			if (flag2 && this.FlgEntraModoBusqueda)
+			if (compruebaCambios && this.FlgEntraModoBusqueda)
 			{
-				flag2 = false;
+				compruebaCambios = false;
 			}
-			if (flag2)
+			if (compruebaCambios)
 			{
-				flag = this.testPuedoCerrarFormato(this.EsMantenimientoUnaFicha);
+				puedoCerrar = this.testPuedoCerrarFormato(this.EsMantenimientoUnaFicha);
 			}
 			else
 			{
-				flag = true;
+				puedoCerrar = true;
 			}
-			if (flag)
+			if (puedoCerrar)
 			{
 				this.Salir(false);
 			}
@@ -205,8 +205,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 						}
 						else
 						{
-							bool flag = Zennerex.SelreRix.Depurar.muestraMensajeSiNo(Zennerex.CytaTia.Recursos.Internacional.Local.ValorDe("FrMant.Msg.BorraConfirm"), false);
-							if (flag)
+							if (Zennerex.SelreRix.Depurar.muestraMensajeSiNo(Zennerex.CytaTia.Recursos.Internacional.Local.ValorDe("FrMant.Msg.BorraConfirm"), false))
 							{
 								// Cazador.PorBaja is only told about the deletion after
 								// borraRegistro has reported success.
@@ -444,17 +443,16 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				this.PonMensaje("Cambiando de ficha..............................", true);
 				// The current record may hold unsaved changes, so it is checked before another
 				// found row is loaded into the key fields.
-				bool flag = this.testFichaModificada();
-				this.testPuedoAbandonarFicha(true, flag);
+				this.testPuedoAbandonarFicha(true, this.testFichaModificada());
 				int filasCantidad = this.TLis_DataGrid.FilasCantidad;
-				int num = this.TLis_DataGrid.FilaActual_Indice;
-				this.TLis_LbActuNum.Text = checked(num + 1) + "";
+				int indice = this.TLis_DataGrid.FilaActual_Indice;
+				this.TLis_LbActuNum.Text = indice + 1 + "";
 				if (filasCantidad > 0)
 				{
-					tabLista.Text = string.Concat("Encontrados ", filasCantidad, " Actual ", checked(num + 1));
+					tabLista.Text = string.Concat("Encontrados ", filasCantidad, " Actual ", indice + 1);
 				}
-				bool flag2 = false;
-				bool flag3 = false;
+				bool hayAnterior = false;
+				bool haySiguiente = false;
 				if (filasCantidad >= 1)
 				{
 					DataRow filaActual = this.TLis_DataGrid.FilaActual;
@@ -462,8 +460,8 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					// Anterior is enabled when the position is past the first row, and Siguiente
 					// when rows remain after it. For example, at index 0 of 3 rows, only Siguiente
 					// is enabled.
-					flag2 = checked(num + 1) > 1;
-					flag3 = checked(num + 1) < filasCantidad;
+					hayAnterior = indice + 1 > 1;
+					haySiguiente = indice + 1 < filasCantidad;
 					// Focus is moved off the key fields so that their validation does not fire
 					// while their values are being overwritten.
 					this.ActiveControl = this.TLis_BtSalir;
@@ -472,14 +470,14 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					{
 						for (int i = this.ListaControles_Codigos.Count_Normal, j = 0; j < i; j++)
 						{
-							IZennerexControlNormal zennerexControlNormal = this.ListaControles_Codigos.DameUnControl_Normal(j);
-							string nombreCampo = zennerexControlNormal.NombreCampo;
-							string text;
+							IZennerexControlNormal control = this.ListaControles_Codigos.DameUnControl_Normal(j);
+							string nombreCampo = control.NombreCampo;
+							string valor;
 							try
 							{
 								// A column missing from the row leaves the control empty instead
 								// of stopping the loop. The error is traced.
-								text = filaActual[nombreCampo].ToString();
+								valor = filaActual[nombreCampo].ToString();
 							}
 							catch (System.Exception ex)
 							{
@@ -487,9 +485,9 @@ namespace Zennerex.CytaTia.CtrlFromulario
 								{
 									"CambiaFichaActualDeBusqueda"
 								});
-								text = "";
+								valor = "";
 							}
-							zennerexControlNormal.Valor = text;
+							control.Valor = valor;
 						}
 						// The state is set to FICHA_ACT_CAMBIADA before grCodigosValida, because
 						// validation only proceeds in NINGUNO, NINGUNO_CON_ENCONTRADAS or
@@ -499,8 +497,8 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					}
 				}
 				this.PonMensaje("");
-				ZennerexSubrut.control_Activar(this.TFic_BtAnterior, flag2);
-				ZennerexSubrut.control_Activar(this.TFic_BtSiguiente, flag3);
+				ZennerexSubrut.control_Activar(this.TFic_BtAnterior, hayAnterior);
+				ZennerexSubrut.control_Activar(this.TFic_BtSiguiente, haySiguiente);
 				Zennerex.SelreRix.Sistema.ConsumeEventos();
 			}
 		}
@@ -561,12 +559,12 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
 		private void grCodigos_Validated_Haz()
 		{
-			bool flag = true;
+			bool valida = true;
 			// Leaving the keys for Busquedas never validates them. Leaving them for Cancelar
 			// validates them only when a record is loaded or being edited.
 			if (this.ActiveControl == this.TFic_BtBusquedas)
 			{
-				flag = false;
+				valida = false;
 			}
 			else if (this.ActiveControl == this.TFic_BtCancelar)
 			{
@@ -579,17 +577,17 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					case ENUM_EstadoMantenimiento.FICHA_ACT_CAMBIANDO:
 					case ENUM_EstadoMantenimiento.BUSCANDO:
 					case ENUM_EstadoMantenimiento.BUSQUEDA:
-						flag = false;
+						valida = false;
 						break;
 					case ENUM_EstadoMantenimiento.FICHA_ACT_CAMBIADA:
 					case ENUM_EstadoMantenimiento.MANT_ALTA:
 					case ENUM_EstadoMantenimiento.MANT_MODIFICA:
 					case ENUM_EstadoMantenimiento.MANT_SOLOVER:
-						flag = true;
+						valida = true;
 						break;
 				}
 			}
-			if (flag)
+			if (valida)
 			{
 				this.grCodigosValida();
 			}
@@ -598,7 +596,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 		private void grCodigosValida()
 		{
 			Sistema.ConsumeEventos();
-			bool flag = false;
+			bool valida = false;
 			if (this.estaInicializado)
 			{
 				switch (this.MiEstado)
@@ -611,16 +609,16 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					case ENUM_EstadoMantenimiento.MANT_ALTA:
 					case ENUM_EstadoMantenimiento.MANT_MODIFICA:
 					case ENUM_EstadoMantenimiento.MANT_SOLOVER:
-						flag = false;
+						valida = false;
 						break;
 					case ENUM_EstadoMantenimiento.NINGUNO:
 					case ENUM_EstadoMantenimiento.NINGUNO_CON_ENCONTRADAS:
 					case ENUM_EstadoMantenimiento.FICHA_ACT_CAMBIADA:
-						flag = true;
+						valida = true;
 						break;
 				}
 			}
-			if (flag)
+			if (valida)
 			{
 				this.grCodigosValida_Sub();
 			}
@@ -631,7 +629,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 			// Event pumping is denied while the key fields are checked, and allowed again at the
 			// end. Nested ConsumeEventos calls inside cannot re-enter validation meanwhile.
 			Sistema.ConsumeEventos_Denegar();
-			bool flag = true;
+			bool completos = true;
 			ArrayList arrayList = Zennerex.CytaTia.Clases.Utiles.DameLista_IZennerexControlNormal_En(this.TFic_GrCodigos);
 			checked
 			{
@@ -639,16 +637,16 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				// are still iterated but not tested.
 				for (int i = 0; i < arrayList.Count; i++)
 				{
-					if (flag)
+					if (completos)
 					{
 						IZennerexControlNormal control_Normal = (IZennerexControlNormal)arrayList[i];
 						if (SubrutZennerexCtrl.Tests.SuValorEsVacio(control_Normal))
 						{
-							flag = false;
+							completos = false;
 						}
 					}
 				}
-				if (!flag)
+				if (!completos)
 				{
 					// Missing keys are only reported while the dialog is still open and the user
 					// is not on Cancelar or Busquedas. Leaving through those buttons must not
@@ -656,23 +654,23 @@ namespace Zennerex.CytaTia.CtrlFromulario
 					if (this.DialogResult == System.Windows.Forms.DialogResult.None && !this.TFic_BtCancelar.Focused && !this.TFic_BtBusquedas.Focused)
 					{
 						Sistema.ConsumeEventos();
-						IZennerexControlNormal zennerexControlNormal = null;
+						IZennerexControlNormal controlAutonumerico = null;
 						// Only the first auto-numbered key field is kept. If there is none, the
 						// user is asked to fill in every key. Otherwise an add is started so that
 						// the number can be generated.
 						for (int i = this.ListaControles_Codigos.Count_Normal, j = 0; j < i; j++)
 						{
-							if (zennerexControlNormal == null)
+							if (controlAutonumerico == null)
 							{
-								IZennerexControlNormal zennerexControlNormal2 = this.ListaControles_Codigos.DameUnControl_Normal(j);
-								string nombreCampo = zennerexControlNormal2.NombreCampo;
+								IZennerexControlNormal control = this.ListaControles_Codigos.DameUnControl_Normal(j);
+								string nombreCampo = control.NombreCampo;
 								if (this.DbFichero.EsCodigoAutonumerico(nombreCampo))
 								{
-									zennerexControlNormal = zennerexControlNormal2;
+									controlAutonumerico = control;
 								}
 							}
 						}
-						if (zennerexControlNormal == null)
+						if (controlAutonumerico == null)
 						{
 							if (!this.NavegaEs && base.Enabled)
 							{
@@ -680,7 +678,7 @@ namespace Zennerex.CytaTia.CtrlFromulario
 							}
 							this.ponFocoPrimerCampoCodigos(false);
 						}
-						else if (this.MiEstado_ALTA(zennerexControlNormal))
+						else if (this.MiEstado_ALTA(controlAutonumerico))
 						{
 						}
 					}
@@ -700,45 +698,45 @@ namespace Zennerex.CytaTia.CtrlFromulario
 
 		public bool MiEstado_ALTA(IZennerexControlNormal controlAutonumerico, int minimo, int maximo)
 		{
-			bool flag = false;
+			bool ok = false;
 			if (controlAutonumerico != null)
 			{
 				string nombreCampo = controlAutonumerico.NombreCampo;
-				bool flag2 = this.DbFichero.EsCodigoAutonumerico(nombreCampo);
+				bool esAutonumerico = this.DbFichero.EsCodigoAutonumerico(nombreCampo);
 				// An auto-numbered field is left as "0" for the database to assign. A
 				// semi-auto-numbered field takes the next value from DbFicha within
 				// minimo..maximo. A returned 0 means no value was available, and the add is
 				// refused.
-				string text = "0";
-				if (flag2)
+				string valorCodigo = "0";
+				if (esAutonumerico)
 				{
-					flag = true;
+					ok = true;
 				}
 				else
 				{
-					long num = this.DbFicha.DameProximoValorCampoSemiAutoNumerico(nombreCampo, (long)minimo, (long)maximo);
-					if (num == (long)0)
+					long proximo = this.DbFicha.DameProximoValorCampoSemiAutoNumerico(nombreCampo, minimo, maximo);
+					if (proximo == 0)
 					{
-						flag = false;
+						ok = false;
 					}
 					else
 					{
-						flag = true;
+						ok = true;
 						Depurar.TrazaDepuracion("FrMantenimiento.MiEstado_ALTA", new string[]
 						{
-							"DameProximoValorCampoSemiAutoNumerico=" + num
+							"DameProximoValorCampoSemiAutoNumerico=" + proximo
 						});
-						text = num + "";
+						valorCodigo = proximo + "";
 					}
 				}
-				controlAutonumerico.Valor = text;
+				controlAutonumerico.Valor = valorCodigo;
 				Sistema.ConsumeEventos();
 			}
 			else
 			{
-				flag = true;
+				ok = true;
 			}
-			if (flag)
+			if (ok)
 			{
 				this.MiEstado = ENUM_EstadoMantenimiento.MANT_ALTA;
 				Sistema.ConsumeEventos();
@@ -746,8 +744,8 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				// move MiEstado away from MANT_ALTA. In that case no blank record is added.
 				if (this.MiEstado == ENUM_EstadoMantenimiento.MANT_ALTA)
 				{
-					flag = this.altaRegistro();
-					if (flag)
+					ok = this.altaRegistro();
+					if (ok)
 					{
 						if (this.FlgAltaInmediata)
 						{
@@ -769,13 +767,12 @@ namespace Zennerex.CytaTia.CtrlFromulario
 				Depurar.muestraMensajeAviso("No se puede dar de alta nueva ficha");
 			}
 			Sistema.ConsumeEventos();
-			return flag;
+			return ok;
 		}
 
 		public bool MiEstado_MODIFICA()
 		{
-			bool flag = this.leeRegistro(true);
-			return flag;
+			return this.leeRegistro(true);
 		}
 
 		internal void MiEstado_SOLOVER_PorNavegacion()
