@@ -290,7 +290,7 @@ namespace Zennerex.AutoZennerex.Formulario.Genericos
                 // found the offset stays 0 and the reminder falls on the expiry date itself.
                 // AddMonths clamps to the last valid day, so 31/05 minus 3 months gives 28/02 or
                 // 29/02.
-                fechaAvisoTemp = fechaAvisoTemp.AddMonths(checked(mesesAntelacion * -1));
+                fechaAvisoTemp = fechaAvisoTemp.AddMonths(mesesAntelacion * -1);
 
                 fechaAviso = fechaAvisoTemp.ToString();
             }

@@ -113,7 +113,7 @@ namespace Zennerex.AutoZennerex.Formulario.Mensajes
                     todoOK = true;
                     bool admin = false;
                     // Checked arithmetic makes an overflow of the index throw instead of wrapping.
-                    for (int i = 0; i < cuantos; i = checked(i + 1))
+                    for (int i = 0; i < cuantos; i++)
                     {
                         // Recipients are the keys of the user list, not its values.
                         de = (string)usus.GetKey(i);

@@ -372,7 +372,7 @@ namespace Zennerex.CytaTia.CtrlDataGrid
                         // The rows are scanned in order and the first match wins, so duplicate
                         // keys in the list always show the text of the earlier row. The checked
                         // increment throws on overflow rather than wrapping.
-                        for (int x = 0; x < maxDv; x = checked(x + 1))
+                        for (int x = 0; x < maxDv; x++)
                         {
                             object abcdef = dv[x][this.miComboBox.ValueMember];
                             // object.Equals compares both type and value, so a key stored as Int32
@@ -422,7 +422,7 @@ namespace Zennerex.CytaTia.CtrlDataGrid
                     // Recorro la tabla
                     DataView dv           = (DataView)elDatasource;
                     int maxDv               =  dv.Count;
-                    for (int x = 0; x < maxDv; x = checked(x + 1))
+                    for (int x = 0; x < maxDv; x++)
                     {
                         // Le miro la columna de texto a ver si es igual al nuevo texto
                         object abcdef = dv[x][this.miComboBox.DisplayMember];

@@ -404,12 +404,12 @@ namespace Zennerex.CytaTia.CtrlDataGrid
 				string devuelve = "";
 				if (!ModoDiseño)
 				{
-					ZennerexDataGrid minetwork = MiDataGrid;
-					if ((minetwork != null) && (minetwork.FilaActual != null))
+					ZennerexDataGrid miDataGrid = MiDataGrid;
+					if ((miDataGrid != null) && (miDataGrid.FilaActual != null))
 					{
 						// The current row's field is read through ToString, so a DBNull field
 						// yields an empty string.
-						devuelve = minetwork.FilaActual[MappingName].ToString();
+						devuelve = miDataGrid.FilaActual[MappingName].ToString();
 					}
 				}
 				return devuelve;
@@ -424,12 +424,12 @@ namespace Zennerex.CytaTia.CtrlDataGrid
 					// reassigning the same value never marks the row as changed.
 					if (valorAsignar !=valorActual)
 					{
-						ZennerexDataGrid minetwork = MiDataGrid;
-						if (minetwork != null)
+						ZennerexDataGrid miDataGrid = MiDataGrid;
+						if (miDataGrid != null)
 						{
 							// Only the current row is written here; PonValorEn(int, string)
 							// targets any other row.
-							DataRow filaActual = minetwork.FilaActual;
+							DataRow filaActual = miDataGrid.FilaActual;
 							PonValorEn(filaActual, valorAsignar);							
 						}
 					}
@@ -504,13 +504,13 @@ namespace Zennerex.CytaTia.CtrlDataGrid
 				string devuelve = "";
 				if (!ModoDiseño)
 				{
-					ZennerexDataGrid minetwork = MiDataGrid;
-					if ((minetwork != null) && (minetwork.FilaActual != null))
+					ZennerexDataGrid miDataGrid = MiDataGrid;
+					if ((miDataGrid != null) && (miDataGrid.FilaActual != null))
 					{						
 						// The Original version holds the value as read from the database before
 						// any edit in this session; a newly added row has no Original version,
 						// so it reads as empty.
-						if (minetwork.FilaActual.HasVersion(System.Data.DataRowVersion.Original)) devuelve = minetwork.FilaActual[MappingName, System.Data.DataRowVersion.Original].ToString();
+						if (miDataGrid.FilaActual.HasVersion(System.Data.DataRowVersion.Original)) devuelve = miDataGrid.FilaActual[MappingName, System.Data.DataRowVersion.Original].ToString();
 					}
 				}
 				return devuelve;
