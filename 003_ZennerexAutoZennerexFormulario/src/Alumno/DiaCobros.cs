@@ -1055,7 +1055,7 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
             {
                 // Mete una linea más en los datos de pagos para dejarlo todo cuadrado
                 System.Collections.SortedList importeDetalle = new System.Collections.SortedList(2);
-                int _iva = Convert.ToInt32(16);     // Por ahora siempre iva 16
+                int _iva = 16;     // Por ahora siempre iva 16
                 // The extra line is stored as a magnitude, like the debt lines. The final multiply
                 // by signo below then applies to it as well.
                 decimal _imp = diferencia;
