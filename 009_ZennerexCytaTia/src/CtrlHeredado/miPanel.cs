@@ -209,11 +209,8 @@ namespace Zennerex.CytaTia.CtrlHeredado {
 			}
 		}
 
+		// The background image with its opacity is painted once, in OnPaintBackground.
 		protected override void OnPaint(PaintEventArgs pe) {
-			if (!hayTransparencia) {
-				base.OnPaint(pe);
-				return;
-			}
 			base.OnPaint(pe);
 		}
 
