@@ -58,14 +58,6 @@ namespace Zennerex.CytaTia.CtrlHeredado
             inicializaControl();
         }
 
-        /// <summary>
-        /// The finalizer does not reach destructor, because that touches controls and DirectX
-        /// objects that belong to the UI thread.
-        /// </summary>
-        ~miVideo()
-        {
-        }
-
         public new void Dispose()
         {
             destructor();
