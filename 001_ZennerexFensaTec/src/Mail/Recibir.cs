@@ -136,7 +136,7 @@ namespace Zennerex.FensaTec.Mail
 					for (int i = 1; i <= longi; i++)
 					{
 						string linea = (string)ZennerexMensaje[i - 1];
-						ss = ss + "\\r\\n" + linea.Trim();
+						ss = ss + "\r\n" + linea.Trim();
 					}
 				}
 				catch

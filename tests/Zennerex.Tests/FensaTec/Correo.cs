@@ -48,6 +48,7 @@ namespace Zennerex.Tests.FensaTec
             Assert.Contains(cuenta + "@127.0.0.1", pop.ZennerexDe);
             Assert.Equal(asunto, pop.ZennerexAsunto);
             Assert.Equal(new object[] { "Hola", "Segunda linea" }, pop.ZennerexMensaje.ToArray());
+            Assert.Equal("\r\nHola\r\nSegunda linea", pop.ZennerexMensajeTexto);
             Assert.Equal("Contenido del adjunto", Encoding.UTF8.GetString(Convert.FromBase64String(pop.ZennerexAttach_Base64(0))));
             for (int i = 1; i <= cuantos; i++)
             {
