@@ -59,10 +59,10 @@ namespace Zennerex.RenbeTro.Clases {
                             sustParaDevolver = SustituyeVariable_Entero(sustParaDevolver, 
                                 nomFichero,nomCampo,rgAct.ElValor[nomCampo].Actual_Entero);
                             break;
-                        // Decimal fields are formatted here with 0 decimals.
+                        // Decimal fields are formatted with the decimals of their column.
                         case ENUM_CampoTipo_DataBase.NUMERO_DECIMAL:
                             sustParaDevolver = SustituyeVariable_NumeroDecimal(sustParaDevolver, 
-                                nomFichero,nomCampo,rgAct.ElValor[nomCampo].Actual_Decimal,0);
+                                nomFichero,nomCampo,rgAct.ElValor[nomCampo].Actual_Decimal,m.ElCampo[nomCampo].DecimalesZennerex);
                             break;
                         case ENUM_CampoTipo_DataBase.FECHA:
                             sustParaDevolver = SustituyeVariable_Fecha(sustParaDevolver,

@@ -41,7 +41,7 @@ namespace Zennerex.Tests.RenbeTro
                     @"<<imp_alumnos.activo>>|<<imp_alumnos.alta>>|<<imp_alumnos.nacido>>|<<Wrk.Fecha.Dia>>|<<otra.nombre>>\par}";
                 string texto = SustituyeMetadatos.SustituyeSegunRg(plantilla, bd.Alumno());
                 texto = SustituyeMetadatos.SustituyeVariable_Texto(texto, "Wrk", "Fecha.Dia", "14");
-                Assert.Equal(@"{\rtf1 Ana Pérez|1.234|7,25|1.234|Si|29/02/2024 17:45:10|01/03/2000|14|<<otra.nombre>>\par}", texto);
+                Assert.Equal(@"{\rtf1 Ana Pérez|1.234,40|7,25|1.234|Si|29/02/2024 17:45:10|01/03/2000|14|<<otra.nombre>>\par}", texto);
             }
             finally
             {
