@@ -124,21 +124,20 @@ namespace Zennerex.RalveVo.Genericos {
             }
 
             // Stored margins are millimetres and PageSettings uses hundredths of an inch, so each
-            // value is multiplied by ten; 25 becomes 250. A negative value leaves that margin
-            // unchanged.
+            // value is converted; 25 becomes 98. A negative value leaves that margin unchanged.
             Zennerex.RalveVo.Xml.ZTypeMargen m = dame_Margenes();
             if(m!=null) {
                 if(m.Izquierdo >=0) {
-                    misParametrosPagina.Margins.Left = Convertir.AInt((m.Izquierdo * 10),false);
+                    misParametrosPagina.Margins.Left = Convertir.AInt(Numero.Conviente_milimetros_a_milipulgada(m.Izquierdo),false);
                 }
                 if(m.Derecho >=0) {
-                    misParametrosPagina.Margins.Right = Convertir.AInt((m.Derecho * 10), false);
+                    misParametrosPagina.Margins.Right = Convertir.AInt(Numero.Conviente_milimetros_a_milipulgada(m.Derecho),false);
                 }
                 if(m.Superior >=0) {
-                    misParametrosPagina.Margins.Top = Convertir.AInt((m.Superior * 10), false);
+                    misParametrosPagina.Margins.Top = Convertir.AInt(Numero.Conviente_milimetros_a_milipulgada(m.Superior),false);
                 }
                 if(m.Inferior >=0) {
-                    misParametrosPagina.Margins.Bottom = Convertir.AInt((m.Inferior * 10), false);
+                    misParametrosPagina.Margins.Bottom = Convertir.AInt(Numero.Conviente_milimetros_a_milipulgada(m.Inferior),false);
                 }
             }
         }//inicializaParametrosPagina

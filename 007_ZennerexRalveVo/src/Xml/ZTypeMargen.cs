@@ -5,7 +5,7 @@ using Zennerex.SelreRix;
 namespace Zennerex.RalveVo.Xml
 {
 	/// <summary>
-	/// Margins in hundredths of an inch, as written in the attributes. Attributes that are absent
+	/// Margins in millimetres, as written in the attributes. Attributes that are absent
 	/// stay 0.
 	/// </summary>
 	public class ZTypeMargen

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Drawing.Printing;
 using Xunit;
 using Zennerex.ObveMex;
 using Zennerex.RalveVo.Xml;
@@ -15,6 +16,7 @@ namespace Zennerex.Tests.RalveVo
         // Cabecera de página de 15 mm, líneas de detalle de 10 mm y en el pie una raya que cierra la página.
         private const string Formato = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <Documento>
+  <Impresora><Margen Izquierdo=""25"" Derecho=""25"" Superior=""25"" Inferior=""25""/></Impresora>
   <Hoja><Fuente Nombre=""DejaVu Sans"" Tamano=""10""/><Margen Izquierdo=""10"" Superior=""10""/></Hoja>
   <Cabecera AltoLinea=""15"">
     <Elemento ID=""imp_alumnos.nombre""><Posicion X=""0"" Y=""0""/><Valor>Alumno: %ID% (página %PAGINA%)</Valor></Elemento>
@@ -57,7 +59,10 @@ namespace Zennerex.Tests.RalveVo
 
                 using (Usuario usuario = new Usuario())
                 {
-                    ImprimirXml.ImprimirSegunXml(carpeta, "Alumno", "Clases.xml", datos, "Clases", "", null, true, false);
+                    PageSettings pagina = new PageSettings();
+                    ImprimirXml.ImprimirSegunXml(carpeta, "Alumno", "Clases.xml", datos, "Clases", "", pagina, true, false);
+                    // Los márgenes de la impresora del formato, en milímetros, pasan a centésimas de pulgada.
+                    Assert.Equal(98, pagina.Margins.Top);
 
                     Assert.Empty(usuario.Mensajes);
                     Assert.Equal(new[] { "Page Setup", "Vista previa" }, usuario.Dialogos);
