@@ -113,8 +113,9 @@ namespace Zennerex.AutoZennerex.Formulario.Alumno
 
 				case ENUM_DisparadorFichero.RG_DELETE:
 				{
-					// Deleting a student always tries to remove its reminder.
-					if (Util_Avisos.BorraFicha_Por_Alumno_CaducaCarnet(rg))
+					// Deleting a student always tries to remove its reminder; the student is written
+					// back only when its own delete failed, as a deleted record would be created again.
+					if (Util_Avisos.BorraFicha_Por_Alumno_CaducaCarnet(rg) && !bien)
 					{
 						rg.ElValor["codigo_Aviso"].Actual = 0;
 

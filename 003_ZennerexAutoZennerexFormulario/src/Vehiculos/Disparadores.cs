@@ -62,7 +62,9 @@ namespace Zennerex.AutoZennerex.Formulario.Vehiculos
                     break;
 
                 case Enumeradores.ENUM_DisparadorFichero.RG_DELETE:
-                    if (Genericos.Util_Avisos.BorraFicha_Por_Vehiculo_Mantenimiento(rg))
+                    // The reminder goes always; the record is written back only when its own
+                    // delete failed, as a deleted record would be created again.
+                    if (Genericos.Util_Avisos.BorraFicha_Por_Vehiculo_Mantenimiento(rg) && !bien)
                     {
                         rg.ElValor["codigo_Aviso"].Actual = 0;
                         rg.MiFichero.LanzaDisparador_Deshabilita();

@@ -166,6 +166,15 @@ namespace Zennerex.Tests.AutoZennerex
                 pon(fr, "cam_carnet_FechaCaducidad", "");
                 fr.TFic_BtAceptar_HazClick();
                 Assert.Equal(0, Alu.Cuenta("Avisos"));
+
+                // Borrar un alumno con aviso borra los dos.
+                Alu.Codigos(fr, "1");
+                control<ZennerexTextBox>(fr, "cam_carnet_FechaCaducidad").Valor_FechaHora = new DateTime(2030, 6, 1);
+                fr.TFic_BtAceptar_HazClick();
+                Assert.Equal(1, Alu.Cuenta("Avisos"));
+                Alu.Codigos(fr, "1");
+                fr.TFic_BtBorrar_HazClick();
+                Assert.Equal(0, Alu.Cuenta("Alumnos") + Alu.Cuenta("Avisos"));
             });
         }
 

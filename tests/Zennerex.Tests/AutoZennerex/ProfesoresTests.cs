@@ -185,6 +185,17 @@ namespace Zennerex.Tests.AutoZennerex
             Assert.True(linea.RgUpdate());
             Assert.Equal("0", valor("SELECT COUNT(*) FROM Avisos WHERE codigo = " + aviso + ";"));
             Assert.Equal("0", valor("SELECT codigo_Aviso FROM Vehiculos_Mantenimiento WHERE codigo_Vehiculo = 'V1';"));
+            // Borrar una línea con aviso borra los dos.
+            linea.RgVacia();
+            linea.ElValor["codigo_Vehiculo"].Actual = "V1";
+            linea.ElValor["linea"].Actual = 2;
+            linea.ElValor["fechaPrevista"].Actual = new DateTime(2027, 5, 1);
+            Assert.True(linea.RgCreate());
+            aviso = valor("SELECT codigo_Aviso FROM Vehiculos_Mantenimiento WHERE codigo_Vehiculo = 'V1' AND linea = 2;");
+            Assert.NotEqual("0", aviso);
+            Assert.True(linea.RgDelete());
+            Assert.Equal("0", valor("SELECT COUNT(*) FROM Vehiculos_Mantenimiento WHERE codigo_Vehiculo = 'V1' AND linea = 2;"));
+            Assert.Equal("0", valor("SELECT COUNT(*) FROM Avisos WHERE codigo = " + aviso + ";"));
         }
 
         public static void DrivingLocateCola()
