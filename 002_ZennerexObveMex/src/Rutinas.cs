@@ -1130,7 +1130,7 @@ namespace Zennerex.ObveMex
             return resultado;
         }
 
-        private static String trataComillas_sqlVal(String tipoConexion, String entra, Boolean esParaSqlSelec)
+        public static String trataComillas_sqlVal(String tipoConexion, String entra, Boolean esParaSqlSelec)
         {
             // En SQL, las comillas dobles dentro de una cadena delimitada por comillas dobles
             // se ponen doble. Ej: "Este texto \"tiene\" un vocabulario complicado"

@@ -156,11 +156,10 @@ namespace Zennerex.CytaTia.CtrlFromulario
 						listaValor.Add(elValor);
 					}
 
+					string sqlWhere="";
+					string sqlWhere2="";
 					for (int d=0; d<listaOperadores.Count;d++)
 					{
-						string sqlWhere="";
-						string sqlWhere2="";
-
 						string suOperando = (string)listaNoIgual[d];
 						string suValor    = (string)listaValor[d];
 						bool Y = (bool)listaOperadores[d];
@@ -265,13 +264,13 @@ namespace Zennerex.CytaTia.CtrlFromulario
 							case ENUM_CampoTipo_Zennerex.NUMERO_REAL:
 							case ENUM_CampoTipo_Zennerex.NUMERO:
 							case ENUM_CampoTipo_Zennerex.NUMERO_DECIMAL:
-								valorAPonerEnWhere=suValor;
+								if (suValor!="") valorAPonerEnWhere=Cadena.ConvierteA_Decimal(suValor).ToString(System.Globalization.CultureInfo.InvariantCulture);
 								cornillaOpcional2="";
 								break;
 							case ENUM_CampoTipo_Zennerex.TEXTO:
 							case ENUM_CampoTipo_Zennerex.Indeterminado:
 							case ENUM_CampoTipo_Zennerex.MEMO:
-								valorAPonerEnWhere=suValor;
+								valorAPonerEnWhere=ObveMex.Rutinas.trataComillas_sqlVal(DbConexion.TipoConexion, suValor, true);
 								cornillaOpcional2 = "\"";
 								break;
 						}
@@ -306,7 +305,9 @@ namespace Zennerex.CytaTia.CtrlFromulario
 						}
 
 
-						if (sqlWhere.Trim()!="")
+						// The field's conditions go as one group once all are joined; in the solo1
+						// form each condition goes by itself, as the subquery is repeated before it.
+						if (sqlWhere.Trim()!="" && (d==listaOperadores.Count-1 || (esDosPasos && esTipoSolo1)))
 						{
 							string paP1="";
 							string paP2="";
@@ -316,6 +317,8 @@ namespace Zennerex.CytaTia.CtrlFromulario
 							{
 								sqlJoin_Where.Add( paP1 + sqlWhere2 + paP2 );
 							}
+							sqlWhere="";
+							sqlWhere2="";
 						}
 					}
 				}

@@ -70,7 +70,7 @@ namespace Zennerex.Tests.CytaTia
     /// </summary>
     internal class FrPrueba : ZennerexFrMantenimiento
     {
-        internal ZennerexTextBox cod_codigo, cam_nombre, cam_nif, cam_edad, cam_caja;
+        internal ZennerexTextBox cod_codigo, cam_nombre, cam_nif, cam_edad, cam_caja, cal_texto;
         internal ZennerexDataGrid gridLineas;
 
         public FrPrueba()
@@ -84,6 +84,11 @@ namespace Zennerex.Tests.CytaTia
             cam_edad.Validar_ValorMaximo = "99";
             cam_caja = Campo("cam_caja", "caja", TFic_GrCen);
             TFic_GrCen.Controls.Add(new Zennerex.CytaTia.CtrlNavega.ZennerexNavegaButton { Name = "nav_caja", Left = 130, ControlAsociado = cam_caja });
+            // Un campo calculado de otra tabla, por el que también se busca.
+            cal_texto = Campo("cal_texto", "", TFic_GrCen);
+            cal_texto.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.CALCULADO;
+            cal_texto.Calculado_DependeDe = new[] { "This.codigo" };
+            cal_texto.Calculado_Formula = new[] { "SELECT texto FROM cyt_lineas", "WHERE codigo = <<Valor|This.codigo|0>>", ";" };
 
             gridLineas = new ZennerexDataGrid { Name = "gridLineas", Top = 150, Width = 300, Height = 120 };
             gridLineas.Calculado_Tipo = ENUM_Prop_Calculado_Tipo.EXISTENCIA;

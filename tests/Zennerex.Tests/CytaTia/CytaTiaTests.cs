@@ -247,6 +247,26 @@ namespace Zennerex.Tests.CytaTia
                 fr.TFic_BtSiguiente_HazClick();
                 Assert.Equal("2", fr.cod_codigo.Valor);
                 Assert.Equal("Dos", fr.cam_nombre.Valor);
+
+                // En un campo calculado, "|" une los valores con O, y las comillas son parte del valor.
+                Rutinas.EjecutaSqlNonQuery(bd.Con, "INSERT INTO cyt_lineas VALUES (1, 3, 'el \"b\"');");
+                try
+                {
+                    fr.TFic_BtCancelar_HazClick();
+                    fr.TFic_BtBusquedas_HazClick();
+                    fr.cal_texto.Valor = "=b|=otra";
+                    fr.TFic_BtAceptar_HazClick();
+                    Assert.Equal(2, fr.Encontradas.FilasCantidad);
+                    fr.TFic_BtCancelar_HazClick();
+                    fr.TFic_BtBusquedas_HazClick();
+                    fr.cal_texto.Valor = "=el \"b\"";
+                    fr.TFic_BtAceptar_HazClick();
+                    Assert.Equal("1", fr.cod_codigo.Valor);
+                }
+                finally
+                {
+                    Rutinas.EjecutaSqlNonQuery(bd.Con, "DELETE FROM cyt_lineas WHERE linea = 3;");
+                }
             }
         }
 
